@@ -1,0 +1,89 @@
+using System.Data.SqlClient;
+
+using Market.Lib.Persistence.Database;
+using Market.Lib.Persistence.Database.Attributes;
+using Market.Lib.Persistence.Database.Methods;
+using Market.Lib.Persistence.Database.Map;
+
+using Market.Lib.Forms.Search.Cadastro;
+
+using Market.Model.Lookup.Sistema.Acesso;
+    using Market.Lib.DataDynamic;
+using Market.Lib.Forms.Search;
+using Market.Lib.Forms.Managers.ConsultaManager;
+using Market.Lib.Exceptions;
+using Market.Lib.Forms.Search.Cadastro;
+using Market.Lib.Forms.Managers.ProcessoManager;
+using Market.Lib.Functions;
+using Market.Lib.Persistence.Attributes;
+using Market.Lib.Classes;
+using Market.Lib.Exceptions;
+using Market.Lib.Persistence;
+using Market.Lib.Forms.Search.Cadastro;
+using Market.Lib.Forms.Managers.ProcessoManager;
+using Market.Lib.Persistence.XPO;
+using Market.Lib.DataDynamic;
+
+namespace Market.Model.Entity.Sistema.Acesso
+{
+    /// <summary>
+    /// Encapsula as classes de usuário e grupo.
+    /// </summary>
+    public abstract class BaseUsuarioGrupoSistema : BaseDadoUsuarioDataHora {
+    }
+
+
+    /// <summary>
+    /// Usuários  do grupo.
+    /// </summary>
+    [TableAttribute("sistema", "tb_usuario_grupo", "Usuários do grupo")]
+    public class GrupoSistemaUsuario : BaseUsuarioGrupoSistema
+    {
+
+        #region Variáveis locais.
+        /// <summary>
+        /// Only CdUsuario is mapped to a column. The Usuario lookup is a view field built from it.
+        /// </summary>
+        private GrupoSistema grupo;
+        private int? cdUsuario;
+        private LookupUsuario usuario;
+        #endregion
+
+        #region Propriedades.
+
+        /// <summary>
+        /// O grupo o qual o usuário pertence.
+        /// </summary>
+        [FieldMaster]
+        public GrupoSistema Grupo
+        {
+            // FieldMaster marks the owning group. This class has no group column of its own; the
+            // link comes from the master.
+            get { return this.grupo; }
+            set { SetPropertyValue<GrupoSistema>( ref this.grupo, value, "Grupo" ); }
+        }
+
+        /// <summary>
+        /// Código do usuário.
+        /// </summary>
+        [Field(Name = "cd_usuario", IsPK = true, Domain = typeof(DmCodigo))]
+        public int? CdUsuario {
+            // cd_usuario is the key of the row within its group.
+            get { return this.cdUsuario; }
+            set { base.SetPropertyValue<int?>(ref this.cdUsuario, value, "CdUsuario"); }
+        }
+
+        /// <summary>
+        /// Usuário do sistema.
+        /// </summary>
+        [FieldView(ReferenceLookup = "CdUsuario", DisplayText="Usuário", Description = "Usuário do grupo", Domain = typeof(DmCodigo))]
+        public LookupUsuario Usuario {
+            // ReferenceLookup names CdUsuario as the lookup's source, so that string must change
+            // if CdUsuario is renamed.
+            get { return this.usuario; }
+            set { base.SetPropertyValue<LookupUsuario>(ref this.usuario, value, "Usuario"); }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using Market.Model.Entity.WMS.Cadastro;
+using Market.Lib.Model;
+using Market.Lib.Model.Attributes;
+
+namespace Market.Model.Entity.WMS.Armazenamento.Transferencia
+{
+    /// <summary>
+    /// Descreve o objeto da transferencia da posição do depósito
+    /// </summary>
+    public interface ITransferenciaPosicaoPaleteMistoItem
+    {
+        #region ChaveEnderecamento ( TransferenciaPosicao.Codigo, CdPalete  )
+
+        /// <summary>
+        /// Transferência que está o item do produto pertence
+        /// </summary>
+        TransferenciaPosicaoPaleteMisto TransferenciaPosicaoPaleteMisto { get; set; }
+
+        /// <summary>
+        /// Posição depósito destino
+        /// </summary>
+        PosicaoDeposito PosicaoDepositoDestino { get; set; }
+
+        #endregion
+
+    }
+}

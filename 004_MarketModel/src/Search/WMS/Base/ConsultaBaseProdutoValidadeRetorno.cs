@@ -1,0 +1,48 @@
+using System;
+using Market.Lib.Persistence.Database.Map;
+using Market.Model.Search.WMS.WMS;
+using Market.Model.Search.WMS.Base;
+using Market.Lib;
+using Market.Lib.Extension;
+using Market.Model.Entity.WMS.Tarefa;
+using Market.Model.Lookup.WMS.ControleEstoque.Inventario;
+using Market.Model.Entity.WMS.Inventario;
+using Market.Model.Entity.Patrimonial.Compra;
+using Market.Model.Search.WMS.WMS.WMS;
+using Market.Model.Entity.Sistema.Sistema;
+using Market.Model.Search.Sistema.Sistema;
+using Market.Model.Exceptions;
+using Market.Model.Entity.Sistema.Sistema.Enum;
+using Market.Model.Search.Sistema.Sistema.Base;
+using Market.Model.Entity.Produto;
+using Market.Lib.Validation;
+using Market.Lib.Functions;
+
+namespace Market.Model.Search.WMS.Base
+{
+    /// <summary>
+    /// Adds expiry date and supplier lot to the product row, for queries that split stock by batch.
+    /// </summary>
+    public abstract class ConsultaBaseProdutoValidadeRetorno : ConsultaBaseProdutoRetorno
+    {
+        private String loteFornecedor;
+
+        [Field(Name = "dt_validade", Domain = typeof (DmData))]
+        [FieldView(DisplayText = "Dt.Validade", DisplayTextImp = "Val.")]
+        public DateTime DtValidade { get; set; }
+
+        [Field(Name = "nr_lote_fornecedor",
+            Description = "Lote do produto no fornecedor",
+            Domain = typeof(DmVarchar30))]
+        [FieldView(DisplayText = "Lote")]
+        public String LoteFornecedor
+        {
+            // Returns an empty string when no lot was loaded, so callers and sorting never see
+            // null.
+            get { return loteFornecedor ?? String.Empty; }
+            // Goes through SetPropertyValue so change notification runs like it does for the other
+            // mapped properties.
+            set { SetPropertyValue(ref loteFornecedor, value, "LoteFornecedor"); }
+        }
+    }
+}

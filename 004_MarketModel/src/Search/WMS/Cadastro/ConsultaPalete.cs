@@ -1,0 +1,48 @@
+using Market.Model.Entity.WMS.Cadastro;
+using Market.Model.Lookup.WMS.Cadastro;
+using System.Collections.Generic;
+
+namespace Market.Model.Search.WMS.Cadastro
+{
+    /// <summary>
+    /// Pallet search; like boxes, the barcode is the position code followed by its check digit.
+    /// </summary>
+    public class ConsultaPalete : BaseConsultaObj<Palete>
+    {
+        public BaseConsultaFiltroPesquisa Pesquisa = new BaseConsultaFiltroPesquisa()
+        {
+            Titulo = "Cód.Barra",
+            Padrao = true,
+            Fields = new List<IBaseConsultaFields>() {
+                new BaseConsultaFields(){Field="cast(  cast(  cd_posicao_deposito as public.dm_varchar15) ||  cast( nr_digito_verificador as public.dm_varchar1) as public.dm_varchar15)",Type=TypeField.tfString},
+                new BaseConsultaFields(){Field="cd_posicao_deposito",Type=TypeField.tfInt}
+            }
+        };
+
+        public BaseConsultaFiltroLookup Deposito = new BaseConsultaFiltroLookup()
+        {
+            Titulo = "Depósito",
+            Padrao = true,
+            Obrigatorio = true,
+            Fields = new List<IBaseConsultaFields>() {
+                new BaseConsultaFields(){Field="cd_deposito",Type=TypeField.tfInt}    
+             },
+            Lookup = new LookupDeposito()
+        };
+
+        /// <summary>
+        /// Defaults to deposited pallets when the filter is enabled.
+        /// </summary>
+        public BaseConsultaFiltroLista Situacao = new BaseConsultaFiltroLista()
+        {
+            Titulo = "Situação",
+            Padrao = false,
+            Descricao = "Situação do palete.",
+            ValorPadrao = SituacaoPosicaoDeposito.Depositado,
+            Fields = new List<IBaseConsultaFields>() { 
+                new BaseConsultaFields(){Field="tp_situacao",Type=TypeField.tfInt}
+            },
+            EnumType = typeof(SituacaoPosicaoDeposito)
+        };
+    }
+}

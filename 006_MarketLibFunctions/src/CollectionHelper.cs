@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Market.Lib.Functions {
+
+	public static class CollectionHelper {
+
+		#region "Methods"
+
+		public static T Find<T>(this IEnumerator<T> enumerator, Predicate<T> match) {
+
+			enumerator.Reset();
+			while (enumerator.MoveNext()) {
+
+				if (match(enumerator.Current)) return enumerator.Current;
+
+			}
+
+			return default(T);
+		}
+		public static T Find<T>(this IEnumerator<T> enumerator, T item) {
+			return enumerator.Find((T i) => item.Equals(i));
+		}
+
+		public static T Find<T>(this IEnumerable<T> enumerable, Predicate<T> match) {
+			return enumerable.GetEnumerator().Find(match);
+		}
+		public static T Find<T>(this IEnumerable<T> enumerable, T item) {
+			return enumerable.Find((T i) => item.Equals(i));
+		}
+
+		public static Boolean Exists<T>(this IEnumerator<T> enumerator, Predicate<T> match) {
+
+			enumerator.Reset();
+			while (enumerator.MoveNext()) {
+
+				if (match(enumerator.Current)) return true;
+
+			}
+
+			return false;
+		}
+		public static Boolean Exists<T>(this IEnumerator<T> enumerator, T item) {
+			return Exists(enumerator, (T i) => item.Equals(i));
+		}
+
+		public static Boolean Exists<T>(this IEnumerable<T> enumerable, Predicate<T> match) {
+			return enumerable.GetEnumerator().Exists(match);
+		}
+		public static Boolean Exists<T>(this IEnumerable<T> enumerable, T item) {
+			return enumerable.Exists((T i) => item.Equals(i));
+		}
+		
+
+		#endregion
+
+
+	}
+
+}

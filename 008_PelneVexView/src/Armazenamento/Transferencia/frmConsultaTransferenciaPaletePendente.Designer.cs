@@ -1,0 +1,53 @@
+namespace PelneVex.View.Armazenamento.Transferencia
+{
+    partial class frmConsultaTransferenciaPaletePendente
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConsultaTransferenciaPaletePendente));
+            this.pnlRodape.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsConsulta)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnSelecionar
+            // 
+            this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
+            this.btnSelecionar.SELRANEXButton.Selecionado = false;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
+            // 
+            // btnExcluir
+            // 
+            this.btnExcluir.Location = new System.Drawing.Point(149, 36);
+            this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnExcluir.SELRANEXButton.ModoReduzido = true;
+            this.btnExcluir.SELRANEXButton.Selecionado = false;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
+            // 
+            // frmConsultaTransferenciaPaletePendente
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(239, 280);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmConsultaTransferenciaPaletePendente";
+            this.pnlRodape.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bdsConsulta)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,76 @@
+namespace PelneVex.View.Armazenamento.Transferencia
+{
+    partial class frmTransferirPaleteFechado
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTransferirPaleteFechado));
+            this.pnlRodape.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblTituloInferior
+            // 
+            this.lblTituloInferior.Size = new System.Drawing.Size(72, 19);
+            this.lblTituloInferior.Text = "PALETE";
+            // 
+            // txtCodBarra
+            // 
+            this.txtCodBarra.SELRANEX.AtributoSomenteLeitura = false;
+            this.txtCodBarra.SELRANEX.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.txtCodBarra.SELRANEX.DesabilitarFocoAutomatico = true;
+            this.txtCodBarra.SELRANEX.DisplayFormat = "###,##0.00";
+            this.txtCodBarra.SELRANEX.Hint = "";
+            this.txtCodBarra.SELRANEX.LabelTitulo = null;
+            this.txtCodBarra.SELRANEX.MaxTextLength = 14;
+            this.txtCodBarra.SELRANEX.Obrigatorio = false;
+            this.txtCodBarra.SELRANEX.PKey = false;
+            this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
+            this.txtCodBarra.SELRANEX.SomenteLeitura = false;
+            this.txtCodBarra.SELRANEX.SomenteNumeros = true;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.txtCodBarra.SELRANEX.Titulo = "";
+            this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtCodBarra.SELRANEX.ValorMinimo = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            // 
+            // btnConfirma
+            // 
+            this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnConfirma.SELRANEXButton.ModoReduzido = true;
+            this.btnConfirma.SELRANEXButton.Selecionado = false;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
+            // 
+            // frmTransferirPaleteFechado
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(239, 280);
+            this.Name = "frmTransferirPaleteFechado";
+            this.Text = "Transferir palete fechado";
+            this.pnlRodape.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}

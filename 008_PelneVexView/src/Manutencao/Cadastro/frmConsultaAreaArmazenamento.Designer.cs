@@ -1,0 +1,60 @@
+namespace PelneVex.View.Manutencao.Cadastro
+{
+    partial class frmConsultaAreaArmazenamento
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConsultaAreaArmazenamento));
+            this.pnlRodape.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsConsulta)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btnSelecionar
+            // 
+            this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
+            this.btnSelecionar.SELRANEXButton.Selecionado = false;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            // 
+            // btnSair
+            // 
+            this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnSair.SELRANEXButton.ModoReduzido = true;
+            this.btnSair.SELRANEXButton.Selecionado = false;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Back;
+            // 
+            // btnExcluir
+            // 
+            this.btnExcluir.Location = new System.Drawing.Point(138, 53);
+            this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnExcluir.SELRANEXButton.ModoReduzido = true;
+            this.btnExcluir.SELRANEXButton.Selecionado = false;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
+            this.btnExcluir.Visible = false;
+            // 
+            // frmConsultaAreaArmazenamento
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(239, 280);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmConsultaAreaArmazenamento";
+            this.pnlRodape.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bdsConsulta)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,164 @@
+namespace PelneVex.View.Separacao
+{
+    partial class frmSepararPaleteConfirmacao
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSepararPaleteConfirmacao));
+            this.ucEnderecoPalete = new PelneVex.View.UserControls.ucEnderecoCelula();
+            this.lbllocal = new System.Windows.Forms.Label();
+            this.btnNaoEncontrou = new Market.Base.Forms.Componentes.Button.MButton();
+            this.pnlNivel2.SuspendLayout();
+            this.pnlTopoConf.SuspendLayout();
+            this.pnlRodape.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblTituloInferior
+            // 
+            this.lblTituloInferior.Location = new System.Drawing.Point(6, 161);
+            this.lblTituloInferior.Size = new System.Drawing.Size(72, 19);
+            this.lblTituloInferior.Text = "PALETE";
+            // 
+            // txtCodBarra
+            // 
+            this.txtCodBarra.Location = new System.Drawing.Point(6, 185);
+            this.txtCodBarra.SELRANEX.AtributoSomenteLeitura = false;
+            this.txtCodBarra.SELRANEX.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.txtCodBarra.SELRANEX.DesabilitarFocoAutomatico = false;
+            this.txtCodBarra.SELRANEX.DisplayFormat = "###,##0.00";
+            this.txtCodBarra.SELRANEX.Hint = "";
+            this.txtCodBarra.SELRANEX.LabelTitulo = null;
+            this.txtCodBarra.SELRANEX.MaxTextLength = 0;
+            this.txtCodBarra.SELRANEX.Obrigatorio = false;
+            this.txtCodBarra.SELRANEX.PKey = false;
+            this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
+            this.txtCodBarra.SELRANEX.SomenteLeitura = false;
+            this.txtCodBarra.SELRANEX.SomenteNumeros = true;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.txtCodBarra.SELRANEX.Titulo = "";
+            this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.txtCodBarra.SELRANEX.ValorMinimo = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            // 
+            // btnConfirma
+            // 
+            this.btnConfirma.Location = new System.Drawing.Point(195, 184);
+            this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnConfirma.SELRANEXButton.ModoReduzido = true;
+            this.btnConfirma.SELRANEXButton.Selecionado = false;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Ok_32x32;
+            // 
+            // lblTituloSuperior
+            // 
+            this.lblTituloSuperior.Location = new System.Drawing.Point(6, 140);
+            // 
+            // btnVoltar
+            // 
+            this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnVoltar.SELRANEXButton.ModoReduzido = true;
+            this.btnVoltar.SELRANEXButton.Selecionado = false;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar_32x32;
+            // 
+            // ucEnderecoPalete
+            // 
+            this.ucEnderecoPalete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.ucEnderecoPalete.Location = new System.Drawing.Point(6, 67);
+            this.ucEnderecoPalete.Name = "ucEnderecoPalete";
+            this.ucEnderecoPalete.Size = new System.Drawing.Size(219, 57);
+            this.ucEnderecoPalete.TabIndex = 5;
+            // 
+            // lbllocal
+            // 
+            this.lbllocal.AutoSize = true;
+            this.lbllocal.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbllocal.Location = new System.Drawing.Point(6, 48);
+            this.lbllocal.Name = "lbllocal";
+            this.lbllocal.Size = new System.Drawing.Size(127, 14);
+            this.lbllocal.TabIndex = 6;
+            this.lbllocal.Text = "Dirija-se até o local:";
+            // 
+            // btnNaoEncontrou
+            // 
+            this.btnNaoEncontrou.Image = ((System.Drawing.Image)(resources.GetObject("btnNaoEncontrou.Image")));
+            this.btnNaoEncontrou.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnNaoEncontrou.Location = new System.Drawing.Point(48, 217);
+            this.btnNaoEncontrou.SELRANEXButton.DesabilitaAutomatico = true;
+            this.btnNaoEncontrou.SELRANEXButton.ModoReduzido = false;
+            this.btnNaoEncontrou.SELRANEXButton.Selecionado = false;
+            this.btnNaoEncontrou.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar_32x32;
+            this.btnNaoEncontrou.Name = "btnNaoEncontrou";
+            this.btnNaoEncontrou.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
+            this.btnNaoEncontrou.Size = new System.Drawing.Size(130, 27);
+            this.btnNaoEncontrou.TabIndex = 16;
+            this.btnNaoEncontrou.Text = "Não encontrou?";
+            this.btnNaoEncontrou.UseVisualStyleBackColor = true;
+            this.btnNaoEncontrou.Click += new System.EventHandler(this.btnNaoEncontrou_Click);
+            // 
+            // frmSepararPaleteConfirmacao
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.ClientSize = new System.Drawing.Size(239, 280);
+            this.Controls.Add(this.btnNaoEncontrou);
+            this.Controls.Add(this.lbllocal);
+            this.Controls.Add(this.ucEnderecoPalete);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "frmSepararPaleteConfirmacao";
+            this.Text = "Separar palete";
+            this.Controls.SetChildIndex(this.pnlRodape, 0);
+            this.Controls.SetChildIndex(this.lblTituloSuperior, 0);
+            this.Controls.SetChildIndex(this.lblTituloInferior, 0);
+            this.Controls.SetChildIndex(this.txtCodBarra, 0);
+            this.Controls.SetChildIndex(this.btnConfirma, 0);
+            this.Controls.SetChildIndex(this.pnlTopoConf, 0);
+            this.Controls.SetChildIndex(this.pnlNivel2, 0);
+            this.Controls.SetChildIndex(this.ucEnderecoPalete, 0);
+            this.Controls.SetChildIndex(this.lbllocal, 0);
+            this.Controls.SetChildIndex(this.btnNaoEncontrou, 0);
+            this.pnlNivel2.ResumeLayout(false);
+            this.pnlNivel2.PerformLayout();
+            this.pnlTopoConf.ResumeLayout(false);
+            this.pnlTopoConf.PerformLayout();
+            this.pnlRodape.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private PelneVex.View.UserControls.ucEnderecoCelula ucEnderecoPalete;
+        private System.Windows.Forms.Label lbllocal;
+        private Market.Base.Forms.Componentes.Button.MButton btnNaoEncontrou;
+
+    }
+}
