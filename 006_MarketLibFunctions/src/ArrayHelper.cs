@@ -1,4 +1,3 @@
-using Ionic.Zip;
 using System;
 using System.Collections.Generic;
 

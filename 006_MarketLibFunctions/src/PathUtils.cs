@@ -17,7 +17,7 @@ namespace Market.Lib.Functions
             {
                 if(index == 0)
                     throw new System.Exception("Erro na formação do diretório!\nExiste informação de retorno \"\\..\\\" a mais que o permitido pelo diretório informado!\n" + Path.Combine(paths));
-                arrayPath = arrayPath.Remove(index - 1, 2);
+                arrayPath = arrayPath.Remove<string>(index - 1, 2);
             }
 
             if (!arrayPath.IsEmpty())

@@ -1,6 +1,5 @@
 using System;
 using System.Net.Sockets;
-using Ionic.Zip;
 
 namespace Market.Lib.Socket.Ftp
 {

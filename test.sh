@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test project under Mono + Xvfb against a throw-away
+# PostgreSQL 15 on 127.0.0.1 (created here unless PELNEVEX_TEST_PORT names a running one).
+# Ends with the line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+root=$(pwd)
+export MONO_IOMAP=all
+PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+if [ -z "${PELNEVEX_TEST_PORT:-}" ]; then
+  export PELNEVEX_TEST_PORT=54329
+  pgdir=$(mktemp -d /tmp/pelnevex-pg.XXXXXX)
+  chown postgres "$pgdir"
+  su postgres -c "$PGBIN/initdb -D $pgdir/data -A trust -U postgres -E UTF8 --locale=C.UTF-8" >/dev/null || exit 1
+  su postgres -c "$PGBIN/pg_ctl -D $pgdir/data -o '-p $PELNEVEX_TEST_PORT -c listen_addresses=127.0.0.1 -k $pgdir' -l $pgdir/log -w start" >/dev/null || exit 1
+  trap 'su postgres -c "$PGBIN/pg_ctl -D $pgdir/data -m immediate stop" >/dev/null 2>&1; rm -rf "$pgdir"' EXIT
+fi
+export PELNEVEX_TEST_DB=pelnevex_test
+psql="psql -h 127.0.0.1 -p $PELNEVEX_TEST_PORT -U postgres -v ON_ERROR_STOP=1 -q"
+$psql -d postgres -c "drop database if exists $PELNEVEX_TEST_DB" -c "create database $PELNEVEX_TEST_DB" || exit 1
+if [ -d database ]; then
+  for f in database/*.sql; do $psql -d $PELNEVEX_TEST_DB -f "$f" >/dev/null || { echo "schema script $f failed"; exit 1; }; done
+fi
+dotnet build PelneVex.slnx -c Debug -v q -nologo || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net481/xunit.console.exe)
+passed=0; failed=0; rc=0
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+  xml=$(mktemp); 
+  xvfb-run -a mono "$runner" "$dll" -xml "$xml" -noshadow -parallel none || rc=1
+  p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+  e=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+  passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0})); rm -f "$xml"
+done
+echo "$passed passed, $failed failed"
+[ $rc -eq 0 ] && [ $failed -eq 0 ] && [ $passed -gt 0 ]
