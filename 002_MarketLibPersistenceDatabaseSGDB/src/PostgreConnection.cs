@@ -81,9 +81,12 @@ namespace Market.Lib.Persistence.Database.SGDB.Postgre
             PostgreUtils.CancelBackend(this.Connection, commandId);
         }
 
+        /// <summary>
+        /// SQLSTATE query_canceled, which the server reports whatever its message language
+        /// </summary>
         public override string GetCancelCommandErrorMessage()
         {
-            return "cancelando comando por causa de um pedido do usuário";
+            return "57014";
         }
 
         #endregion

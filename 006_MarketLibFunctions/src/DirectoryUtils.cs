@@ -26,12 +26,13 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// Adds a trailing backslash unless one is already there; empty or blank input is returned
-        /// unchanged.
+        /// Adds a trailing directory separator (a backslash on Windows) unless one is already
+        /// there; empty or blank input is returned unchanged.
         /// </summary>
         public static string DirBarra(string path)
         {
-            return path.IsEmpty(true) ? path : path + (path.EndsWith("\\") ? "" : "\\");
+            string barra = Path.DirectorySeparatorChar.ToString();
+            return path.IsEmpty(true) ? path : path + (path.EndsWith(barra) ? "" : barra);
         }
 
         public static List<string> GetFiles(string path, string searchPattern, SearchOption searchOption = SearchOption.TopDirectoryOnly)
@@ -41,13 +42,14 @@ namespace Market.Lib.Functions
 
         }
         /// <summary>
-        /// Prefers LocalAppData and falls back to AppData when the former is not set.
+        /// Prefers the local application data folder and falls back to the roaming one when the
+        /// former is not set.
         /// </summary>
         public static string GetAppData()
         {
-            var appDataFolder = System.Environment.GetEnvironmentVariable("LocalAppData");
+            var appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
             if (appDataFolder.IsEmpty(true))
-                appDataFolder = System.Environment.GetEnvironmentVariable("AppData");
+                appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             return DirBarra(appDataFolder);
         }

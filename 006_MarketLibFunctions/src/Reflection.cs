@@ -78,7 +78,7 @@ namespace Market.Lib.Functions
         /// <summary>
         /// Indica se o tipo, ou o tipo do objeto (se instância), é primitivo
         /// </summary>
-        public static bool IsPrimitiveType(object o)
+        public static bool IsPrimitiveType(this object o)
         {
             if (o == null)
                 return false;

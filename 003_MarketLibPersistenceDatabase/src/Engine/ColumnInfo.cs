@@ -34,7 +34,17 @@ namespace Market.Lib.Persistence.Database.Engine
             /// Valor ID provindo de um enumerado gerado pelo Astract Ressource Generator 
             /// Exemplo: Informa o Código no atributo TypeId e no atributo DsTypeId seta a descrição do enum
             /// </summary>
-            Enum
+            Enum,
+
+            // Outros nomes usados pelos chamadores
+            Default = None,
+            LookupDescricao = DsLookup,
+            Description = DsLookup,
+            Label = DsLookup,
+            /// <summary>
+            /// Coluna de valor numérico, alinhada a direita
+            /// </summary>
+            Numeric
         }
 
         /// <summary>

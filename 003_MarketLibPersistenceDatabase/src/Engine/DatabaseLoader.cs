@@ -339,7 +339,7 @@ namespace Market.Lib.Persistence.Database.Engine {
     }
 
 
-    public static void SetObjectValues(Object obj, DataRow row, IConnection connection, Object ownerObj) {
+    public static void SetObjectValues(Object obj, DataRow row, IConnection connection, Object ownerObj = null) {
       if (obj == null || row == null) {
         var ex = new MException("[" + typeof(DatabaseLoader).FullName + "->SetObjectValues(object, IDataReader)] Parâmetro \"obj\" e/ou \"row\" não podem ser null!");
         if (LogManager.Enabled) {
@@ -363,11 +363,11 @@ namespace Market.Lib.Persistence.Database.Engine {
           Type memberType = memberInfo.GetMemberType();
           Object value = row.GetValue(field.Name, false);
           if (field.Domain != null) {
-            // Only the first static method marked DomainInterceptValue of type Get transforms the
+            // Only the first static method marked DomainInterceptValue of type GetObjectValue transforms the
             // raw column value; any later ones are skipped because of the break.
             foreach (var methodInfo in field.Domain.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static)) {
               var interceptValue = methodInfo.GetCustomAttribute<DomainInterceptValue>();
-              if (interceptValue != null && interceptValue.Type == DomainInterceptValueType.Get) {
+              if (interceptValue != null && interceptValue.Type == DomainInterceptValueType.GetObjectValue) {
                 Object[] parameters = new object[] { value };
                 value = methodInfo.Invoke(null, parameters);
                 break;

@@ -434,7 +434,9 @@ namespace Market.Lib.Persistence.Database.Engine
                             // A child field gets the owner's value when its column name equals the
                             // owner's key name or its ReferenceField points to it. For example,
                             // owner key ID=7 sets a child field with ReferenceField "ID" to 7.
-                            foreach (KeyValuePair<Field, object> pkDetail in DatabaseUtils.GetFields<Field>(detailObj, (listF, listV) => listF.Name.Equals(pkValue.Key.Name) || !StringHelper.IsEmpty(listF.ReferenceField, true) && listF.ReferenceField.Equals(pkValue.Key.Name)))
+                            // GetFields gives null when the child has no such field (it then links to the
+                            // owner only through its FieldMaster member).
+                            foreach (KeyValuePair<Field, object> pkDetail in DatabaseUtils.GetFields<Field>(detailObj, (listF, listV) => listF.Name.Equals(pkValue.Key.Name) || !StringHelper.IsEmpty(listF.ReferenceField, true) && listF.ReferenceField.Equals(pkValue.Key.Name)) ?? new Dictionary<Field, object>())
                             {
                                 // Only primitive-typed fields are set, so navigation properties
                                 // that refer back to the owner object are left as they are.
@@ -644,7 +646,7 @@ namespace Market.Lib.Persistence.Database.Engine
         private static void InsertDetailManyToManyItem(object newObj, object oldObj, object ownerObj, IConnection connection, FieldDetail fieldDetail)
         {
             Dictionary<Field, object> values = DatabaseUtils.GetManyToManyRelationship(newObj, ownerObj, fieldDetail, ConnectionHelper.GetConn(connection).DefaultValues);
-            string sql = ConnectionHelper.GetConn(connection).SGDB.GetDML_Insert(fieldDetail.ManyToManyTable, values);
+            string sql = ConnectionHelper.GetConn(connection).SGDB.GetDML_Insert(fieldDetail.ManyToManyTable, values, null);
             ConnectionHelper.GetConn(connection).ExecuteNonQuery(sql);
         }
 

@@ -7,7 +7,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Market.Lib.Functions.Linq;
 
 namespace Market.Lib.Persistence.Database.Engine
 {
@@ -94,7 +93,7 @@ namespace Market.Lib.Persistence.Database.Engine
             return (((type is Type) ? (Type)type : type.GetType()).GetCustomAttribute<TableAttribute>() != null);
         }
 
-        public static TableAttribute GetTable(object type)
+        public static TableAttribute GetTable(this object type)
         {
             if (type == null)
             {
@@ -147,7 +146,7 @@ namespace Market.Lib.Persistence.Database.Engine
             return (E)ret;
         }
 
-        public static E GetField<E>(MemberInfo info) where E : Attribute, IBaseFieldAttribute
+        public static E GetField<E>(this MemberInfo info) where E : Attribute, IBaseFieldAttribute
         {
             return GetFieldInternal<E>(info, true);
         }
@@ -192,7 +191,7 @@ namespace Market.Lib.Persistence.Database.Engine
 
         }
 
-        public static Dictionary<E, object> GetFields<E>(object obj, FilterField<E> filterFieldMethod = null) where E : Attribute, IBaseFieldAttribute
+        public static Dictionary<E, object> GetFields<E>(this object obj, FilterField<E> filterFieldMethod = null) where E : Attribute, IBaseFieldAttribute
         {
             if (obj == null)
             {
@@ -390,7 +389,7 @@ namespace Market.Lib.Persistence.Database.Engine
             Dictionary<Field, object> pkFields = DatabaseUtils.GetFieldsToPersist(obj, defaultValues: defaultValues, filterFieldMethod: delegate (Field f, object v)
             {
                 // The name comparison ignores case, while GetFieldInfo compares names exactly.
-                return StringHelper.EqualsIgnoreCase(f.Name, fieldName, ignoreWhiteSpace: false);
+                return StringHelper.EqualsIgnoreCase(f.Name, fieldName, autoTrim: false);
             });
             // Returns default(KeyValuePair), whose Key is null, when no field matches. The callers
             // above then dereference pair.Key.
@@ -491,14 +490,33 @@ namespace Market.Lib.Persistence.Database.Engine
                 return;
             }
             Type type = DatabaseUtils.GetMemberType(info);
+            // A nullable member keeps a null value as null; otherwise it is converted like its
+            // underlying type.
+            Type nullableType = Nullable.GetUnderlyingType(type);
+            if (nullableType != null)
+            {
+                if (value == null || value is DBNull)
+                    value = null;
+                else
+                    type = nullableType;
+            }
             // Database values may come back as a wider or different numeric type, so they are
-            // converted to the member's exact type first. A null value becomes 0 for every type
-            // here, including long? and double?.
-            if (type == typeof(float) && !(value is float))
+            // converted to the member's exact type first. A null value becomes 0 for the
+            // non-nullable numeric types. A time column comes back as TimeSpan and is kept as the
+            // time of day of a DateTime member.
+            if (value == null && nullableType != null)
+            {
+                // null is assigned as is
+            }
+            else if (type == typeof(DateTime) && value is TimeSpan)
+            {
+                value = new DateTime(((TimeSpan)value).Ticks);
+            }
+            else if (type == typeof(float) && !(value is float))
             {
                 value = Convert.ToSingle(value);
             }
-            else if ((type == typeof(double) || type == typeof(double?)) && !(value is double))
+            else if (type == typeof(double) && !(value is double))
             {
                 value = Convert.ToDouble(value);
             }
@@ -515,10 +533,6 @@ namespace Market.Lib.Persistence.Database.Engine
                 value = Convert.ToInt32(value);
             }
             else if (type == typeof(long) && !(value is long))
-            {
-                value = Convert.ToInt64(value);
-            }
-            else if (type == typeof(long?))
             {
                 value = Convert.ToInt64(value);
             }
@@ -620,8 +634,8 @@ namespace Market.Lib.Persistence.Database.Engine
                     ((IMappedLookup)newObj).NotifyBeforeLookupChanged(newObj.ToString(), true);
                     // The notifications wrap the load, so listeners see the state both before and
                     // after the record is filled.
-                    DatabaseLoader.Load(newObj, load_OneToManyRelashionship: true, connection: connection);
-                    ((IMappedLookup)newObj).NotifyLookupChanged();
+                    DatabaseLoader.Load(newObj, connection: connection);
+                    ((IMappedLookup)newObj).NotifyLookupChanged(string.Empty, string.Empty, true);
 
                     if (referenceObj is IMappedObject && isNew)
                     {
@@ -694,11 +708,11 @@ namespace Market.Lib.Persistence.Database.Engine
             }
         }
 
-        public static void CheckInstance(object obj, MethodBase callMethod, string msg)
+        public static void CheckInstance(this object obj, MethodBase callMethod, string msg)
         {
             if (obj == null)
             {
-                PersistException e = new PersistException(callMethod.Name + ": " + msg, obj, PersistExceptionType.NullReference);
+                PersistException e = new PersistException(callMethod.Name + ": " + msg, obj, PersistExceptionType.NullReference, null);
                 if (LogManager.Enabled)
                 {
                     LogManager.Instance.Error(e);
@@ -707,13 +721,13 @@ namespace Market.Lib.Persistence.Database.Engine
             }
         }
 
-        public static void CheckTableAnnotation(object obj, MethodBase callMethod)
+        public static void CheckTableAnnotation(this object obj, MethodBase callMethod)
         {
             // GetTable returns null for a null obj, so obj.GetType() would then throw before this
             // exception is built.
             if (DatabaseUtils.GetTable(obj) == null)
             {
-                PersistException e = new PersistException(callMethod.Name + ": Classe \"" + obj.GetType().FullName + "\" não esta mapeada com o atributo \"Table\".", obj, PersistExceptionType.TableAttributeNotFound);
+                PersistException e = new PersistException(callMethod.Name + ": Classe \"" + obj.GetType().FullName + "\" não esta mapeada com o atributo \"Table\".", obj, PersistExceptionType.TableAttributeNotFound, null);
                 if (LogManager.Enabled)
                 {
                     LogManager.Instance.Error(e);

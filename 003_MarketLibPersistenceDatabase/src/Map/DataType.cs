@@ -56,8 +56,48 @@ namespace Market.Lib.Persistence.Database.Map
         /// </summary>
         BigInt = Char << 11,
         /// <summary>
+        /// Tipo FLOAT (real)
+        /// </summary>
+        Float = Char << 12,
+        /// <summary>
+        /// Tipo identificador único (UNIQUEIDENTIFIER / UUID)
+        /// </summary>
+        UNIQUE_IDENTIFIER = Char << 13,
+        /// <summary>
         /// Tipo Desconhecido
         /// </summary>
-        Unknow = 0
+        Unknow = 0,
+
+        // Outros nomes usados pelos chamadores para os mesmos tipos
+        Int = Integer,
+        Int32 = Integer,
+        Serial = Integer,
+        dtInteger = Integer,
+        ftInt = Integer,
+        LongInt = BigInt,
+        Long = BigInt,
+        Int64 = BigInt,
+        tdLong = BigInt,
+        ShortInt = SmallInt,
+        VarChar = Varchar,
+        String = Varchar,
+        StringType = Varchar,
+        dtVarChar = Varchar,
+        ftString = Varchar,
+        tdString = Varchar,
+        tyString = Varchar,
+        /// <summary>
+        /// Qualquer tipo texto (CHAR ou VARCHAR), para teste de bits
+        /// </summary>
+        Text = Char | Varchar,
+        Bool = Boolean,
+        dtBool = Boolean,
+        dtNumerico = Numeric,
+        Currency = Decimal,
+        ftDecimal = Decimal,
+        tdDouble = Double,
+        dtDateTime = DateTime,
+        tyDateTime = DateTime,
+        ftDate = Date
     }
 }

@@ -22,6 +22,13 @@ namespace Market.Lib.Persistence.Database.Map
         /// Torna todo atributo em caixa baixa
         /// </summary>
         Lower,
+
+        // Outros nomes usados pelos chamadores
+        UpperCase = Upper,
+        Uppercase = Upper,
+        ConvertTextToUpper = Upper,
+        ccUpper = Upper,
+        Lowercase = Lower,
     }
 
     /// <summary>
@@ -30,6 +37,10 @@ namespace Market.Lib.Persistence.Database.Map
     [Flags]
     public enum FieldFlags
     {
+        /// <summary>
+        /// Nenhuma flag
+        /// </summary>
+        None = 0,
         /// <summary>
         /// Esconde o campo ao executar o comando SQL de insert
         /// </summary>

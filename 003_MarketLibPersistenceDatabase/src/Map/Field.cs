@@ -169,5 +169,15 @@ namespace Market.Lib.Persistence.Database.Map
             View = null;
             CharCase = FieldCharCase.Normal;
         }
+
+        /// <summary>
+        /// Construtor com nome, descrição e, opcionalmente, o domínio do campo
+        /// </summary>
+        public Field(string name, string description, Type domain = null) : this()
+        {
+            Name = name;
+            Description = description;
+            Domain = domain;
+        }
     }
 }

@@ -23,6 +23,13 @@ namespace Market.Lib.Persistence.Database.Map
         /// <summary>
         /// Alinhamento a Esquerda
         /// </summary>
-        Left
+        Left,
+
+        // Outros nomes usados pelos chamadores
+        Nenhum = Default,
+        Direita = Right,
+        Centralizado = Center,
+        Centro = Center,
+        Esquerda = Left
     }
 }

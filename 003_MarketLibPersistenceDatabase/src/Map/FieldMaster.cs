@@ -76,11 +76,4 @@ namespace Market.Lib.Persistence.Database.Map
         }
     }
 
-    internal class IBaseConsulta
-    {
-        public IBaseConsulta()
-        {
-        }
-    }
-
 }

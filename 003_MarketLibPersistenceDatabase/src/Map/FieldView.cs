@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using Market.Lib.Core.Classes;
 using Market.Lib.Persistence.Database.Engine;
 
 namespace Market.Lib.Persistence.Database.Map

@@ -16,7 +16,15 @@ namespace Market.Lib.Persistence.Database.Map
         /// <summary>
         /// Gatilho de deletar do banco de dados o registro do objeto
         /// </summary>
-        Delete = Insert << 2
+        Delete = Insert << 2,
+        /// <summary>
+        /// Gatilho de gravar (atualizar) um registro já existente do objeto
+        /// </summary>
+        Save = Update,
+        /// <summary>
+        /// Gatilho de gravar o objeto em qualquer caso, seja inserção ou atualização
+        /// </summary>
+        SaveAnyway = Insert | Update
     }
 
     /// <summary>
@@ -39,6 +47,10 @@ namespace Market.Lib.Persistence.Database.Map
         /// <summary>
         /// Reage antes da transação mas antes de comitar a mesma, neste momento representa que a operação que acarretar gatilhos será comitada ou não, cada gatilho poderá decidir se verdadeiro for retornado como verdadeiro para o método chamador e este rejeitar a transação ou aceitar que ela seja comitada.
         /// </summary>
-        BeforeTransaction = After << 3
+        BeforeTransaction = After << 3,
+        /// <summary>
+        /// Reage já dentro da transação, antes de executar o comando (mesmo momento de Before)
+        /// </summary>
+        OnInBeginTransaction = Before
     }
 }

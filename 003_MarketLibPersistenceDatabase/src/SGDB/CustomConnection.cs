@@ -183,8 +183,8 @@ namespace Market.Lib.Persistence.Database.SGDB
         }
 
         /// <summary>
-        /// If the error message contains the engine's cancel-command text after the first
-        /// character, an empty table is returned instead of throwing. Engines that do not override
+        /// If the error message contains the engine's cancel-command text, an empty table is
+        /// returned instead of throwing. Engines that do not override
         /// GetCancelCommandErrorMessage throw a new exception from that check, which replaces the
         /// original error.
         /// </summary>
@@ -205,7 +205,7 @@ namespace Market.Lib.Persistence.Database.SGDB
                 if (
                     ex.Message.IndexOf(
                         this.GetCancelCommandErrorMessage()
-                    ) > 0
+                    ) >= 0
                 )
                 {
                     return new DataTable();
@@ -245,7 +245,13 @@ namespace Market.Lib.Persistence.Database.SGDB
         public abstract List<string> GetTables(string schema = "");
 
         /// <summary>
-        /// The counter goes up only after BeginTransaction succeeds.
+        /// Transação em execução na conexão, reutilizada pelas chamadas aninhadas de BeginTransation
+        /// </summary>
+        private IDbTransaction currentTransaction;
+
+        /// <summary>
+        /// The counter goes up only after BeginTransaction succeeds. While a transaction is open
+        /// (TransactionCount > 0) the same transaction is returned, as IConnection documents.
         /// </summary>
         public IDbTransaction BeginTransation()
         {
@@ -253,7 +259,12 @@ namespace Market.Lib.Persistence.Database.SGDB
 
             try
             {
-                var transaction = this.Connection.BeginTransaction();
+                if (this.TransactionCount <= 0 || this.currentTransaction == null)
+                {
+                    this.currentTransaction = this.Connection.BeginTransaction();
+                    this.TransactionCount = 0;
+                }
+                var transaction = this.currentTransaction;
                 this.TransactionCount++;
 
                 if (LogManager.Enabled)
@@ -276,6 +287,7 @@ namespace Market.Lib.Persistence.Database.SGDB
 
         /// <summary>
         /// The counter is decremented before Commit runs, so it drops even when the commit throws.
+        /// A nested call only decrements it; the outermost one commits.
         /// </summary>
         public void Commit(IDbTransaction transaction)
         {
@@ -284,7 +296,11 @@ namespace Market.Lib.Persistence.Database.SGDB
             this.TransactionCount--;
             try
             {
-                transaction.Commit();
+                if (this.TransactionCount <= 0)
+                {
+                    this.currentTransaction = null;
+                    transaction.Commit();
+                }
 
                 if (LogManager.Enabled)
                 {
@@ -304,7 +320,7 @@ namespace Market.Lib.Persistence.Database.SGDB
 
         /// <summary>
         /// As with Commit, the counter drops before the rollback is attempted, whether or not it
-        /// succeeds.
+        /// succeeds. A nested call only decrements it; the outermost one rolls back.
         /// </summary>
         public void Rollback(IDbTransaction transaction)
         {
@@ -313,7 +329,11 @@ namespace Market.Lib.Persistence.Database.SGDB
             this.TransactionCount--;
             try
             {
-                transaction.Rollback();
+                if (this.TransactionCount <= 0)
+                {
+                    this.currentTransaction = null;
+                    transaction.Rollback();
+                }
 
                 if (LogManager.Enabled)
                 {

@@ -205,7 +205,7 @@ namespace Market.Lib.Persistence.Database.SGDB
             });
 
             //Pegar os valores antigos
-            var oldValues = DatabaseUtils.GetFieldsToPersist(oldObj);
+            var oldValues = DatabaseUtils.GetFieldsToPersist(oldObj, this.Connection.DefaultValues);
 
             Dictionary<Field, object> values = null;
             //Caso tenha valores antigos montar estrutura com valores que foram alterados
@@ -674,12 +674,14 @@ namespace Market.Lib.Persistence.Database.SGDB
                     case DataType.Boolean: result = GetSQLPart_FieldValueBoolean((bool)_value); break;
                     case DataType.Numeric:
                     case DataType.Double:
+                    case DataType.Float:
                     case DataType.Decimal:
                         result = _value.ToString().Replace(",", "."); break;
                     case DataType.Date: result = DateTimeHelper.FormatoDataDB((DateTime)_value); break;
                     case DataType.Time: result = DateTimeHelper.FormatoHoraDB((DateTime)_value); break;
                     case DataType.DateTime: result = DateTimeHelper.FormatoDataHoraDB((DateTime)_value); break;
-                    default: result = _value.ToString(); break;
+                    // Numbers keep the dot as decimal separator under any culture.
+                    default: result = Convert.ToString(_value, System.Globalization.CultureInfo.InvariantCulture); break;
                 }
                 if (fieldType.DataType.RequireQuote())
                 {

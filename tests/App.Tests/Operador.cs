@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Market.Base.Forms.ViewCollector;
+
+namespace PelneVex.Tests.App
+{
+    /// <summary>
+    /// Answers the modal windows that a program step opens, as the operator would. Each answer is
+    /// tried, in order, against the top open window on a WinForms timer, so it runs inside the
+    /// ShowDialog loop of the program itself. A window nobody answers for 15 s is closed and
+    /// recorded in Inesperadas, so a test fails instead of hanging.
+    /// </summary>
+    public sealed class Operador : IDisposable
+    {
+        private readonly List<Func<Form, bool>> respostas;
+        private readonly Timer timer = new Timer { Interval = 50 };
+        private Form esperando;
+        private DateTime desde;
+
+        public List<string> Mensagens { get; } = new List<string>();
+        public List<string> Inesperadas { get; } = new List<string>();
+        public int Pendentes => respostas.Count;
+
+        public Operador(params Func<Form, bool>[] respostas)
+        {
+            this.respostas = respostas.ToList();
+            timer.Tick += (s, e) => responder();
+            timer.Start();
+        }
+
+        private void responder()
+        {
+            Form topo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (topo == null) return;
+            if (respostas.Count > 0)
+            {
+                // Removed before it runs: the answer may open another window, answered by a
+                // later tick inside that window's own loop.
+                Func<Form, bool> resposta = respostas[0];
+                respostas.RemoveAt(0);
+                if (resposta(topo)) { esperando = null; return; }
+                respostas.Insert(0, resposta);
+            }
+            if (esperando != topo) { esperando = topo; desde = DateTime.Now; return; }
+            if ((DateTime.Now - desde).TotalSeconds > 15)
+            {
+                Inesperadas.Add(topo.GetType().Name + ": " + TextoMensagem(topo));
+                topo.Close();
+            }
+        }
+
+        /// <summary>Adds answers after the ones already waiting.</summary>
+        public Operador Responder(params Func<Form, bool>[] mais)
+        {
+            respostas.AddRange(mais);
+            return this;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+
+        // ----- answers -----
+
+        /// <summary>Types login and password on a login window and presses Entrar.</summary>
+        public static Func<Form, bool> Login(string login, string senha)
+        {
+            return f =>
+            {
+                if (!(f is frmBaseCollectorLogin)) return false;
+                Campo<Control>(f, "txtLogin").Text = login;
+                Campo<Control>(f, "txtSenha").Text = senha;
+                Campo<Button>(f, "btnEntrar").PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>Leaves a login window with Sair.</summary>
+        public static Func<Form, bool> SairLogin()
+        {
+            return f =>
+            {
+                if (!(f is frmBaseCollectorLogin)) return false;
+                Campo<Button>(f, "btnSair").PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>Notes a collector message and presses its option 1 (SIM/OK) or 2 (NÃO).</summary>
+        public Func<Form, bool> Mensagem(int opcao = 1)
+        {
+            return f =>
+            {
+                if (!(f is frmBaseMsgCollector)) return false;
+                Mensagens.Add(TextoMensagem(f));
+                Campo<Button>(f, "btnOpcao" + opcao).PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary>Runs an action on the first window of type T.</summary>
+        public static Func<Form, bool> Em<T>(Action<T> acao) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T)) return false;
+                acao((T)f);
+                return true;
+            };
+        }
+
+        private static string TextoMensagem(Form f)
+        {
+            Control lbl = f is frmBaseMsgCollector ? Campo<Control>(f, "lblMensagem") : null;
+            return lbl != null ? lbl.Text : f.Text;
+        }
+
+        // ----- reflection on the program's own members -----
+
+        public static T Campo<T>(object obj, string nome) where T : class
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(obj);
+            }
+            throw new MissingFieldException(obj.GetType().Name, nome);
+        }
+
+        public static object Chamar(object obj, string nome, params object[] args)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo mi = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == nome && m.GetParameters().Length == args.Length);
+                if (mi != null)
+                {
+                    try { return mi.Invoke(obj, args); }
+                    catch (TargetInvocationException e) { throw e.InnerException; }
+                }
+            }
+            throw new MissingMethodException(obj.GetType().Name, nome);
+        }
+    }
+}
