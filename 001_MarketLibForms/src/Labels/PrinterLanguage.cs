@@ -122,7 +122,7 @@ namespace Market.Lib.Forms.Labels
             // Dados is not cleared, so a second Imprimir on the same object sends every record
             // again.
             string buffer = (this as IPrinterLanguage).Etiqueta();
-            Devices.PrinterDirect.SendStringToPrinter(impressora, buffer);
+            Devices.RawPrinterStandIn.SendStringToPrinter(impressora, buffer);
         }
     }
 }

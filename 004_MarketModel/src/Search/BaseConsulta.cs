@@ -19,7 +19,6 @@ using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
 
 using Market.Model.Entity;
-using Market.Model.Auxiliar;
 
 namespace Market.Model.Search
 {

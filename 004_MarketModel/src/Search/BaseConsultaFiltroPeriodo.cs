@@ -11,8 +11,6 @@ using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Persistence.Database.Exception;
-using Market.Model.Auxiliar;
 
 namespace Market.Model.Search
 {

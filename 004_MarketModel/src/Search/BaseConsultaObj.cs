@@ -14,7 +14,6 @@ using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
 
 using Market.Model.Entity;
-using Market.Model.Auxiliar;
 
 namespace Market.Model.Search
 {
@@ -70,7 +69,7 @@ namespace Market.Model.Search
         protected virtual string[] getOrderByDefault()
         {
             orderBy = null;
-            var fields = DatabaseUtils.GetFieldsToPersist((IBaseDado)Activator.CreateInstance(GetTypeItem()));
+            var fields = DatabaseUtils.GetFieldsToPersist((IBaseDado)Activator.CreateInstance(GetTypeItem()), null);
 
             var s = string.Empty;
     

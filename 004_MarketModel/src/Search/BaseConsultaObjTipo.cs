@@ -14,17 +14,14 @@ using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
 
 using Market.Lib.Functions;
-using Market.Lib.Persistence.Database.Exception;
 using Market.Model.Entity.Sistema;
 
 using Market.Model.Entity;
-using Market.Model.Auxiliar;
 
 namespace Market.Model.Search
 {
     public abstract class BaseConsultaObjTipo<T> : BaseConsultaTipo<T>,
         IBaseConsultaObjTipo
-        where T: class, IBaseDado, new()
     {
         #region private
         const int LIMIT_DEFAULT = 10;

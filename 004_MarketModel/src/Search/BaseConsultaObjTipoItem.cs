@@ -14,7 +14,6 @@ using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
 
 using Market.Model.Entity;
-using Market.Model.Auxiliar;
 
 namespace Market.Model.Search
 {
@@ -61,7 +60,7 @@ namespace Market.Model.Search
         public virtual string[] GetOrderByDefault()
         {
             string[] orderBy = null;
-            var fields = DatabaseUtils.GetFieldsToPersist((IBaseDado)Activator.CreateInstance(GetTypeItem()));
+            var fields = DatabaseUtils.GetFieldsToPersist((IBaseDado)Activator.CreateInstance(GetTypeItem()), null);
             
             var s = string.Empty;
 

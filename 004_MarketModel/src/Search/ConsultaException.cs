@@ -11,7 +11,7 @@ namespace Market.Model.Search
         public IBaseConsulta ObjConsulta;
         public string Sql = string.Empty;
 
-        public ConsultaException(string message, IBaseConsulta objConsulta, string sql) : base(message)
+        public ConsultaException(string message, IBaseConsulta objConsulta, string sql = "") : base(message)
         {
             this.ObjConsulta = objConsulta;
             Sql = sql;

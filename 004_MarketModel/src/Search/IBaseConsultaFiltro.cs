@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Market.Lib.Library.Utils;
 using System.ComponentModel;
 using Market.Lib.Persistence.Database.Map;
 

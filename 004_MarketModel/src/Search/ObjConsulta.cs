@@ -5,7 +5,6 @@ using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.Database.Exceptions;
 
 namespace Market.Model.Search
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;
-using Market.Model.Entity.Estoque.Compras;
 using Market.Model.Lookup.Cadastro.Loja;
 using Market.Model.Search.Patrimonial;
 using Market.Model.DBFunctions.Estoque;

@@ -1,17 +1,13 @@
 using System.Linq;
 
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
-using Market.Lib.Persistence.Database.Methods;
 
-using Market.Lib.Classes;
 using Market.Lib.Persistence;
 
 using Market.Model.Lookup.Sistema;
 using Market.Model.Lookup.Sistema.Acesso;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Classes;
 using Market.Lib.Persistence;
 
 namespace Market.Model.Entity.Sistema

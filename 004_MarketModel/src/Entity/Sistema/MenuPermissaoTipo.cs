@@ -2,29 +2,14 @@ using System.Data.SqlClient;
 
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
-using Market.Lib.Persistence.Database.Methods;
 
 using Market.Model.Lookup.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Forms.Search;
-using Market.Lib.Forms.Search.Cadastro;
-using Market.Lib.DataDynamic;
 using Market.Lib.Forms.Search;
-using Market.Lib.Forms.Managers.ConsultaManager;
-using Market.Lib.Exceptions;
-using Market.Lib.Forms.Search.Cadastro;
-using Market.Lib.Forms.Managers.ProcessoManager;
 using Market.Lib.Functions;
-using Market.Lib.Persistence.Attributes;
-using Market.Lib.Classes;
-using Market.Lib.Exceptions;
 using Market.Lib.Persistence;
-using Market.Lib.Forms.Search.Cadastro;
-using Market.Lib.Forms.Managers.ProcessoManager;
-using Market.Lib.Persistence.XPO;
-using Market.Lib.DataDynamic;
 
 namespace Market.Model.Entity.Sistema
 {
@@ -32,7 +17,7 @@ namespace Market.Model.Entity.Sistema
     /// Armazena o tipo de permissões de acesso ao menu.
     /// </summary>
     [Table("sistema", "tb_menu_permissao_tipo", "Tipo das permissões do menu")]
-    public class MenuPermissaoTipo : Lib.Persistence.Database.BaseDado
+    public class MenuPermissaoTipo : BaseDado
     {
         /// <summary>
         /// The full Menu entity is held here, not a lookup. SuppressLookup applies to the cd_menu

@@ -1,5 +1,4 @@
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Functions;
 

@@ -1,5 +1,4 @@
 using Market.Lib.Forms.Search.Sistema;
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Sistema;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Market.Lib.Persistence.Database.Core;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Model.Entity.Cadastro.Loja;
 

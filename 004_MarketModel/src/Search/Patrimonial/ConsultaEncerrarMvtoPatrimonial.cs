@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Market.Lib.Validation;
 using Market.Model.Entity.Patrimonial;
 using Market.Model.Lookup;
 using Market.Model.Entity.Sistema;
-using Market.Model.Entity.Sistema.Enum;
-using Market.Model.Entity.Sistema.Pessoa;
 using Market.Model.Search.Sistema;
-using Market.Model.Entity.Sistema.Rest;
-using Market.Model.Search.Sistema.Sistema.Base;
 using Market.Lib.Functions;
 
 namespace Market.Model.Search.Patrimonial

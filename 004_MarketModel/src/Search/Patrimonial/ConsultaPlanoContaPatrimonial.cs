@@ -4,7 +4,6 @@ using Market.Model.Entity.Contabilidade.Cadastro;
 using Market.Model.Entity.Patrimonial;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Core;
 using Market.Model.Lookup.Contabilidade.Cadastro;
 
 namespace Market.Model.Search.Patrimonial

@@ -384,13 +384,13 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
                                                                 cast (" + ano.ToString() + @" as dm_int) as nr_ano,
                                                                 b.tp_calculo_base_credito
                                                              from patrimonial.tb_bem_controle b
-                                                                    where b.tp_calculo_base_credito = " + ((int)(BemCreditoPISCOFINS.TipoCalculoBaseCreditoEnum.ApropriaPrazoLegal)).ToString() + @" and
+                                                                    where b.tp_calculo_base_credito = " + ((int)(CalculoBaseCredidoPISCOFINSBem.BaseEncargosDepreciacao)).ToString() + @" and
                                                             b.dt_aquisicao <= " + DateTimeHelper.FormatoDataDBQuoted(dt) + @"
                                                        and not exists (
                                                                               SELECT w.cd_bem_controle
                                               FROM patrimonial.tb_bem_depreciacao w 
                         where w.cd_bem_controle = b.cd_bem_controle and
-                                      w.tp_depreciacao = " + ((int)(BemCreditoPISCOFINS.TipoCalculoBaseCreditoEnum.ApropriaPrazoLegal)).ToString() + @" and 
+                                      w.tp_depreciacao = " + ((int)(CalculoBaseCredidoPISCOFINSBem.BaseEncargosDepreciacao)).ToString() + @" and 
                            w.vl_depreciacao_restante = 0 and
 								w.nr_mes <> " + mes.ToString() + @" and 
                            w.nr_ano <> " + ano.ToString() + @"
@@ -402,7 +402,7 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
                                                                 cast (" + ano.ToString() + @" as dm_int) as nr_ano,
                                                                 b.tp_calculo_base_credito
                                                              from patrimonial.tb_bem_controle b
-                                                                    where b.tp_calculo_base_credito = " + ((int)(BemCreditoPISCOFINS.TipoCalculoBaseCreditoEnum.ApropriaIntegral12meses)).ToString() + @" and
+                                                                    where b.tp_calculo_base_credito = " + ((int)(CalculoBaseCredidoPISCOFINSBem.BaseValorAquisicao)).ToString() + @" and
                                                             b.dt_aquisicao <= " + DateTimeHelper.FormatoDataDBQuoted(dt) + @"
                                                        and coalesce(b.nr_meses_periodo_calculo, 0) > 
                            (

@@ -11,7 +11,6 @@ using Market.Model.Search.Patrimonial.Bem;
 using Market.Model.Lookup;
 using Market.Model.Entity.Fiscal.Cadastro;
 using Market.Lib.Functions;
-using DBBem = Market.Model.DBFunctions.Patrimonial.DBPatrimonial.Bem;
 
 namespace Market.Model.Entity.Patrimonial.Bem
 {
@@ -409,14 +408,14 @@ namespace Market.Model.Entity.Patrimonial.Bem
             {
                 // Only an insert is given a new code, taken on the same connection as the save, so
                 // an existing asset keeps its code.
-                Codigo = DBBem.GetNovoCodigoBemAtivoImobilizado(this, args.Connection);
+                Codigo = DBPatrimonial.Bem.GetNovoCodigoBemAtivoImobilizado(this, args.Connection);
             }
 
             if (args.Event == PersistTriggerEvent.Save)
             {
                 // Keeps the product register in step with the asset on the same connection as the
                 // save itself.
-                DBBem.AtualizaCadastroProdutoAtivoImobilizado(this, args.Connection);
+                DBPatrimonial.Bem.AtualizaCadastroProdutoAtivoImobilizado(this, args.Connection);
             }
         }
 
@@ -429,7 +428,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
         {
             if (args.Event == PersistTriggerEvent.Delete)
             {
-                DBBem.RemoverProdutoAtivoImobilizado(this, args.Connection);
+                DBPatrimonial.Bem.RemoverProdutoAtivoImobilizado(this, args.Connection);
             }
         }
         

@@ -5,32 +5,23 @@ namespace Market.Model.Entity.Patrimonial.Bem
     using System.Text;
     using Market.Lib.Persistence.Database;
     using Market.Lib.Persistence.Database.Map;
-    using Market.Lib.Persistence.ObjectQuery;
     using Market.Model.Lookup.Patrimonial;
-    using Market.Lib.Persistence.Database.Map.Validation;
     using Market.Model.Lookup.Patrimonial.Bem;
     using Market.Model.Lookup.Estoque.Entrada;
     using Market.Lib.Functions;
     using Market.Model.Entity.Fiscal.Cadastro;
-    using Market.Lib.Sistema;
-    using Market.Lib.Sistema.Tabela;
     using Market.Model.DBFunctions.Estoque.Query;
-    using Market.Model.Entity.Fiscal.FiscalCons;
+    using static Market.Model.Entity.Fiscal.FiscalCons;
     using System.Data;
     using Market.Model.Lookup;
     using Market.Model.Lookup.Cadastro.Loja;
     using Market.Model.Lookup.Contabilidade.Cadastro;
     using Market.Model.Entity.Contabilidade.Cadastro;
-    using Market.Model.Entity.Contabilidade.Movimento;
-    using Market.Model.Entity.Contabilidade.Exception;
     using Market.Lib.Persistence.Database;
     using Market.Model.DBFunctions.Patrimonial;
     using Market.Model.DBFunctions.Patrimonial.Query;
     using Market.Lib.Persistence.Database.Map;
-    using Market.Model.Entity.Patrimonial.Moviment;
     using Market.Model.Lookup.Cadastro;
-    using Market.Model.DBFunctions.Patrimonial.Processo;
-    using Exception;
     using Market.Model.Search.Patrimonial.Bem;
     using Functions = Market.Lib.Functions;
 
@@ -72,7 +63,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
 
                 // The asset record is read as it stands at this moment, so later edits to the
                 // asset do not reach controls already filled.
-                Bem bem = this.Bem.RecentValue<Bem>();
+                Bem bem = this.Bem.RecentValue();
 
                 // Lookups
                 this.PlanoContaPatrimonial = new LookupPlanoContaPatrimonial();

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
-using Market.Infra;
 using Market.Lib.Persistence;
 using Market.Model.Lookup;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib;
 using Market.Lib.Functions;
-using Market.Lib.Persistence.Object;
 using Market.Model.Lookup.Patrimonial.Bem;
-using Market.Model.Entity.Contabil;
 
 namespace Market.Model.Entity.Patrimonial.Bem
 {

@@ -1,28 +1,13 @@
 using System.Data.SqlClient;
 
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
-using Market.Lib.Persistence.Database.Methods;
 using Market.Lib.Persistence.Database.Map;
 
-using Market.Lib.Forms.Search.Cadastro;
 
 using Market.Model.Lookup.Sistema.Acesso;
-    using Market.Lib.DataDynamic;
 using Market.Lib.Forms.Search;
-using Market.Lib.Forms.Managers.ConsultaManager;
-using Market.Lib.Exceptions;
-using Market.Lib.Forms.Search.Cadastro;
-using Market.Lib.Forms.Managers.ProcessoManager;
 using Market.Lib.Functions;
-using Market.Lib.Persistence.Attributes;
-using Market.Lib.Classes;
-using Market.Lib.Exceptions;
 using Market.Lib.Persistence;
-using Market.Lib.Forms.Search.Cadastro;
-using Market.Lib.Forms.Managers.ProcessoManager;
-using Market.Lib.Persistence.XPO;
-using Market.Lib.DataDynamic;
 
 namespace Market.Model.Entity.Sistema.Acesso
 {

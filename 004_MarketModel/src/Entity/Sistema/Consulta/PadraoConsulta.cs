@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Classes;
 using Market.Lib.Persistence;
 
 using Market.Model.Entity.Sistema;

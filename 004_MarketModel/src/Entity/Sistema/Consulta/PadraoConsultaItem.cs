@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Classes;
 using Market.Lib.Persistence;
 
 using Market.Model.Entity.Sistema;

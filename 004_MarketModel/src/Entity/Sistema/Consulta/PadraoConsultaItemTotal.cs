@@ -1,9 +1,7 @@
 using System;
 
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Attributes;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Classes;
 using Market.Lib.Persistence;
 
 namespace Market.Model.Entity.Sistema.Consulta

@@ -116,7 +116,7 @@ namespace Market.Model.Entity.WMS.Cadastro
             {
                 // The same TipoSituacaoCarga value reads differently by load type. EDConcluido is
                 // "Conferência concluída" when receiving and "Embarque concluído" otherwise.
-                if (Tipo == TipoCarga.Recebimento)
+                if (Tipo == TipoCarga.Entrada)
                 {
                     switch (Situacao)
                     {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Lookup.Abastecimento.Cadastro;
 using Market.Model.Lookup.Contabilidade.Cadastro;
 using Market.Model.Lookup.Cadastro;
 using Market.Model.Lookup.Cadastro.Loja;
-using Market.Model.Lookup.Cadastro.UnidadeFederativa;
 
 
 namespace Market.Model.Entity.WMS.Cadastro

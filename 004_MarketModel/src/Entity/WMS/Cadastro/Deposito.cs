@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Lookup.Cadastro.Loja;
-using Market.Model.Lookup.Cadastro.Pessoa;
-using Market.Model.Lookup.Cadastro.UnidadeFederativa;
 
 namespace Market.Model.Entity.WMS.Cadastro
 {

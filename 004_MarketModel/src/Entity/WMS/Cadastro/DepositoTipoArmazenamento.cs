@@ -1,6 +1,5 @@
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Lookup.Cadastro.Pessoa;
 
 
 namespace Market.Model.Entity.WMS.Cadastro

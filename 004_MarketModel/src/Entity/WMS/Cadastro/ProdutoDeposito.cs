@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Estoque.Cadastro;
-using Market.Model.Entity.Sistema.Log;
 using Market.Model.Lookup.Estoque.Produto;
 using Market.Model.Lookup.WMS.Cadastro;
 

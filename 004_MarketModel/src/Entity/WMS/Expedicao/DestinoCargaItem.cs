@@ -1,17 +1,8 @@
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Lookup.Cadastro;
-using Market.Model.Lookup.Estoque.Cadastro;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Lookup.WMS.Expedicao;
-using Market.Model.Lookup.WMS.Produto;
 using Market.Model.Lookup.WMS.Processo;
-using Market.Model.Lookup.WMS.Inventario;
-using Market.Model.Lookup.WMS.Ordenacao;
-using Market.Model.Lookup.WMS.Ordenacao.Montagem;
-using Market.Model.Lookup.Pedido;
 using Market.Model.Lookup.Sistema.Acesso;
-using Market.Model.Lookup.Base;
-using Market.Model.Lookup.TMS.Documentos;
 
 
 namespace Market.Model.Entity.WMS.Expedicao

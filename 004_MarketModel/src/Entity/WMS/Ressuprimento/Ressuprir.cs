@@ -1,6 +1,5 @@
 using System;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.Custom.Database.Mapper.Primitive;
 using Market.Model.Entity.WMS.Cadastro;
 
 namespace Market.Model.Entity.WMS.Ressuprimento

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Estoque.Cadastro;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Recebimento.LoteFornecedor;
-using Market.Model.Lookup.Estoque.LoteFornecedor;
 using Market.Model.Lookup.Estoque.Produto;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Lib.Persistence.Custom.Database.Mapper.Primitive;
 using Market.Lib.Functions;
 
 namespace Market.Model.Entity.WMS.Separacao

@@ -53,7 +53,7 @@ namespace Market.Model.Lookup.Contabilidade.Cadastro {
         /// Finds a storage area by its code. Whatever state the fields are in, the typed code
         /// replaces them after Limpar.
         /// </summary>
-        public override void SetLookup(Interface.IMKTLookupRepository repository, Object lookup, ref bool executaLookup) {
+        public override void SetLookup(IMKTLookupRepository repository, Object lookup, ref bool executaLookup) {
             if (this.codigo == 0) {
                 throw new LookupException("ERRO INTERNO: Informe o depósito.");
             }

@@ -1,5 +1,4 @@
 using Market.Model.Search.Estoque.EM;
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Forms.Search;
 using Market.Model.Entity.Estoque.EM;

@@ -80,7 +80,7 @@ namespace Market.Model.Lookup.Estoque.EM {
         /// Finds a subgroup by group and number. The group must be set beforehand, because the
         /// number alone is only looked up within that group.
         /// </summary>
-        public override void SetLookup(Interface.IMKTLookupRepository repository,Object lookup, ref bool executaLookup) {
+        public override void SetLookup(IMKTLookupRepository repository,Object lookup, ref bool executaLookup) {
             // Saved before Limpar, because limparAtributos sets the group back to 0. Without
             // restoring it, the load would have no group to filter on.
             int codigoGrupo = this.CodigoGrupo;

@@ -1,4 +1,3 @@
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Estoque.Entrada;
 using Market.Model.Search.Estoque.Entrada;

@@ -120,7 +120,7 @@ namespace Market.Model.Lookup.Estoque.Produto {
         /// nor sets the lookup text or executaLookup. A null lookup stores 0, and non-numeric text
         /// throws FormatException.
         /// </summary>
-        public override void SetLookup(Interface.IMKTLookupRepository repository, Object lookup, ref bool executaLookup) {
+        public override void SetLookup(IMKTLookupRepository repository, Object lookup, ref bool executaLookup) {
             this.Numero = System.Convert.ToInt32(lookup);
         }
 

@@ -1,9 +1,6 @@
-using Market.Lib.DataBaseValue;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.Value;
-using Market.Model.Enums;
 using Market.Model.Search.Fiscal.Cadastro;
 using System;
 

@@ -1,6 +1,4 @@
-using Market.Lib.DataBaseValue;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.Database.Value;
 using Market.Lib.Persistence.Database.SGDB;
 
 namespace Market.Model.Lookup.Fiscal.NotaFiscal

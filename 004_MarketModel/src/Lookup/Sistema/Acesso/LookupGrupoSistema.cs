@@ -1,4 +1,3 @@
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Search.Sistema.Acesso;

@@ -1,5 +1,4 @@
 using System;
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Search.Sistema.Acesso;

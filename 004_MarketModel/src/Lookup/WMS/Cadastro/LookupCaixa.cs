@@ -1,10 +1,6 @@
-using Market.Lib.DataBaseValue;
-using Market.Lib.Patterns;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.Value;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Enums;
 using Market.Model.Search.WMS.Cadastro;
 using System;
 

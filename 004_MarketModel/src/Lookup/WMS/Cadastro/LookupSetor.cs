@@ -1,5 +1,4 @@
 using Market.Lib.Forms.Search;
-using Market.Lib.Model;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Market.Model.Entity.Cadastro.Loja;
-using Market.Model.Entity.Patrimonial.Veiculo;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.CS.Context;
 using System.Data.Common;
-using Market.Lib.Persistence.CS;
 using Market.Model.Entity.Patrimonial;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.Cadastro.Base;
 using Market.Model.Entity.Cadastro.Endereco;
 
 namespace Market.Model.Search.Cadastro.Base

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Market.Model.Entity.Cadastro.Loja;
-using Market.Model.Entity.Patrimonial.Veiculo;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Persistence.CS.Context;
 using System.Data.Common;
-using Market.Lib.Persistence.CS;
 using Market.Model.Entity.Patrimonial;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.Cadastro.Base;
 using Market.Model.Entity.Cadastro.Endereco;
 using Market.Model.Entity.Estoque.EM;
 

@@ -1,11 +1,9 @@
-using Market.Lib.Extensions.Object;
 using Market.Lib.Functions;
 using Market.Model.Entity.Cadastro.Loja;
 using Market.Model.Entity.Estoque.Entrada;
 using Market.Model.Lookup.Cadastro;
 using Market.Model.Lookup.Cadastro.Loja;
 using Market.Model.Lookup.Estoque.Produto;
-using Market.Model.Rules.Cadastro.Loja;
 using System;
 using System.Globalization;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Market.Model.Entity.Produto;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Persistence.Database.Core;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.CS.Context;
 
 namespace Market.Model.Search.Fiscal.Cadastro
 {

@@ -5,7 +5,6 @@ using Market.Model.Entity.Patrimonial;
 using Market.Model.Entity.Patrimonial.Bem;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Core;
 using Market.Lib.Functions;
 using Market.Model.Lookup.Patrimonial;
 using Market.Model.Lookup.Patrimonial.Bem;

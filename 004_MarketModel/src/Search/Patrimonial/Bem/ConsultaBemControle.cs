@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Persistence.CS.Context;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.Patrimonial.Bem;
 using Market.Model.Entity.Patrimonial;
 using Market.Model.Entity.Estoque.Entrada;
 using Market.Model.Entity.Cadastro.Loja;
-using Market.Model.Entity.Cadastro.Base;
 using Market.Model.Entity.Contabilidade.Cadastro;
 using Market.Lib.Functions;
 

@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Market.Lib.Messaging;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Validation;
-using Market.Model.Entity.Pessoa;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.Sistema.Enum;
-using Market.Model.Entity.Sistema.Pessoa;
-using Market.Model.Exceptions;
 using Market.Model.Lookup.Sistema;
 using Market.Lib;
-using Market.Lib.Extension;
-using Market.Model.Search.Sistema.Sistema.Base;
 using Market.Lib.Persistence.Database;
 
 namespace Market.Model.Search.Sistema.Acesso

@@ -1,25 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Market.Model.Entity.Pessoa;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.UC;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.Database.Mapper;
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Functions;
-using Market.Model.Entity.Pessoa.Filial;
-using Market.Model.Entity.Financeiro;
 using Market.Model.Entity.Sistema;
-using Market.Model.Entity.Sistema.Enum;
-using Market.Model.Entity.Sistema.Pessoa;
-using Market.Lib.Messaging;
 using Market.Model.Lookup;
-using Market.Model.Exceptions;
 using Market.Model.Lookup.Sistema;
 using Market.Lib;
-using Market.Lib.Extension;
-using Market.Model.Entity.Sistema.Acesso.Enum;
-using Market.Model.Search.Sistema.Sistema.Base;
 
 namespace Market.Model.Search.Sistema.Acesso
 {

@@ -1,21 +1,10 @@
 using System;
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Functions;
 using Market.Model.Search.WMS.Base;
 using Market.Model.Search.WMS.Saldo;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Entrada;
-using Market.Model.Entity.WMS.Saldo;
-using Market.Model.Exceptions;
 using Market.Lib;
-using Market.Lib.Extension;
-using Market.Model.Search.WMS.WMS;
-using Market.Model.Entity.Sistema.Sistema.Enum;
-using Market.Model.Search.Sistema.Sistema.Base;
-using Market.Model.Entity.Produto;
-using Market.Model.Entity.WMS.Saldo.Enum;
-using Market.Lib.Validation;
 using Market.Lib.Functions;
 
 namespace Market.Model.Search.WMS.Armazenamento

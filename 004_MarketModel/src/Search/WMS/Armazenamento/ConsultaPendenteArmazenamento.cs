@@ -1,12 +1,8 @@
 using System;
 using Market.Model.Search.WMS.Base;
 using Market.Lib.Persistence.Database.Map;
-using Market.Model.Entity.WMS.Inventario.Enum;
-using Market.Lib.Persistence.Database.Functions;
-using Market.Lib.Validation;
 using Market.Lib.Functions;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Entity.WMS.Cadastro.Enum;
 using Market.Model.Entity.WMS.Cadastro;
 
 namespace Market.Model.Search.WMS.Armazenamento

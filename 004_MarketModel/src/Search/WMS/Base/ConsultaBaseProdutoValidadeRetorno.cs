@@ -1,21 +1,7 @@
 using System;
 using Market.Lib.Persistence.Database.Map;
-using Market.Model.Search.WMS.WMS;
 using Market.Model.Search.WMS.Base;
 using Market.Lib;
-using Market.Lib.Extension;
-using Market.Model.Entity.WMS.Tarefa;
-using Market.Model.Lookup.WMS.ControleEstoque.Inventario;
-using Market.Model.Entity.WMS.Inventario;
-using Market.Model.Entity.Patrimonial.Compra;
-using Market.Model.Search.WMS.WMS.WMS;
-using Market.Model.Entity.Sistema.Sistema;
-using Market.Model.Search.Sistema.Sistema;
-using Market.Model.Exceptions;
-using Market.Model.Entity.Sistema.Sistema.Enum;
-using Market.Model.Search.Sistema.Sistema.Base;
-using Market.Model.Entity.Produto;
-using Market.Lib.Validation;
 using Market.Lib.Functions;
 
 namespace Market.Model.Search.WMS.Base

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Market.Lib.Functions;
-using Market.Lib.Persistence.Attributes;
-using Market.Lib.Persistence.Database.Factory;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Service.Exceptions;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Repository.Concrete.WMS.Cadastro;
 
 namespace Market.Model.Search.WMS.Cadastro
 {
@@ -109,9 +105,9 @@ namespace Market.Model.Search.WMS.Cadastro
         {
             switch (codigoTipoConsulta)
             {
-                case (int)TipoConsultaConsultaProdutoDeposito.CadastradosEmDeposito :
+                case (int)TipoConsultaConsultaProdutoDeposito.ProdutosDeposito :
                     return new ConsultaProdutoDepositoCadastrados();
-                case (int)TipoConsultaConsultaProdutoDeposito.NaoCadastradoEmDeposito:
+                case (int)TipoConsultaConsultaProdutoDeposito.ProdutosSemDeposito:
                     return new ConsultaProdutoDepositoNaoCadastrados();
                 default:
                     // Any code other than the two registered ones, including unknown values, falls

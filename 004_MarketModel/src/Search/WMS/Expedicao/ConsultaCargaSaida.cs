@@ -2,6 +2,7 @@ using System;
 using Market.Lib.Persistence.Database.Map;
 using System.Collections.Generic;
 using Market.Lib.Functions;
+using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Expedicao;
 using Market.Model.Lookup.Cadastro.Loja;
 
@@ -47,7 +48,7 @@ namespace Market.Model.Search.WMS.Expedicao
             Padrao = true,
             Fields = new List<IBaseConsultaFields>
             {
-                new BaseConsultaFields{Field = "(tp_situacao <> " + ((byte)CargaSituacao.Concluida).ToString() + ") and (tp_situacao <> " + ((byte)CargaSituacao.Cancelada).ToString() + ")  "}
+                new BaseConsultaFields{Field = "(tp_situacao <> " + ((byte)TipoSituacaoCarga.EDConcluido).ToString() + ") and (tp_situacao <> " + ((byte)TipoSituacaoCarga.Encerrada).ToString() + ")  "}
             },
             Selecionado = true
         };
@@ -73,7 +74,7 @@ namespace Market.Model.Search.WMS.Expedicao
         {
             // The type condition is always joined with " and ", so GetFiltroCompleto must return a
             // valid condition even when no filter is active.
-            return "select * from wms.tb_carga where tp_carga = " + ((byte)TipoCarga.CarregarPaletesSeparados).ToString() + " and " + this.GetFiltroCompleto() + " order by dh_inc desc";
+            return "select * from wms.tb_carga where tp_carga = " + ((byte)TipoCarga.Saida).ToString() + " and " + this.GetFiltroCompleto() + " order by dh_inc desc";
         }
 
     }

@@ -1,3 +1,5 @@
+using Market.Model.Entity.WMS.Base;
+using static Market.Model.Entity.WMS.Base.BaseDadosWMS;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Processo.Base;

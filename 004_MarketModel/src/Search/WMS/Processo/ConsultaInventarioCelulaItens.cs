@@ -1,3 +1,5 @@
+using Market.Model.Entity.WMS.Base;
+using static Market.Model.Entity.WMS.Base.BaseDadosWMS;
 using System;
 using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;

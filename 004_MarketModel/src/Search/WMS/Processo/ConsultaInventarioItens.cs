@@ -1,3 +1,4 @@
+using Market.Model.Entity.WMS.Base;
 using System.Collections.Generic;
 using System.Linq;
 using Market.Lib.Persistence.Database.Map;

@@ -1,3 +1,4 @@
+using Market.Model.Entity.WMS.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,9 +1,7 @@
 using Market.Model.Entity.WMS.Processo.Base;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Base;
-using Market.Model.Lookup.WMS.Cadastro.Produto;
 using Market.Model.Search.WMS.Base;
-using Market.Model.Entity.Base;
 
 namespace Market.Model.Search.WMS.Processo {
     public class ConsultaMvtoERPItens : BaseConsultaObj<ConsultaMvtoERPItensRetorno> {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Market.Model.Entity.WMS.Recebimento;
+using Market.Model.Entity.WMS.Cadastro;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Base;
@@ -74,22 +75,22 @@ namespace Market.Model.Search.WMS.Recebimento {
                 case TipoConsultaSituacaoCargaEntrada.SomenteEmConferencia:
                     // Both open and in-progress conferences count as "in conference"; a finalized
                     // one does not.
-                    sqlFiltro = sqlFiltro + " and (tp_situacao in (  " + ((int)TipoSituacaoCargaRecebimento.Conferencia_aberta) + " , " + ((int)TipoSituacaoCargaRecebimento.Conferencia_em_andamento) + ") ) ";
+                    sqlFiltro = sqlFiltro + " and (tp_situacao in (  " + ((int)TipoSituacaoCarga.Nenhum) + " , " + ((int)TipoSituacaoCarga.EmProcessoED) + ") ) ";
                     break;
                 case TipoConsultaSituacaoCargaEntrada.SomentePendenteEnderecamento:
                     // Addressing is pending only after the conference is finalized and the load is
                     // not yet flagged as addressed.
-                    sqlFiltro = sqlFiltro + " and ( (tp_situacao = " + ((int)TipoSituacaoCargaRecebimento.Conferencia_finalizada) + " ) and ( not is_enderecada ) ) ";
+                    sqlFiltro = sqlFiltro + " and ( (tp_situacao = " + ((int)TipoSituacaoCarga.EDConcluido) + " ) and ( not is_enderecada ) ) ";
                     break;
                 case TipoConsultaSituacaoCargaEntrada.SomentePendenteCrossDocking:
                     // Cross-docking state lives in its own column, independent of tp_situacao, so
                     // a load can match this case whatever its conference situation.
-                    sqlFiltro = sqlFiltro + $" and ( tp_situacao_crossdocking = {((int)TipoSituacaoCrossDocking.Aberto)} ) ";
+                    sqlFiltro = sqlFiltro + $" and ( tp_situacao_crossdocking = {((int)TipoSituacaoCrossDocking.EmProcesso)} ) ";
                     break;
             }
 
             string sql = "select * from wms.tb_carga \r\n" +
-                    "                    where tp_carga = " + ((int)TipoCargaWMS.Entrada).ToString() +
+                    "                    where tp_carga = " + ((int)TipoCarga.Entrada).ToString() +
                     sqlFiltro +
                     " order by dh_inc desc";
 

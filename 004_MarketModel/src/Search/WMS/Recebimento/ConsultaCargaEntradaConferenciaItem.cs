@@ -1,8 +1,8 @@
+using static Market.Model.Entity.WMS.Base.BaseDadosWMS;
 using System;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Base;
 using Market.Model.Entity.WMS.Recebimento.ConferenciaCega;
-using Market.Model.Lookup.WMS.Cadastro.Produto;
 
 namespace Market.Model.Search.WMS.Recebimento {
     public class ConsultaCargaEntradaConferenciaItem : BaseConsultaObj<ConsultaCargaEntradaConferenciaItemRetorno> {

@@ -1,10 +1,10 @@
+using static Market.Model.Entity.WMS.Base.BaseDadosWMS;
 using System;
 using System.Collections.Generic;
 using Market.Model.Entity.WMS.Recebimento;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Processo.Base;
 using Market.Model.Entity.WMS.Base;
-using Market.Model.Lookup.WMS.Cadastro.Produto;
 using Market.Model.Search.WMS.Base;
 using Market.Lib.Functions;
 

@@ -1,6 +1,4 @@
 using Market.Lib.Persistence.Database.Map;
-using Market.Model.Entity.WMS.Recebimento. PaletePulmao;
-using Market.Model.Entity.WMS.Recebimento.Recebimento;
 using Market.Model.Search.WMS.Base;
 
 namespace Market.Model.Search.WMS.Recebimento {

@@ -10,8 +10,6 @@
 using Market.Lib.Functions;
 using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Lookup.Cadastro.EM;
-using Market.Model.Lookup.Cadastro.Vendedor;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Search.WMS.Base;
 using Market.Model.Search.WMS.Cadastro;
@@ -21,16 +19,6 @@ using System.Linq;
 
 namespace Market.Model.Search.WMS.Saldo
 {
-    /// <summary>
-    /// The codes match the integer codigoTipoConsulta handed to CriarInstanciaConsulta and
-    /// PreparaFiltrosTipo.
-    /// </summary>
-    public enum TipoConsultaProdutoSaldoValidade : int
-    {
-        Analitico = 0,
-        Sintetico = 1
-    }
-
     public class ConsultaSaldoValidadeDeposito : BaseConsultaObjTipo<TipoConsultaProdutoSaldoValidade>
     {
         /// <summary>

@@ -16,7 +16,6 @@ using Market.Model.Search.WMS.Cadastro;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Market.Lib.Extension;
 using Market.Lib.Functions;
 
 namespace Market.Model.Search.WMS.Separacao
@@ -37,7 +36,7 @@ namespace Market.Model.Search.WMS.Separacao
                 // not null works as an existence test. An order also passes if it owns a pallet
                 // matched by the branch below.
                 sql += " and  (  (  select 1 from wms.fn_get_separacao_item( cd_separacao , null , null , 1 , " + Convert.ToInt32(TipoPalete.ValorFiltro) + " ) limit 1 ) is not null  or  ( ";
-                if (Convert.ToInt32(TipoPalete.ValorFiltro) == (int)TipoItemSeparacao.SomentePaleteFechado )
+                if (Convert.ToInt32(TipoPalete.ValorFiltro) == (int)TipoItemSeparacao.PaleteFechado )
                 {
                     sql += "  s.cd_separacao in (select x.cd_separacao from wms.tb_palete x where x.tp_situacao = 4 and is_palete_fechado ) ";
                 }

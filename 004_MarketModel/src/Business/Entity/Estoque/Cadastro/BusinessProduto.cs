@@ -1,17 +1,10 @@
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Util;
 using Market.Model.Entity;
-using Market.Model.Entity.Consulta;
 using Market.Model.Entity.Estoque.Cadastro;
-using Market.Model.Entity.Generic;
-using Market.Model.Entity.Industria;
-using Market.Model.Entity.Paginate;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.Trigger;
 using Market.Model.Lookup.Estoque.Produto;
-using Market.Model.Lookup.Generico;
 using Market.Model.Lookup.WMS.Cadastro;
 using System;
 using System.Linq;

@@ -6,7 +6,6 @@
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.SGDB.SQLServer;
 using Market.Lib.Functions;
 
 namespace Market.Model.Business.Entity.Sistema.Acesso

@@ -6,7 +6,6 @@ using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Armazenamento;
-using Market.Model.Entity.WMS.Contagem;
 
 namespace Market.Model.Business.Entity.WMS.Armazenamento
 {
@@ -21,7 +20,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// cells reserved for the pallet that still hold a positive unit quantity count, and the
         /// lowest route order wins.
         /// </summary>
-        public static Celula GetProximaCelulaRota(Entity.WMS.Armazenamento.PaleteArmazenar paleteArmazenar
+        public static Celula GetProximaCelulaRota(Model.Entity.WMS.Armazenamento.PaleteArmazenar paleteArmazenar
                                    ,IConnection connection = null)
         {
 
@@ -54,9 +53,9 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// Moves the storage address of the pallet's products from the current cell to the new one
         /// and returns the flag the database reports.
         /// </summary>
-        public static bool AlterarEnderecoArmazenamentoProdutos( Entity.WMS.Armazenamento.PaleteArmazenar paleteArmazenar
-                                                               , Entity.WMS.Cadastro.Celula celulaAtual
-                                                               , Entity.WMS.Cadastro.Celula celulaNova
+        public static bool AlterarEnderecoArmazenamentoProdutos( Model.Entity.WMS.Armazenamento.PaleteArmazenar paleteArmazenar
+                                                               , Model.Entity.WMS.Cadastro.Celula celulaAtual
+                                                               , Model.Entity.WMS.Cadastro.Celula celulaNova
                                                                , IConnection connection = null)
         {
             using (DataTable vTable = BaseBusiness.executeDataTable(@"select wms.fn_set_novo_endereco_armazenamento_produto (" + paleteArmazenar.Palete.Codigo.Value.ToString() +
@@ -69,7 +68,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
 
         public override bool Load(IBaseDado dado, IConnection connection = null, bool filterOnlyPK = true, LoaderParams pars = null)
         {
-            Entity.WMS.Armazenamento.PaleteArmazenar armazenarDado = (Entity.WMS.Armazenamento.PaleteArmazenar)dado;
+            Model.Entity.WMS.Armazenamento.PaleteArmazenar armazenarDado = (Model.Entity.WMS.Armazenamento.PaleteArmazenar)dado;
 
             bool vRetorno = false;
             
@@ -105,7 +104,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
 
         public override int Update(IBaseDado dado, IConnection connection = null, bool useTransaction = true, Market.Lib.Persistence.Database.Engine.PersistParams pars = null)
         {
-            Entity.WMS.Armazenamento.PaleteArmazenar armazenarDado = (Entity.WMS.Armazenamento.PaleteArmazenar)dado;
+            Model.Entity.WMS.Armazenamento.PaleteArmazenar armazenarDado = (Model.Entity.WMS.Armazenamento.PaleteArmazenar)dado;
             // Only closed pallets are stored here; any other pallet returns 0 without touching the
             // database. This needs CelulaPaleteFechado, so Load must run first.
             if (armazenarDado.Palete.PaleteFechado)

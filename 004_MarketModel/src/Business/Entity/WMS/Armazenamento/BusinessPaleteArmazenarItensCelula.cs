@@ -7,7 +7,6 @@ using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Armazenamento;
-using Market.Model.Entity.WMS.Contagem;
 
 namespace Market.Model.Business.Entity.WMS.Armazenamento
 {
@@ -22,9 +21,9 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// Lists the items a pallet holds at a cell. The database function takes the cell first and
         /// the pallet second, the reverse of this method's parameter order.
         /// </summary>
-        public static List<Entity.WMS.Armazenamento.PaleteArmazenarItensCelula> GetCelulaItens(long cdPalete, long cdCelula, IConnection connection = null)
+        public static List<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula> GetCelulaItens(long cdPalete, long cdCelula, IConnection connection = null)
         {
-            return (List<Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>)LoadAllDB<Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>(
+            return (List<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>)LoadAllDB<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>(
                     @"select * from wms.fn_get_armazenar_palete_celula_itens(" + cdCelula.ToString() + @" , " + cdPalete.ToString() + @" ) ",
                     connection);
         }
@@ -33,7 +32,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// Returns the position code of the pallet whose upper position is the given cell, or null
         /// when no row matches. Needs celula.Codigo set, since .Value is read.
         /// </summary>
-        public static long? GetCdPaleteCelula(Entity.WMS.Cadastro.Celula celula, IConnection connection = null)
+        public static long? GetCdPaleteCelula(Model.Entity.WMS.Cadastro.Celula celula, IConnection connection = null)
         {
 
             using (DataTable vTable = executeDataTable(@"select cd_posicao_deposito from wms.tb_palete 
@@ -54,7 +53,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// Links an empty pallet to a cell for the given user and returns the flag the database
         /// function reports. Pallet, cell and user codes must all be set.
         /// </summary>
-        public static Boolean VincularPaleteVazioCelula(Entity.WMS.Cadastro.Celula celula, Entity.WMS.Cadastro.Palete palete, Usuario usuario, IConnection connection = null)
+        public static Boolean VincularPaleteVazioCelula(Model.Entity.WMS.Cadastro.Celula celula, Model.Entity.WMS.Cadastro.Palete palete, Usuario usuario, IConnection connection = null)
         {
             using (DataTable vTable = executeDataTable(@"select wms.fn_set_vinculo_palete_vazio_celula(cast( " + palete.Codigo.Value.ToString() +
                 @" as public.dm_bigint) ,cast( " + celula.Codigo.Value.ToString() + 
@@ -77,7 +76,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         {
             // A box code above zero takes the per-box branch; zero or less stores by product, lot
             // and balance instead.
-            Entity.WMS.Armazenamento.PaleteArmazenarItensCelula vItemOrigem = (Entity.WMS.Armazenamento.PaleteArmazenarItensCelula)dado;
+            Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula vItemOrigem = (Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula)dado;
             if (vItemOrigem.CdCaixa > 0)
             {
                 // A null destination pallet is sent as SQL null so the database function can

@@ -4,7 +4,6 @@ using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Lookup;
 using Market.Model.Entity.WMS.Processo;
-using Market.Model.Entity.WMS.Processo.Palete;
 using Market.Lib.Functions;
 
 namespace Market.Model.Business.Entity.WMS.Cadastro

@@ -7,7 +7,6 @@ using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Functions;
-using Market.Model.Faces.Cadastro;
 
 namespace Market.Model.Business.Entity.WMS.Cadastro
 {

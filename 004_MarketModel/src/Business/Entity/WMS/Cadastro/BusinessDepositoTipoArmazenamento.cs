@@ -16,7 +16,7 @@ namespace Market.Model.Business.Entity.WMS.Cadastro
             base.Validate(dado, typeChange, connection);
 
             // Only storage types marked Armazenamento can be linked. Any other value is rejected.
-            if (((DepositoTipoArmazenamento)dado).TipoArmazenamento.Value.ExpedicaoArmazenamento != TipoExpedicaoArmazenamento.Armazenamento)
+            if (((DepositoTipoArmazenamento)dado).TipoArmazenamento.Value.ExpedicaoArmazenamento != ExpedicaoArmazenamento.Nenhum)
                 throw new BusinessException("Não é possível vincular um tipo de armazenamento de expedição nas áreas de armazenamento do depósito.",
                                                  "Utilize outro tipo de armazenamento.");
         }

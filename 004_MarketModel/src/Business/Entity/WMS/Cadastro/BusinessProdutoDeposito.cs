@@ -10,9 +10,7 @@ using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.Estoque.Cadastro;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Lookup.ArmazemGeral.Cadastro;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.Interface;
 using Market.Lib.Persistence.Database.Map;
 
 namespace Market.Model.Business.Entity.WMS.Cadastro

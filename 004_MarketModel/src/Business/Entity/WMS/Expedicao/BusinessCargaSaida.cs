@@ -1,3 +1,4 @@
+using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;

@@ -1,15 +1,12 @@
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Engine;
 using System.Data;
-using Market.Lib.Persistence.SQL;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Entity.Estoque.Cadastro;
 using Market.Lib.Functions;
 using Market.Model.Entity.WMS.Recebimento.ConferenciaCega;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Lib.DataBase;
-using Market.Model.Entity.Service;
 
 namespace Market.Model.Business.Entity.WMS.Recebimento
 {

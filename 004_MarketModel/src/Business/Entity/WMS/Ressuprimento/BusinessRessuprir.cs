@@ -2,16 +2,12 @@ using Market.Model.Business.Entity.WMS.Ressuprimento;
 using Market.Model.Business.Entity.WMS.Cadastro;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS;
-using Market.Model.Entity.WMS.SeparacaoSimples;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Lookup.WMS.Separacao;
-using Market.Model.Entity.WMS.Stage;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Lookup.WMS.RegraPalete;
-using Market.Model.Business.Entity.WMS.RegraPalete;
 using Market.Lib.Functions;
 
 namespace Market.Model.Business.Entity.WMS.Ressuprimento

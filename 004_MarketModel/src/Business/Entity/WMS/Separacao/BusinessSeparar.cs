@@ -1,7 +1,6 @@
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Util;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
@@ -159,7 +158,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
         /// An operator may use only one pallet per run at a time; a different pallet is refused
         /// until the current one is closed.
         /// </summary>
-        public static void PaleteValidoParaSeparacaoMista(Separacao separacao, Palete palete, Usuario usuarioDeposito)
+        public static void PaleteValidoParaSeparacaoMista(Model.Entity.WMS.Separacao.Separacao separacao, Palete palete, Usuario usuarioDeposito)
         {
             long? cdPaleteSeparacao = GetCdPaleteSeparacaoOperador(separacao.Codigo.Value, usuarioDeposito.Codigo.Value);
             if (cdPaleteSeparacao != null)
@@ -180,7 +179,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
         /// <summary>
         /// Same one-pallet-per-operator rule as the mixed check, without the situation check.
         /// </summary>
-        public static void PaleteValidoParaSeparacao(Separacao separacao, Palete palete, Usuario usuarioDeposito)
+        public static void PaleteValidoParaSeparacao(Model.Entity.WMS.Separacao.Separacao separacao, Palete palete, Usuario usuarioDeposito)
         {
             long? cdPaleteSeparacao = GetCdPaleteSeparacaoOperador(separacao.Codigo.Value, usuarioDeposito.Codigo.Value);
             if (cdPaleteSeparacao != null)
@@ -226,7 +225,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
             }
         }
 
-        public static List<Separar> GetListSeparar(Separacao separacao, int cdSetor, int cdUsuarioDeposito, TipoItemSeparacao tipo = TipoItemSeparacao.Todos, int limiteLinhas = 1,IConnection connection = null, LoaderParams pars = null)
+        public static List<Separar> GetListSeparar(Model.Entity.WMS.Separacao.Separacao separacao, int cdSetor, int cdUsuarioDeposito, TipoItemSeparacao tipo = TipoItemSeparacao.Todos, int limiteLinhas = 1,IConnection connection = null, LoaderParams pars = null)
         {
             string tipoSeparacao;
             // Maps the item kind to the numeric filter of fn_get_separacao_item: 1 closed pallet,

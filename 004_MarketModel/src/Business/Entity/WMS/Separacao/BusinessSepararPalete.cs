@@ -7,14 +7,9 @@ using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Lookup.WMS.Separacao;
-using Market.Model.Entity.WMS.Stage;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Lookup.WMS.RegraPalete;
-using Market.Model.Business.Entity.WMS.RegraPalete;
 using Market.Lib.Functions;
 using Market.Model.Entity.WMS.Ressuprimento;
-using Market.Model.Entity.Exception;
-using Market.Lib.Util;
 
 namespace Market.Model.Business.Entity.WMS.Separacao
 {

@@ -1,6 +1,4 @@
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Lib.Model;
-using Market.Lib.Model.Attributes;
 
 namespace Market.Model.Entity.WMS.Armazenamento.Transferencia
 {

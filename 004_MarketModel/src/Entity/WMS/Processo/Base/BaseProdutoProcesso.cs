@@ -123,7 +123,7 @@ namespace Market.Model.Entity.WMS.Processo.Base
             {
                 // Treated as packaged when the purchase unit is the package, or a single unit
                 // whose QE exceeds one.
-                return DecimalHelper.DsQtdCX(this.QtUnitario, this.TipoUC == TipoUnidadeCompra.Embalagem || (this.TipoUC == TipoUnidadeCompra.Unico && this.QE > 1), this.QE, this.Derivado);
+                return DecimalHelper.DsQtdCX(this.QtUnitario, this.TipoUC == TipoUnidadeCompra.Embalagem || (this.TipoUC == TipoUnidadeCompra.Unitario && this.QE > 1), this.QE, this.Derivado);
             }
         }
 

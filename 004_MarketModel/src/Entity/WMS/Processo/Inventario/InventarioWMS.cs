@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Lookup.WMS.Produto;
 
 namespace Market.Model.Entity.WMS.Processo.Inventario
 {

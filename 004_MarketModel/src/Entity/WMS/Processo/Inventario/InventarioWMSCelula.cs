@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Reports.Document.Grid;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Entity.WMS.Processo.Base;
 

@@ -1,7 +1,6 @@
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.Estoque.Cadastro;
-using Market.Model.Entity.WMS.Posicao;
 using Market.Model.Entity.WMS.Processo.Base;
 
 namespace Market.Model.Entity.WMS.Recebimento.CrossDocking

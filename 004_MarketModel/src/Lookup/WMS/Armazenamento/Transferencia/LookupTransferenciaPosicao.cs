@@ -1,13 +1,6 @@
 using Market.Lib.Persistence.Database.Map;
-using Market.Lib.Persistence.Database.DBMSClient;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.Value;
-using Market.Lib.Persistence.Database.DataMap;
 using Market.Model.Entity.WMS.Armazenamento.Transferencia;
-using Market.Model.Enums;
-using Market.Lib.Patterns;
-using Market.Lib.DataBaseValue;
-using Market.Lib.DataBaseObject;
 
 namespace Market.Model.Lookup.WMS.Armazenamento.Transferencia
 {

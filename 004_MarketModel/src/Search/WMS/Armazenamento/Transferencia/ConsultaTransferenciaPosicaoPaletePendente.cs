@@ -1,11 +1,9 @@
 using Market.Lib;
 using Market.Lib.Persistence.Database;
-using Market.Lib.Persistence.Database.Functions;
 using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Lookup.WMS.Cadastro;
-using Market.Model.Search.Sistema.Sistema.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using Market.Model.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.SGDB.SQLServer;
 using Market.Lib.Persistence.Database.Engine;
 
 namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
@@ -16,7 +15,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
     {
         public override void Validate( Market.Model.Entity.IBaseDado dado, Model.Business.TypeChange typeChange = TypeChange.None, Lib.Persistence.Database.SGDB.IConnection connection = null )
         {
-            throw new Model.BusinessException( "ERRO INTERNO: Este objeto não tem uma representação na base de dados.");            
+            throw new BusinessException( "ERRO INTERNO: Este objeto não tem uma representação na base de dados.");            
         }        
     }
 }

@@ -8,7 +8,6 @@ using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Expedicao;
 using Market.Model.Entity.WMS.Armazenamento;
 using Market.Model.Entity.WMS.Armazenamento.Transferencia;
-using Market.Model.Entity.WMS.Contagem;
 
 namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
 {

@@ -55,7 +55,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
             TransferenciaPosicaoPaleteMistoItemCX vTransferenciaPosicaoPaleteMistoItemCX = (TransferenciaPosicaoPaleteMistoItemCX)dado;
             // Any TipoProcesso other than Leitura goes to the placement branch, which needs
             // PosicaoDepositoDestino and its code.
-            if (vTransferenciaPosicaoPaleteMistoItemCX.TransferenciaPosicaoPaleteMisto.TipoProcesso == TipoProcesso.Leitura)
+            if (vTransferenciaPosicaoPaleteMistoItemCX.TransferenciaPosicaoPaleteMisto.TipoProcesso == TipoProcessoTransferencia.AdicionandoItem)
                 using (DataTable vTable = BaseBusiness.executeDataTable(@"select wms.fn_add_caixa_transferencia_palete_misto( " +
                                vTransferenciaPosicaoPaleteMistoItemCX.TransferenciaPosicaoPaleteMisto.TransferenciaPosicao.Codigo.Value.ToString() + "," +  //Transferencia Posicao
                                vTransferenciaPosicaoPaleteMistoItemCX.TransferenciaPosicaoPaleteMisto.Palete.Codigo.Value.ToString() + ", " +  //Palete

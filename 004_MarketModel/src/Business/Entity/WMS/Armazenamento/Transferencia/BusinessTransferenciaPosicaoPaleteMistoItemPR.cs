@@ -12,7 +12,6 @@ using Market.Model.Entity.WMS.Armazenamento.Transferencia;
 using System.Data;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Persistence.Database.SGDB.SQLServer;
 using Market.Lib.Persistence.Database.Engine;
 
 namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
@@ -63,7 +62,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
 
             if ( oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto == null )
             {
-                throw new Model.BusinessException( "Atributo TransferenciaPosicaoPaleteMisto não foi informado." );
+                throw new BusinessException( "Atributo TransferenciaPosicaoPaleteMisto não foi informado." );
             }
 
             // This runs only after the parent is known to be non-null, so the chained access
@@ -71,46 +70,46 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
             // that.
             if ( oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto.TransferenciaPosicao == null )
             {
-                throw new Model.BusinessException( "Atributo TransferenciaPosicao não foi informado." );
+                throw new BusinessException( "Atributo TransferenciaPosicao não foi informado." );
             }
 
             if ( !oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto.TransferenciaPosicao.Codigo.HasValue )
             {
-                throw new Model.BusinessException( "Atributo TransferenciaPosicao.Codigo não foi informado." );
+                throw new BusinessException( "Atributo TransferenciaPosicao.Codigo não foi informado." );
             }
 
             if ( oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto.Palete == null )
             {
-                throw new Model.BusinessException( "Atributo Palete não foi informado." );
+                throw new BusinessException( "Atributo Palete não foi informado." );
             }
 
             if ( !oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto.Palete.Codigo.HasValue )
             {
-                throw new Model.BusinessException( "Atributo Palete.Codigo não foi informado." );
+                throw new BusinessException( "Atributo Palete.Codigo não foi informado." );
             }
 
             if ( !oTransferenciaPosicaoPaleteMistoItemPR.CdProdutoDeposito.HasValue )
             {
-                throw new Model.BusinessException( "Atributo CdProdutoDeposito não foi informado." );
+                throw new BusinessException( "Atributo CdProdutoDeposito não foi informado." );
             }
 
             if ( !oTransferenciaPosicaoPaleteMistoItemPR.DtValidade.HasValue )
             {
-                throw new Model.BusinessException( "Atributo DtValidade não foi informado." );
+                throw new BusinessException( "Atributo DtValidade não foi informado." );
             }
 
             // GetValueOrDefault turns a missing quantity into zero, so a null quantity and a
             // non-positive one fail with the same message.
             if ( oTransferenciaPosicaoPaleteMistoItemPR.QtUnitario.GetValueOrDefault() <= 0)
             {
-                throw new Model.BusinessException( "Quantidade unitária deve ser maior que zero." );
+                throw new BusinessException( "Quantidade unitária deve ser maior que zero." );
             }
 
             // The user code is read from the TransferenciaPosicao, not from the item, and both
             // database functions receive it as their last argument.
             if (!oTransferenciaPosicaoPaleteMistoItemPR.TransferenciaPosicaoPaleteMisto.TransferenciaPosicao.CdUsuarioDeposito.HasValue)
             {
-                throw new Model.BusinessException("Atributo CdUsuarioDeposito não foi informado.");
+                throw new BusinessException("Atributo CdUsuarioDeposito não foi informado.");
             }
         }
                 
@@ -138,7 +137,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
                 // instead.
                 if (oTransferenciaPosicaoPaleteMistoItemPR.PosicaoDepositoOrigem == null)
                 {
-                    throw new Model.BusinessException("O atributo CdPosicaoDepositoOrigem é necessário para adicionar o item a transferência.");
+                    throw new BusinessException("O atributo CdPosicaoDepositoOrigem é necessário para adicionar o item a transferência.");
                 }
 
                 // Argument order is transfer code, origin cast to public.dm_bigint, product, lot
@@ -220,7 +219,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
         /// </summary>
         public override bool Load( Market.Model.Entity.IBaseDado dado, Lib.Persistence.Database.SGDB.IConnection connection = null, bool filterOnlyPK = true, Lib.Persistence.Database.Engine.LoaderParams pars = null )
         {
-            throw new Model.BusinessException( "AÇÃO NÃO PERMITIDA");
+            throw new BusinessException( "AÇÃO NÃO PERMITIDA");
         }
 
         /// <summary>
@@ -228,7 +227,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
         /// </summary>
         public override int Delete( Market.Model.Entity.IBaseDado dado, Lib.Persistence.Database.SGDB.IConnection connection = null, bool useTransaction = true, Lib.Persistence.Database.Engine.PersistParams pars = null )
         {
-            throw new Model.BusinessException( "AÇÃO NÃO PERMITIDA" );
+            throw new BusinessException( "AÇÃO NÃO PERMITIDA" );
         }
     }
 }

@@ -1,10 +1,8 @@
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Entity;
-using Market.Model.Entity.Produtos.Deposito;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Cadastro.Equipamentos;
 using Market.Model.Entity.WMS.Processo.Inventario;
 using System.Data;
 

@@ -3,8 +3,6 @@ using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Entity.WMS.Recebimento.CrossDocking;
-using Market.Model.Entity.WMS.Recebimento.ASN;
-using Market.Model.Entity.WMS.Cadastro.Equipamentos;
 using Market.Lib.Persistence.Database.SGDB;
 using System.Data;
 using Market.Model.Business.Entity.Estoque.Cadastro;

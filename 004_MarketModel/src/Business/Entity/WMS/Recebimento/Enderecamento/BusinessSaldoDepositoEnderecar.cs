@@ -4,6 +4,7 @@ using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Functions;
 using Market.Model.Entity.WMS.Cadastro;
+using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Entity.WMS.Recebimento.Enderecamento;
 using Market.Model.Business.Entity.WMS.Cadastro;
 using Market.Model.Entity;
@@ -185,7 +186,7 @@ namespace Market.Model.Business.Entity.WMS.Recebimento.Enderecamento
            PosicaoDeposito posicaoDeposito = BusinessPosicaoDeposito.getPosicaoDeposito(dadoEntity.CdPosicaoDeposito.Value, connection);
            // Only an empty position or one already being filled may take goods, so a pallet can be
            // topped up until closed.
-           if ( (posicaoDeposito.Situacao != SituacaoPosicaoDeposito.Vazia) && (posicaoDeposito.Situacao != SituacaoPosicaoDeposito.Enderecamento))
+           if ( (posicaoDeposito.Situacao != SituacaoPosicaoDeposito.Nenhum) && (posicaoDeposito.Situacao != SituacaoPosicaoDeposito.Enderecamento))
            {
                throw new BusinessException(
                    "Situação da posição do depósito inválida para o seu endereçamento.",

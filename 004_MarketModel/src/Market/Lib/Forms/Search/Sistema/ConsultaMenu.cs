@@ -41,7 +41,7 @@ namespace Market.Lib.Forms.Search.Sistema
             // With no active filter the where text is empty and no " and " is added, which gives
             // "where  tp_modulo_sistema = N". The module enum is cast to its integer value, so a
             // module whose value is 2 yields "tp_modulo_sistema = 2".
-            sql += " where " + where + (where != string.Empty ? " and " : "") + " tp_modulo_sistema = " + ((int)Acesso.UsuarioLogado.Value.ModuloSistema).ToString();
+            sql += " where " + where + (where != string.Empty ? " and " : "") + " tp_modulo_sistema = " + ((int)Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.ModuloSistema).ToString();
             sql += " order by nr_ordem";
 
 
