@@ -1,20 +1,13 @@
 using Market.Base.Forms.Componentes.SELRANEXGrid;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Functions.Grid;
-using Market.Base.Forms.Functions.Messages;
 using Market.Base.Forms.View.UserControls.Filtro;
 using Market.Base.Forms.View.UserControls.Filtro.Personalizado;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Util.Colletions;
-using Market.Lib.Util.Debug;
-using Market.Lib.Util.Records;
-using Market.Model.Custom;
 using Market.Model.Entity;
-using Market.Model.Entity.Person;
-using Market.Model.Exceptions;
 using Market.Model.Search;
 using System;
 using System.Collections.Generic;
@@ -248,7 +241,7 @@ namespace Market.Base.Forms.Functions
                 }
 
                 // SomenteNumero limits the lookup field to numbers; otherwise it takes text.
-                ucFiltroLookup.mTextBoxLookup.SELRANEX.Tipo = ((BaseConsultaFiltroLookup)filtro).SomenteNumero ? MRepository.TipoDado.Numero : MRepository.TipoDado.Texto;
+                ucFiltroLookup.mTextBoxLookup.SELRANEX.Tipo = ((BaseConsultaFiltroLookup)filtro).SomenteNumero ? MRepository.TipoDado.Numerico : MRepository.TipoDado.Texto;
                 ucFiltroLookup.mTextBoxLookup.SELRANEX.Hint = filtro.Descricao;
                 ucFiltroLookup.mTextBoxLookup.SELRANEX.SomenteLeitura = filtro.SomenteLeitura;
 
@@ -571,7 +564,7 @@ namespace Market.Base.Forms.Functions
                     retorno = new LinhaRetornoConsulta();
                     foreach (KeyValuePair<Field, object> field in fieldsPersist)
                     {
-                        retorno.Add(new RetornoConsulta(field.Key.Name, field.Value));
+                        retorno.Add(new RetornoConsulta(field.Key.Name, field.Value, dado));
                         // The first primary key field decides: once one with a value is seen the
                         // check stops, but a null first key still lets a later key set hasPk.
                         if (!hasPk && field.Key.IsPK)

@@ -18,7 +18,7 @@ namespace Market.Base.Forms.Functions
             Image imgFav = null;
             switch (icone)
             {
-                case IconeFavorito.Manutenção:
+                case IconeFavorito.Manutencao:
                     imgFav = Properties.Resources.manutencao_32;
                     break;
 
@@ -26,7 +26,7 @@ namespace Market.Base.Forms.Functions
                     imgFav = Properties.Resources.Consulta_32;
                     break;
 
-                case IconeFavorito.Impresao:
+                case IconeFavorito.Relatorio:
                     imgFav = Properties.Resources.imprimir_32;
                     break;
 
@@ -50,7 +50,7 @@ namespace Market.Base.Forms.Functions
                     color = Color.FromArgb(206, 69, 30);
                     break;
 
-                case TipoCorFavorito.Preto:
+                case TipoCorFavorito.AzulEscuro:
                     color = Color.FromArgb(16, 39, 82);
                     break;
 
@@ -58,7 +58,7 @@ namespace Market.Base.Forms.Functions
                     color = Color.FromArgb(199, 181, 56);
                     break;
 
-                case TipoCorFavorito.Bordo:
+                case TipoCorFavorito.Laranja:
                     color = Color.FromArgb(177, 22, 57);
                     break;
 

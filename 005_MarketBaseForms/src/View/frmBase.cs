@@ -50,7 +50,7 @@ namespace Market.Base.Forms.View
         /// keeps its designer size and position.
         /// </summary>
         protected bool inativarRestauracaoEstadoTela;
-        private Menu menuForm;
+        private Market.Model.Entity.Sistema.Menu menuForm;
         /// <summary>
         /// Built by restaurarEstadoForm and null until then; salvarEstadoForm skips saving while it
         /// is null, so a window with neither a menu nor being the main window saves nothing.
@@ -71,7 +71,7 @@ namespace Market.Base.Forms.View
         /// </summary>
         protected ToolStripButton BtnMenuTelaAtiva { get; set; }
 
-        public Menu MenuForm
+        public Market.Model.Entity.Sistema.Menu MenuForm
         {
             get { return menuForm; }
             // Goes through setMenuForm, so assigning a menu also restores that menu's saved window
@@ -90,7 +90,7 @@ namespace Market.Base.Forms.View
         /// restoring. Because Load also restores, a menu set before showing the form has its state
         /// applied twice.
         /// </summary>
-        protected virtual void setMenuForm(Menu menuForm)
+        protected virtual void setMenuForm(Market.Model.Entity.Sistema.Menu menuForm)
         {
             this.menuForm = menuForm;
             if (MenuForm != null)
@@ -145,7 +145,7 @@ namespace Market.Base.Forms.View
             // Looks up the menu registered for this form's full type name in the user's current
             // module. Only a code above zero counts as found; otherwise, including a null code,
             // MenuForm is left unchanged.
-            Menu menu = DBSistema.Menu.GetMenuPadraoForm(GetType().FullName, UsuarioLogado.Value.ModuloSistema);
+            Market.Model.Entity.Sistema.Menu menu = DBSistema.Menu.GetMenuPadraoForm(GetType().FullName, UsuarioLogado.Value.ModuloSistema);
             if (menu.Codigo > 0)
             {
                 MenuForm = menu;
@@ -350,8 +350,8 @@ namespace Market.Base.Forms.View
         /// </summary>
         protected void carregarPropriedadeDBS(BindingSource bds, BindingSource bdsPrincipalCab)
         {
-            List<Field> fields = bds.CurrencyManager.Current.GetType().GetFields<Field>();
-            List<FieldView> fieldViews = bds.CurrencyManager.Current.GetType().GetFields<FieldView>();
+            List<Field> fields = DatabaseUtils.GetFields<Field>(bds.CurrencyManager.Current.GetType());
+            List<FieldView> fieldViews = DatabaseUtils.GetFields<FieldView>(bds.CurrencyManager.Current.GetType());
 
             foreach (Control control in BaseControls())
             {
@@ -398,8 +398,8 @@ namespace Market.Base.Forms.View
                             {
                                 // Enum and nullable-enum properties fill the combo from the enum's
                                 // own values.
-                                if (field.PropertyType.IsNullableEnum() ||
-                                    field.PropertyType.IsEnum(true))
+                                if (Reflection.IsNullableEnum(field.PropertyType) ||
+                                    Reflection.IsEnum(field.PropertyType, true))
                                 {
                                     controleSELRANEXCombo(control).PopulateComboEnum(bds,
                                         controlSELRANEX(control).DataBinding.BindingMemberInfo.BindingField,
@@ -457,8 +457,8 @@ namespace Market.Base.Forms.View
                                 controleSELRANEXCombo(control).PopulateCombo(bds,
                                     controlSELRANEX(control).DataBinding.BindingMemberInfo.BindingField,
                                     fieldView.DataSourceCombo,
-                                    filter: fieldView.DataSourceComboFiltro,
-                                    order: fieldView.DataSourceComboOrder);
+                                    dataSourceComboFiltro: fieldView.DataSourceComboFiltro,
+                                    dataSourceComboOrder: fieldView.DataSourceComboOrder);
                             }
 
                             // A description taken from the Field pass is kept. The view's
@@ -524,7 +524,7 @@ namespace Market.Base.Forms.View
 
         /// <summary>
         /// Starts every control as text and sets MaxTextLength only for a positive size, so 0 keeps
-        /// the current limit. Currency, Decimal and Double become Decimal, and Int32, Long and
+        /// the current limit. Numeric, Decimal and Double become Decimal, and Int32, SmallInt and
         /// Int64 become Numerico; other types stay text. For example, Decimal with size 15 gives a
         /// Decimal control limited to 15 characters.
         /// </summary>
@@ -539,7 +539,7 @@ namespace Market.Base.Forms.View
 
             switch (dateType)
             {
-                case DataType.Currency:
+                case DataType.Numeric:
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Decimal;
                     break;
 
@@ -555,7 +555,7 @@ namespace Market.Base.Forms.View
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Numerico;
                     break;
 
-                case DataType.Long:
+                case DataType.SmallInt:
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Numerico;
                     break;
 

@@ -14,10 +14,7 @@ using Market.Base.Forms.Functions;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.Map;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Model.Entity.Financas;
-using Market.Base.Forms.Componentes.Text.Repository;
 using Market.Model.Entity.Sistema;
-using Market.Base.Forms.Componentes.Chart.Repository;
 using System.Reflection;
 using Market.Base.Forms.Componentes.SELRANEXLookup;
 using Market.Base.Forms.Componentes.Button.Repository;
@@ -111,7 +108,7 @@ namespace Market.Base.Forms.View {
             String msg = String.Empty;
             // Lists only the key fields as "name: value" lines. A null key value makes ToString
             // throw here.
-            Dictionary<Field, object> pk = DatabaseUtils.GetFieldsToPersist(dadoSource);
+            Dictionary<Field, object> pk = DatabaseUtils.GetFieldsToPersist(dadoSource, null);
             if (pk != null) {
                 foreach (var it in pk) {
                     if (it.Key.IsPK) {
@@ -329,7 +326,7 @@ namespace Market.Base.Forms.View {
                 case EstadoCadastro.Alterando:{
                         // Entering edit mode accepts either Editar or Alterar, but
                         // verificaPermissaoGravacao only checks Editar at save time.
-                        if (!Permite(PermissaoMenu.Editar) && !Permite(PermissaoMenu.Alterar)) {
+                        if (!Permite(PermissaoMenu.Alterar) && !Permite(PermissaoMenu.Alterar)) {
                             Msg.Informa("Seu usuário não tem permissão para alterar o registro. Entre em contato com o administrador do sistema e tente novamente.");
                             return;
                         }
@@ -625,7 +622,7 @@ namespace Market.Base.Forms.View {
             }
             // Inserting and editing are checked separately, and only the state at save time
             // decides which permission is needed.
-            if ((estadoCadastro == EstadoCadastro.Alterando) && (!Permite(PermissaoMenu.Editar))) {
+            if ((estadoCadastro == EstadoCadastro.Alterando) && (!Permite(PermissaoMenu.Alterar))) {
                 Msg.Informa("Seu usuário não tem permissão para alterar o registro. Entre em contato com o administrador do sistema e tente novamente.");
                 return false;
             }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Market.Model;
 using Market.Model.Entity.Sistema;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.Repository;
 using Market.Lib.Functions;
 using Market.Base.Forms.Functions.Grid;
 using Market.Lib.Forms.Functions;
@@ -43,7 +42,7 @@ namespace Market.Base.Forms.View
         protected int GetNrLinhaSelecionada() {
             return ucConsulta.GetNrLinhaSelecionada();
         }
-        protected override void setMenuForm(Menu menuForm) {
+        protected override void setMenuForm(Market.Model.Entity.Sistema.Menu menuForm) {
             base.setMenuForm(menuForm);
             iniciarUcConsulta(menuForm);
             AtualizaVisibilidadeControles();
@@ -70,7 +69,7 @@ namespace Market.Base.Forms.View
             return TipoEstiloConsulta.Padrao;
         }
         protected virtual bool ocultarOpcaoSelecionarRegistros() {
-            return (modoConsulta != ModoConsulta.Normal && modoConsulta != ModoConsulta.PADRAO);
+            return (modoConsulta != ModoConsulta.Normal && modoConsulta != ModoConsulta.Nenhum);
         }
         protected virtual void ocultarDetalheAlterado() {
 
@@ -188,14 +187,14 @@ namespace Market.Base.Forms.View
 
         private void frmBaseConsulta_Activated(object sender, EventArgs e) {
             //Define o modo de consulta
-            if (modoConsulta == ModoConsulta.PADRAO) {
-                // PADRAO only stands until the first activation, when it becomes Normal and the
+            if (modoConsulta == ModoConsulta.Nenhum) {
+                // Nenhum only stands until the first activation, when it becomes Normal and the
                 // button visibility is recalculated.
                 SetModoConsulta(ModoConsulta.Normal);
             }
         }
 
-        private void iniciarUcConsulta(Menu menuForm) {
+        private void iniciarUcConsulta(Market.Model.Entity.Sistema.Menu menuForm) {
             ucConsulta.IniciarUC(ObjConsulta, menuForm, ID_GRID_PRINCIPAL, ocultarOpcaoSelecionarRegistros());
             ucConsulta.VisivelOcultarDetalhes = getVisivelOcultarDetalhes();
             // This limit of 50 replaces the grid's designer value of 25.
@@ -401,7 +400,7 @@ namespace Market.Base.Forms.View
             }
 
             // Se for dispara tela um pesquisa ou visualização, não verifica
-            if (modoConsulta != ModoConsulta.OrigemLookupPKey && !Permite(PermissaoMenu.Pesquisar)) {
+            if (modoConsulta != ModoConsulta.OrigemLookupPKey && !Permite(PermissaoMenu.Consultar)) {
                 Msg.Alerta("Seu usuário não tem permissão para efetuar esta consulta. Entre em contato com o administrador do sistema e tente novamente.");
                 return;
             }
@@ -635,7 +634,7 @@ namespace Market.Base.Forms.View
         protected virtual void AtualizaVisibilidadeControles() {
             // Botão novo disponível para consulta ou modo origem
             bool formCadastroDisponivel = CriarInstanciaCadastro() != null;
-            btnNovo.Visible = (modoConsulta == ModoConsulta.Normal || modoConsulta == ModoConsulta.OrigemLookup) && formCadastroDisponivel && PossuiPermissaoTipo(PermissaoMenu.Cadastrar);
+            btnNovo.Visible = (modoConsulta == ModoConsulta.Normal || modoConsulta == ModoConsulta.OrigemLookup) && formCadastroDisponivel && PossuiPermissaoTipo(PermissaoMenu.Inserir);
             // Botão alterada disponível para consulta ou modo origem
             btnAlterar.Visible = (modoConsulta == ModoConsulta.Normal || modoConsulta == ModoConsulta.OrigemLookup) && formCadastroDisponivel && PossuiPermissaoTipo(PermissaoMenu.Alterar);
             // Botão exclusão disponível para consulta ou modo origem.

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Market.Base.Forms.Auxiliar.Constantes;
 
 namespace Market.Base.Forms.View
 {

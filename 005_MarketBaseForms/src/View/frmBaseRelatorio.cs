@@ -2,18 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Market.Base.Forms.View.UserControls.Pesquisa;
-using Market.Base.Forms.Base.View.Relatorio;
 using Microsoft.Reporting.WinForms;
 using System.Threading;
-using Market.Base.Forms.Base.Types.Filtro;
-using Market.Base.Forms.Base.Entity.Filtro;
 using Market.Base.Forms.Functions;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Report;
 using Market.Lib.Forms.Functions;
 using Market.Model.Entity.Sistema;
-using Market.Model.Entity.Enum;
-using Market.Model.Entity.Validador;
 
 namespace Market.Base.Forms.View
 {
@@ -141,7 +136,7 @@ namespace Market.Base.Forms.View
 
         private void btnProcessar_Click(object sender, EventArgs e)
         {
-            if(!Permite(PermissaoMenu.Pesquisar))
+            if(!Permite(PermissaoMenu.Consultar))
             {
                 Msg.Alerta("Seu usuário não tem permissão para consultar as informações deste relatório.", "", "");
                 return;

@@ -16,7 +16,7 @@ namespace Market.Base.Forms.ViewCollector {
         /// <summary>
         /// Parametros enviados pelo form anterior.
         /// </summary>
-        ParamsFrmColetor paramsForm;
+        protected ParamsFrmColetor paramsForm;
 
         public ParamsFrmColetor ParamsForm {
             get {

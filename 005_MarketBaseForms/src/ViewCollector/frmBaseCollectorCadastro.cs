@@ -21,7 +21,7 @@ namespace Market.Base.Forms.ViewCollector
         private bool gravouDado = false;
 
         //Parâmetros de Controle do Estado do Cadastro
-        protected EstadoCadastroCollector estadoCadastro = EstadoCadastroCollector.Indefinido;
+        protected EstadoCadastroCollector estadoCadastro = EstadoCadastroCollector.Nenhum;
         private EstadoCadastroCollector estadoCadastroAntesGravacao;
 
         //Dados Gerenciados pela classe
@@ -267,7 +267,7 @@ namespace Market.Base.Forms.ViewCollector
             lblTitulo.Text = ParamsCadastroForm.Nivel1Sigla + ":";
             lblConteudoTitulo.Text = ParamsCadastroForm.Nivel1Descricao;
 
-            if (ParamsCadastroForm.Tipo == TipoEstadoCadastro.Inserir)
+            if (ParamsCadastroForm.Tipo == TipoEstadoCadastro.Incluir)
             {
                 SetDadoInclusao(ParamsCadastroForm.DadoCadastro);
             }
@@ -309,10 +309,10 @@ namespace Market.Base.Forms.ViewCollector
 
         private void frmBaseCollectorCadastro_Activated(object sender, EventArgs e)
         {
-            // Activated fires every time the form regains focus. The Indefinido guard makes the
+            // Activated fires every time the form regains focus. The Nenhum guard makes the
             // start-up run only once, because setEstadoCadastro moves the state away from
-            // Indefinido, unless the permission check returns early.
-            if (((estadoCadastro == EstadoCadastroCollector.Indefinido))
+            // Nenhum, unless the permission check returns early.
+            if (((estadoCadastro == EstadoCadastroCollector.Nenhum))
                 && (!this.DesignMode))
             {
                 carregarPropriedades();
@@ -438,7 +438,7 @@ namespace Market.Base.Forms.ViewCollector
 
         #region Métodos de Responsáveis por Controlar as Mensagens de Aguarde.
 
-        protected override void setMenuForm(Model.Entity.Sistema.Menu menuForm)
+        protected override void setMenuForm(Market.Model.Entity.Sistema.Menu menuForm)
         {
             base.setMenuForm(menuForm);
             depoisDeIniciarCadastro();
@@ -637,7 +637,7 @@ namespace Market.Base.Forms.ViewCollector
                 IBaseDado dadoGravado = (IBaseDado)bdsPrincipal.Current; ;
                 // The detail grids are cleared before the data is written. If the save fails,
                 // depoisDeInterromperGravacao starts them again from bdsPrincipal.
-                antesDeGravar(connection);
+                antesDeGravar(conn);
                 if (persistDado())
                 {
                     // Persist receives dadoAnterior, the copy loaded from the database when
@@ -675,7 +675,7 @@ namespace Market.Base.Forms.ViewCollector
                     RetornoForm.ObjRetorno = dadoGravado;
                 }
             }
-            catch (Model.Business.BusinessException msg)
+            catch (Market.Model.Business.BusinessException msg)
             {
                 // This runs on the worker thread, so hiding the panel here depends on the
                 // cross-thread check being turned off. endThreadGravacao hides it again afterwards

@@ -2,7 +2,7 @@ namespace Market.Base.Forms.ViewCollector
 {
     public partial class frmBaseCollectorCadastroItem : frmBaseCollectorCadastro
     {
-        protected Model.Entity.IBaseDado dadoMestre;
+        protected Market.Model.Entity.IBaseDado dadoMestre;
 
         #region Parametrizar Form
 

@@ -32,9 +32,18 @@ namespace Market.Base.Forms.ViewCollector
         #endregion
 
 
-        protected virtual void depoisDeIniciarFormulario()
+        protected override void depoisDeIniciarFormulario()
         {
             this.Icon = Functions.FormUtils.getIconeModuloSistema();
+        }
+
+        /// <summary>
+        /// A captura só guarda os parâmetros: depoisDeIniciarFormulario roda uma vez, na primeira
+        /// ativação do formulário (tmrAposIniciar).
+        /// </summary>
+        protected override void setParamsForm(Functions.Forms.ParamsFrmColetor param)
+        {
+            paramsForm = param;
         }
 
         protected virtual void antesDeCapturar()

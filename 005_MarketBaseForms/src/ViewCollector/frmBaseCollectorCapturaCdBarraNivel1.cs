@@ -6,10 +6,28 @@ namespace Market.Base.Forms.ViewCollector
     public partial class frmBaseCollectorCapturaCdBarraNivel1 : frmBaseCollectorCapturaCdBarra
     {
         #region Parametrizar Form
-        Functions.Forms.ParamsCapturaNivel1Coletor paramsForm;
-        public Functions.Forms.ParamsCapturaNivel1Coletor ParamsForm
+        /// <summary>
+        /// The base ParamsForm read as level-1 parameters; null until parameters are set.
+        /// </summary>
+        public new Functions.Forms.ParamsCapturaNivel1Coletor ParamsForm
         {
-            get { return paramsForm; }
+            get { return base.ParamsForm as Functions.Forms.ParamsCapturaNivel1Coletor; }
+        }
+
+        /// <summary>
+        /// Parameters of the base type (as the menu passes them) are copied into a
+        /// ParamsCapturaNivel1Coletor keeping MenuForm and Obj, as the cadastro and consulta bases do.
+        /// </summary>
+        protected override void setParamsForm(ParamsFrmColetor param)
+        {
+            if (!(param is Functions.Forms.ParamsCapturaNivel1Coletor))
+            {
+                Functions.Forms.ParamsCapturaNivel1Coletor novo = new Functions.Forms.ParamsCapturaNivel1Coletor();
+                novo.MenuForm = param.MenuForm;
+                novo.Obj = param.Obj;
+                param = novo;
+            }
+            base.setParamsForm(param);
         }
         /// <summary>
         /// Must be called before capture or lookup, since ParamsForm is null until then and both
@@ -17,10 +35,10 @@ namespace Market.Base.Forms.ViewCollector
         /// </summary>
         public virtual void SetParamsForm(Functions.Forms.ParamsCapturaNivel1Coletor param)
         {
-            paramsForm = param;
-            MenuForm = paramsForm.MenuForm;
-            lblSiglaNivel1.Text = paramsForm.Nivel1Sigla + ":";
-            lblConteudoNivel1.Text = paramsForm.Nivel1Descricao;
+            base.ParamsForm = param;
+            MenuForm = ParamsForm.MenuForm;
+            lblSiglaNivel1.Text = ParamsForm.Nivel1Sigla + ":";
+            lblConteudoNivel1.Text = ParamsForm.Nivel1Descricao;
             // Cursor and underline signal whether clicking the header opens a lookup; both
             // branches reset them because the designer always sets the clickable style.
             if (param.Nivel1ComConsulta)
@@ -41,9 +59,9 @@ namespace Market.Base.Forms.ViewCollector
         protected virtual void executarConsultaNivel1()
         {
             // Clicks do nothing when no lookup is configured, matching the plain header style.
-            if (paramsForm.Nivel1ComConsulta)
+            if (ParamsForm.Nivel1ComConsulta)
             {
-                RetornoFrmColetor vConsulta = paramsForm.ExecutaConsultaNivel1();
+                RetornoFrmColetor vConsulta = ParamsForm.ExecutaConsultaNivel1();
                 depoisDeConsultarNivel1(vConsulta);
             }
         }

@@ -9,7 +9,6 @@ using Market.Model.Entity.Sistema;
 using System.Windows.Forms;
 using Market.Lib.Functions;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Model.Generic;
 
 namespace Market.Base.Forms.ViewCollector
 {

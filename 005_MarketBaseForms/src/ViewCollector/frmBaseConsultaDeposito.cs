@@ -3,7 +3,6 @@ using Market.Base.Forms.Functions;
 using Market.Model.Search.WMS.Cadastro;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Lookup.Cadastro.Loja;
 using Market.Lib.Functions;
 
 namespace Market.Base.Forms.ViewCollector

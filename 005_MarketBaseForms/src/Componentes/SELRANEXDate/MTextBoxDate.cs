@@ -48,7 +48,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 
         protected override SELRANEX.MButtonTextBox.TypeButtonTextBox GetTypeButtonTextBox()
         {
-            return SELRANEX.MButtonTextBox.TypeButtonTextBox.Date;
+            return Componentes.SELRANEX.MButtonTextBox.TypeButtonTextBox.Date;
         }
 
         /// <summary>

@@ -130,20 +130,20 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
                     header1.Add(new Chunk("\n\n"));
                     selranexDoc.Add(header1);
 
-                    var header1Font = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 26, Font.BOLD, BaseColor.GRAY);
+                    var header1Font = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 26, Font.BOLD, BaseColor.Gray);
                     Paragraph header11 = new Paragraph();
                     header11.Alignment = Element.ALIGN_CENTER;
                     header11.Add(new Chunk("Market Export", header1Font));
                     selranexDoc.Add(header11);
 
-                    var header12Font = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 12, Font.ITALIC, BaseColor.GRAY);
+                    var header12Font = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 12, Font.ITALIC, BaseColor.Gray);
                     Paragraph header2 = new Paragraph();
                     header2.Alignment = Element.ALIGN_RIGHT;
                     header2.Add(new Chunk("Filtros: " + this.filtros, header12Font));
                     header2.Add(new Chunk("\nData: " + DateTime.Now.ToShortDateString(), header12Font));
                     selranexDoc.Add(header2);
 
-                    Paragraph sublinhado = new Paragraph(new Chunk(new LineSeparator(0.0F, 100.0F, BaseColor.BLACK, Element.ALIGN_LEFT, 0.0F)));
+                    Paragraph sublinhado = new Paragraph(new Chunk(new LineSeparator(0.0F, 100.0F, BaseColor.Black, Element.ALIGN_LEFT, 0.0F)));
                     sublinhado.Add(new Chunk("\n\n"));
                     selranexDoc.Add(sublinhado);
 
@@ -219,7 +219,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
 
         private void setGridColumn()
         {
-            var columnFont = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 9, Font.BOLD, BaseColor.BLACK);
+            var columnFont = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 9, Font.BOLD, BaseColor.Black);
             float[] columnWidths;
             
             // One width per table column: the grid column width plus 20, so a 100-pixel column
@@ -254,7 +254,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
         }
         private void setGridRow()
         {
-            var rowFont = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 8, Font.NORMAL, BaseColor.BLACK);
+            var rowFont = new Font(BaseFont.CreateFont(BaseFont.TIMES_ROMAN, BaseFont.CP1252, BaseFont.NOT_EMBEDDED), 8, Font.NORMAL, BaseColor.Black);
 
             // Unlike the CSV export, this loop writes every grid row, including the last.
             foreach (DataGridViewRow row in this.gridView.Rows)

@@ -11,7 +11,6 @@ using Market.Base.Forms.Componentes.SELRANEXLookup.Repository;
 using Market.Model.Entity;
 using Market.Base.Forms.Componentes.SELRANEX;
 using Market.Base.Forms.Model.Entity;
-using Market.Lib.Persistence.Database.Interface;
 
 namespace Market.Base.Forms.Componentes.SELRANEXLookup
 {

@@ -9,7 +9,7 @@ using System.Drawing;
 namespace Market.Base.Forms.Componentes.SELRANEXTileControl
 {
 	[ToolboxItem(false)]
-	class MTileControlButton : Button
+	class MTileControlButton : System.Windows.Forms.Button
 	{
 		public object ObjItem { get; set; }
 

@@ -35,7 +35,7 @@ namespace Market.Base.Forms.View.Acesso
         {
             // The permission grid can only be edited when the current user has the Editar
             // permission on this screen.
-            ucPermissaoSistema.IniciarUC((GrupoSistema)dado, Permite(Model.Entity.Sistema.PermissaoMenu.Editar));
+            ucPermissaoSistema.IniciarUC((GrupoSistema)dado, Permite(Market.Model.Entity.Sistema.PermissaoMenu.Alterar));
 
             //Passar o lambda como parametro para pegar o name da coluna com segurança.
             //Caso troque o nomd a coluna ou algo assim, o compilador vai avisar que não foi encontrado o metodo

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MarketLibrary.Classes;
 using System.Drawing;
 using Market.Base.Forms.Componentes.SELRANEXLookup;
 using System.ComponentModel;
@@ -18,7 +17,7 @@ namespace Market.Base.Forms.View.Acesso {
             InitializeComponent();
         }
 
-        protected override Model.Entity.IBaseDado criarInstanciaDado()
+        protected override Market.Model.Entity.IBaseDado criarInstanciaDado()
         {
             return new GrupoSistemaUsuario();
         }

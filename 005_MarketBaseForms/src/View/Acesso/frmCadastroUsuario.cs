@@ -4,15 +4,6 @@ using Market.Base.Forms.View.UserControls.Detalhe;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Lib.Functions;
-using Market.Model.Entity.RH;
-using Market.Base.Forms.View.RH.Cadastro;
-using Market.Base.Forms.View.RH.Consulta;
-using Market.Base.Forms.View.Financeiro.Consulta;
-using Market.Base.Forms.View.Financeiro.Cadastro;
-using Market.Base.Forms.View.Sistema.Cadastro;
-using Market.Base.Forms.View.Sistema.Consulta;
-using Market.Base.Forms.View.Fiscal.Consulta;
-using Market.Base.Forms.View.Cadastro.Consulta;
 
 namespace Market.Base.Forms.View.Acesso
 {
@@ -49,17 +40,17 @@ namespace Market.Base.Forms.View.Acesso
 
             // Resolves the property name from the expression, so renaming Grupos on Usuario keeps
             // this binding path in step.
-            string caminho = Reflection.GetMemberName<Usuario>(r => r.Grupos);
+            string caminho = Reflection.GetMemberName(() => ((Usuario)dado).Grupos);
             ucDetalheCadastroGrupos.IniciarUC<UsuarioGrupoSistema>(bdsPrincipal, caminho, typeof(frmCadastroUsuarioGrupoSistema), MenuForm);
             // Group, warehouse and area rows can only be inserted or removed here, never edited in
             // place.
             ucDetalheCadastroGrupos.HabilitarAlterar = false;
 
-            caminho = Reflection.GetMemberName<Usuario>(r => r.Depositos);
+            caminho = Reflection.GetMemberName(() => ((Usuario)dado).Depositos);
             ucDetalheCadastroDeposito.IniciarUC<UsuarioDeposito>(bdsPrincipal, caminho, typeof(frmCadastroUsuarioDeposito), MenuForm);
             ucDetalheCadastroDeposito.HabilitarAlterar = false;
 
-            caminho = Reflection.GetMemberName<Usuario>(r => r.AreasArmazenamento);
+            caminho = Reflection.GetMemberName(() => ((Usuario)dado).AreasArmazenamento);
             ucDetalheCadastroAreas.IniciarUC<UsuarioAreaArmazenamento>(bdsPrincipal, caminho, typeof(frmCadastroUsuarioAreaArmazenamento), MenuForm);
             ucDetalheCadastroAreas.HabilitarAlterar = false;
         }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Market.Base.Forms.View.Geral;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;

@@ -5,8 +5,6 @@ using Market.Model.Lookup.Sistema.Acesso;
 using Market.Model.Entity;
 using Market.Model.Search.WMS;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Base.Forms.View.Geral;
-using Market.Model.Entity.LogisticaReversa.Embarque;
 
 namespace Market.Base.Forms.View.Acesso
 {

@@ -20,9 +20,9 @@ namespace Market.Base.Forms.View.Acesso {
 
             consultaDeposito = new ConsultaDeposito();
 
-            ucConsultaGrupos.IniciarUC(consultaGrupoSistema, MenuForm, "grupos", modoReduzido: false);
+            ucConsultaGrupos.IniciarUC(consultaGrupoSistema, MenuForm, "grupos", ocultarOpcaoSelecionar: false);
 
-            ucConsultaDepositos.IniciarUC(consultaDeposito, MenuForm, "depositos", modoReduzido: false);
+            ucConsultaDepositos.IniciarUC(consultaDeposito, MenuForm, "depositos", ocultarOpcaoSelecionar: false);
         }
 
         /// <summary>

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.View.Base;
 using Market.Model.Entity;
-using Market.Model.Base.Repository;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Lookup;
@@ -37,22 +35,15 @@ public void SetMenu(Market.Model.Entity.Sistema.Menu menu, Usuario usuario,List<
     menuF.Grupo = grupoPadrao;
 
 
-    if(tipoCor != TipoCorFavorito.Nenhuma)
+    if(tipoCor != TipoCorFavorito.Nenhum)
     { 
         menuF.TipoCor = tipoCor;
     }
     else
     {
-        // Icons not listed below default to Cinza; the passed colour wins whenever it is not
-        // Nenhuma.
-        menuF.TipoCor = TipoCorFavorito.Cinza;
-
-        switch (menu.IconeMenu)
-        {
-            case IconeMenu.Maleta: menuF.TipoCor = TipoCorFavorito.Azul; break;
-            case IconeMenu.Globo: menuF.TipoCor = TipoCorFavorito.Amarelo; break;
-            case IconeMenu.Interrogacao: menuF.TipoCor = TipoCorFavorito.Roxo; break;
-        }
+        // Without a passed colour the favourite gets none (IconeMenu has no Maleta, Globo or
+        // Interrogacao icon to pick a colour from).
+        menuF.TipoCor = TipoCorFavorito.Nenhum;
     }
 
     // Groups are added after the record is bound, so the bound Grupo text is set before the list
@@ -86,9 +77,9 @@ private void tipoCorMComboBox_DrawItem(object sender, DrawItemEventArgs e)
         {
             case 0: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Azul); break;
             case 1: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Amarelo); break;
-            case 2: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Cinza); break;
+            case 2: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Nenhum); break;
             case 3: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Laranja); break;
-            case 4: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Preto); break;
+            case 4: c = MenuUtil.GetCorFavorito(TipoCorFavorito.AzulEscuro); break;
             case 5: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Roxo); break;
             case 6: c = MenuUtil.GetCorFavorito(TipoCorFavorito.Verde); break;
         }

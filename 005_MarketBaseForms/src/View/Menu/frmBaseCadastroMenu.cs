@@ -1,15 +1,10 @@
 using Market.Base.Forms.Controller;
-using Market.Base.Forms.Controller.Usuario;
-using Market.Base.Forms.Logic.Acesso;
-using Market.Base.Forms.Repository;
-using Market.Base.Forms.View.Auth;
 using Market.Lib.Forms.Functions;
 using Market.Model.DataBase.Sistema;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema;
 using System;
 using System.Windows.Forms;
-using Market.Lib.Forms.Controller.GenericList;
 
 namespace Market.Base.Forms.View.Menu
 {

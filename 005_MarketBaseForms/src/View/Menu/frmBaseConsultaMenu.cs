@@ -4,7 +4,7 @@ using Market.Model.Search;
 
 namespace Market.Base.Forms.View.Menu
 {
-    public partial class frmBaseConsultaMenu : global::Market.Base.Forms.View.Search.frmBaseConsulta
+    public partial class frmBaseConsultaMenu : global::Market.Base.Forms.View.frmBaseConsulta
     {
         public frmBaseConsultaMenu()
             : base()

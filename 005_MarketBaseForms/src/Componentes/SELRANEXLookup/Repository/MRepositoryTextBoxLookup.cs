@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Componentes.SELRANEXLookup;
 using Market.Lib.Forms.Functions;
-using Market.Lib.Exceptions;
 using Market.Model.Entity;
 using System.Collections.Generic;
 using Market.Lib.Persistence.Database.Engine;

@@ -5,8 +5,6 @@
  * open a dialog of the configured form type, or delete after a confirmation, and then update the
  * list. Each action raises a Before and an After event that carry the current header.
  */
-using Market.Base.Forms.Componentes.Grid;
-using Market.Base.Forms.View.Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,9 +13,6 @@ using System.Windows.Forms;
 using Market.Base.Forms.Functions.Grid;
 using Market.Lib.Forms.Functions;
 using Market.Model.Entity;
-using Market.Model.Constants.Data;
-using Market.Lib.Conv;
-using Market.Lib.Data;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Entity.Sistema;

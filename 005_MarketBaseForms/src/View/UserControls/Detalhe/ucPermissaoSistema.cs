@@ -10,7 +10,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Market.Lib.Forms.Class.Componentes.Control;
 using Market.Lib.Forms.Functions;
 using Market.Lib.Functions;
 using Market.Model.Entity;
@@ -352,11 +351,11 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
             {                
                 // Both queries take the logged-in user's module, so only that module's menus are
                 // listed.
-                this.listaMenu = Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoGrupo(UsuarioLogado.Value.ModuloSistema, grupoSistema.Codigo.Value, null);                
+                this.listaMenu = Market.Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoGrupo(UsuarioLogado.Value.ModuloSistema, grupoSistema.Codigo.Value, null);                
             }
             else
             {
-                this.listaMenu = Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoUsuario(UsuarioLogado.Value.ModuloSistema, usuario.Codigo.Value, null);                
+                this.listaMenu = Market.Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoUsuario(UsuarioLogado.Value.ModuloSistema, usuario.Codigo.Value, null);                
             }
         }
 
@@ -364,7 +363,7 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
         {
             // Uses the group listing with group code 0, so the module's menu tree still shows when
             // there is no saved group or user to query.
-            this.listaMenu = Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoGrupo(UsuarioLogado.Value.ModuloSistema, 0, null);
+            this.listaMenu = Market.Model.DataBase.Sistema.DBSistema.Menu.MenuResumoPermissaoGrupo(UsuarioLogado.Value.ModuloSistema, 0, null);
             this.carregarTreeView();
         }
 
@@ -448,7 +447,7 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
 
                     // A value of -1 means no icon. Any other value is an index into the tree's
                     // imlMenu images and is used for the selected state too.
-                    if (item.IconeMenu != -1)
+                    if (item.IconeMenu != IconeMenu.Nenhum)
                     {
                         TreeNodeMenu.ImageIndex = (int)item.IconeMenu;
                         TreeNodeMenu.SelectedImageIndex = (int)item.IconeMenu;

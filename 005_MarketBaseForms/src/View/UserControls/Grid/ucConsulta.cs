@@ -68,7 +68,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// Menu whose code scopes saved patterns. CarregarMenuPadrao does nothing without it, and
         /// NovoPadraoConsulta and ObterScriptMenu throw.
         /// </summary>
-        Menu menuForm = null;
+        Market.Model.Entity.Sistema.Menu menuForm = null;
         IBaseConsulta objConsulta = null;
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// Setting it does not reload the pattern menu; that happens in SetConsulta once
         /// ultimoTipoConsulta is null.
         /// </summary>
-        public Menu MenuForm
+        public Market.Model.Entity.Sistema.Menu MenuForm
         {
             get { return menuForm; }
             set
@@ -429,7 +429,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// Entry point for database queries. It only stores the query and resets panel state; the
         /// first search is left to Consultar.
         /// </summary>
-        public void IniciarUC(IBaseConsulta objConsulta, Menu menuForm, string identificadorConsulta, 
+        public void IniciarUC(IBaseConsulta objConsulta, Market.Model.Entity.Sistema.Menu menuForm, string identificadorConsulta, 
             bool ocultarOpcaoSelecionar = false)
         {
             this.objConsulta = objConsulta;
@@ -443,7 +443,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// calls CarregarDicionario on it, and the grid must be bound before CarregarEstiloColunas
         /// styles its columns.
         /// </summary>
-        public void IniciarUC<T>(BindingSource bdsFixoConsulta, Menu menuForm, string identificadorConsulta, 
+        public void IniciarUC<T>(BindingSource bdsFixoConsulta, Market.Model.Entity.Sistema.Menu menuForm, string identificadorConsulta, 
             bool ocultarOpcaoSelecionar = false) where T : class, IBaseDado, new()
         {
             if ((menuForm == null) || (bdsFixoConsulta == null))
@@ -473,7 +473,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// shown only for object-list queries. Clearing ultimoTipoConsulta makes the next
         /// SetConsulta reload the pattern menu.
         /// </summary>
-        void iniciarBaseUC(Menu menuForm, string identificadorConsulta, bool ocultarOpcaoSelecionar)
+        void iniciarBaseUC(Market.Model.Entity.Sistema.Menu menuForm, string identificadorConsulta, bool ocultarOpcaoSelecionar)
         {
             IdentificadorConsulta = identificadorConsulta;
             VisivelLimiteRetorno = getConsultaObj() != null;
@@ -1127,7 +1127,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
                         item.TypeValueColumn = (gridConsulta.Columns[i].Tag as ColumnInfo).TypeValue;
                     item.Largura = gridConsulta.Columns[i].Width;
                     // New items always start unsorted.
-                    item.Ordem = PadraoConsultaItem.TipoOrdem.Desordenado;
+                    item.Ordem = PadraoConsultaItem.TipoOrdem.Nenhum;
                     // Aqui insere os totalizadores como lista vazia, que pode ser atualizada depois
                     List<PadraoConsultaItemTotal> totais = new List<PadraoConsultaItemTotal>();
                     item.Totais = totais;

@@ -2,7 +2,6 @@
  * Makes BaseConsultaObj<T> usable as a class of its own, adding only a public parameterless
  * constructor.
  */
-using Market.Base.Forms.Componentes.Grid;
 using Market.Model.Entity;
 using Market.Model.Search;
 
