@@ -1,0 +1,346 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Market.Base.Forms.Controller;
+using Market.Base.Forms.Model.Entity;
+using Market.Base.Forms.View;
+using Market.Base.Forms.View.Acesso;
+using Market.Base.Forms.View.Menu;
+using Market.Base.Forms.View.Persistence;
+using Market.Base.Forms.View.UserControls.Grid;
+using Market.Lib.Forms.Functions.Printer;
+using Market.Lib.Persistence.Database.Engine;
+using Market.Lib.Persistence.Database.SGDB;
+using Market.Lib.Persistence.Log;
+using Market.Lib.Persistence.XML;
+using Market.Model.Entity;
+using Market.Model.Entity.Patrimonial;
+using Market.Model.Entity.Sistema;
+using Market.Model.Entity.Sistema.Acesso;
+using Market.Model.Lookup;
+using Market.Model.Lookup.Cadastro.Loja;
+using Market.Model.Lookup.Contabilidade.Cadastro;
+using Market.Model.Lookup.Sistema.Acesso;
+using Market.Model.Lookup.WMS.Cadastro;
+using Market.Model.Report;
+using Market.Model.Search;
+using Market.Model.Search.Sistema.Acesso;
+using Microsoft.Reporting.WinForms;
+using PrimitiveLibrary.Function;
+using Xunit;
+
+namespace PelneVex.Tests.Library
+{
+    /// <summary>
+    /// Jobs D1-D10 of the libraries (shared/jobs.md), one test each, through the libraries' own
+    /// screens and classes the way a host program joins them (examples/MarketDesktopExample).
+    /// D9 (persistence engine) is covered by Core.Tests.
+    /// </summary>
+    [Collection("LibraryDb")]
+    public class JobsTests
+    {
+        private readonly LibraryDbFixture db;
+
+        public JobsTests(LibraryDbFixture db)
+        {
+            this.db = db;
+        }
+
+        private static T Lookup<T>(object codigo) where T : BaseLookup, new()
+        {
+            var lookup = new T();
+            lookup.SetLookup(codigo);
+            return lookup;
+        }
+
+        /// <summary>
+        /// Shows a record screen and waits until its first activation set the state. Xvfb has no
+        /// window manager, so no window is ever activated: the user's click on it is stood in for.
+        /// </summary>
+        private static void Abrir(frmBaseCadastro frm, EstadoCadastro estado)
+        {
+            frm.Show();
+            Respostas.Chamar(frm, "OnActivated", EventArgs.Empty);
+            Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(frm, "estadoCadastro") == estado, frm.GetType().Name + " em " + estado);
+        }
+
+        /// <summary>Presses Gravar; a screen opened for a single record closes after saving.</summary>
+        private static void Gravar(frmBaseCadastro frm, Respostas r)
+        {
+            frm.btnGravar.PerformClick();
+            Respostas.Esperar(() => frm.IsDisposed || !frm.Visible, frm.GetType().Name + " gravar (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
+        }
+
+        [Fact]
+        public void D1_Usuario_com_grupos_depositos_e_areas_incluido_alterado_e_excluido()
+        {
+            var usuario = new Usuario { Nome = "TLIB USUÁRIO", Login = "TLIBUSU1", Senha = MD5Utils.GerarMD5("TLIBUSU1#SENHA#MD5").ToUpper(), Sistema = false };
+            usuario.Loja = Lookup<LookupCdLoja>(1);
+            var grupo = new UsuarioGrupoSistema { Grupo = Lookup<LookupGrupoSistema>(801) };
+            usuario.Grupos = new List<UsuarioGrupoSistema> { grupo };
+            var dep1 = new UsuarioDeposito { Deposito = Lookup<LookupDeposito>(1) };
+            var dep801 = new UsuarioDeposito { Deposito = Lookup<LookupDeposito>(801) };
+            usuario.Depositos = new List<UsuarioDeposito> { dep1, dep801 };
+            var area = new UsuarioAreaArmazenamento { Deposito = Lookup<LookupDeposito>(801), AreaArmazenamento = Lookup<LookupAreaArmazenamento>(801) };
+            usuario.AreasArmazenamento = new List<UsuarioAreaArmazenamento> { area };
+
+            using (var r = new Respostas())
+            {
+                // Insert through the record screen.
+                var frm = new frmCadastroUsuario();
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoInclusao(usuario);
+                Abrir(frm, EstadoCadastro.Inserindo);
+                Gravar(frm, r);
+                int cd = Convert.ToInt32(db.Scalar("select cd_usuario from sistema.tb_sys_usuario where ds_login = 'TLIBUSU1'"));
+                Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd + " and cd_grupo = 801"));
+                Assert.Equal(2L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
+                Assert.Equal(1L, db.Contar("select 1 from wms.tb_usuario_area_armazenamento where cd_usuario = " + cd + " and cd_area_armazenamento = 801"));
+
+                // Alter through the record screen: the stored user is loaded, renamed and loses depot 801.
+                frm = new frmCadastroUsuario();
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoAlteracao(new Usuario { Codigo = cd });
+                Abrir(frm, EstadoCadastro.Alterando);
+                var carregado = (Usuario)frm.GetDado();
+                Assert.Equal("TLIB USUÁRIO", carregado.Nome);
+                Assert.Equal(2, carregado.Depositos.Count);
+                carregado.Nome = "TLIB USUÁRIO ALTERADO";
+                carregado.Depositos.RemoveAll(d => d.Deposito.Codigo == 801);
+                Gravar(frm, r);
+                Assert.Equal("TLIB USUÁRIO ALTERADO", db.Scalar("select nm_usuario from sistema.tb_sys_usuario where cd_usuario = " + cd));
+                Assert.Equal(1L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
+
+                // The new user logs in the way the logins do (004 Usuario.SenhaIgual).
+                var logado = new UsuarioLogado { Login = "TLIBUSU1", Sistema = false };
+                Assert.True(BaseDadoHelper.Load(logado, false));
+                Assert.True(logado.SenhaIgual("senha"));
+                Assert.False(logado.SenhaIgual("outra"));
+
+                // The screen does not delete users; the 004 entity does, with its details.
+                var excluir = new Usuario { Codigo = cd };
+                Assert.True(BaseDadoHelper.Load(excluir));
+                Assert.True(BaseDadoHelper.Delete(excluir) > 0);
+                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_sys_usuario where cd_usuario = " + cd));
+                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd));
+                Assert.Equal(0L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D2_Grupo_incluido_e_permissao_marcada_na_arvore()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = new frmCadastroGrupoSistema();
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoInclusao(new GrupoSistema { Nome = "TLIB GRUPO NOVO" });
+                Abrir(frm, EstadoCadastro.Inserindo);
+                Gravar(frm, r);
+                int cd = Convert.ToInt32(db.Scalar("select cd_grupo from sistema.tb_grupo where nm_grupo = 'TLIB GRUPO NOVO'"));
+
+                // The permission tree of the saved group: checking "Consultar" of TLIB MENU stores it.
+                frm = new frmCadastroGrupoSistema();
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoAlteracao(new GrupoSistema { Codigo = cd });
+                Abrir(frm, EstadoCadastro.Alterando);
+                var arvore = Respostas.Campo<TreeView>(Respostas.Campo<object>(frm, "ucPermissaoSistema"), "mTreeView");
+                Respostas.Esperar(() => Nos(arvore.Nodes).Any(n => n.Tag is MenuResumoPermissao m && m.CodigoMenuPai == 801), "árvore de permissões com o menu 801");
+                TreeNode consultar = Nos(arvore.Nodes).Single(n => n.Tag is MenuResumoPermissao m && m.CodigoMenuPai == 801 && m.Permissao == PermissaoMenu.Consultar);
+                Assert.False(consultar.Checked);
+                consultar.Checked = true;
+                Assert.Equal(1L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd + " and cd_menu = 801 and tp_permissao = 3"));
+                consultar.Checked = false;
+                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd));
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        private static IEnumerable<TreeNode> Nos(TreeNodeCollection nos)
+        {
+            foreach (TreeNode n in nos)
+            {
+                yield return n;
+                foreach (TreeNode f in Nos(n.Nodes)) yield return f;
+            }
+        }
+
+        [Fact]
+        public void D3_Consulta_generica_mostra_os_usuarios()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = new frmBaseConsulta();
+                frm.IniciaConsulta(new ConsultaUsuario());
+                frm.CarregarMenuFormPadrao();
+                frm.Show();
+                var uc = Respostas.Campo<ucConsulta>(frm, "ucConsulta");
+                bool consultou = false;
+                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
+                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+                Respostas.Esperar(() => consultou, "consulta de usuários (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
+                var linhas = Respostas.Campo<BindingSource>(uc, "bdsConsulta").List.Cast<Usuario>().ToList();
+                Assert.Contains(linhas, u => u.Login == "ADMIN");
+                Assert.Equal(linhas.Count, uc.GetTotalLinhas());
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D4_Favorito_incluido_para_o_usuario()
+        {
+            var menu = new Market.Model.Entity.Sistema.Menu { Codigo = 801 };
+            Assert.True(BaseDadoHelper.Load(menu));
+            using (var r = new Respostas())
+            {
+                var frm = new frmBaseCadastroFavorito();
+                frm.SetMenu(menu, UsuarioLogado.Value, new List<string> { "TLIB FAVORITOS" }, "TLIB FAVORITOS", TipoCorFavorito.Amarelo);
+                Abrir(frm, EstadoCadastro.Inserindo);
+                Gravar(frm, r);
+                Assert.Empty(r.Mensagens);
+            }
+            Assert.Equal((int)TipoCorFavorito.Amarelo, Convert.ToInt32(db.Scalar("select tp_cor from sistema.tb_menu_favorito where cd_usuario = 1 and cd_menu = 801 and nm_grupo = 'TLIB FAVORITOS'")));
+        }
+
+        [Fact]
+        public void D5_Log_de_SQL_mostra_os_comandos_do_motor()
+        {
+            var frm = new frmSQLLog();
+            frm.Show();
+            Application.DoEvents();
+            Assert.True(BaseDadoHelper.Load(new Usuario { Codigo = 1 }));
+            var log = Respostas.Campo<RichTextBox>(frm, "rtbLog");
+            Assert.Contains("tb_sys_usuario", log.Text);
+            frm.Close();
+            Application.DoEvents();
+            Assert.False(LogManager.Enabled);
+        }
+
+        [Fact]
+        public void D6_Configuracao_da_base_gravada_e_lida_de_volta()
+        {
+            DBConnection.DBServer = "servidor-antigo";
+            var frm = new frmBaseConfiguracaoDB();
+            try
+            {
+                using (var r = new Respostas())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("servidor-antigo", Respostas.Campo<Control>(frm, "txtServidor").Text);
+                    Respostas.Campo<Control>(frm, "txtServidor").Text = "127.0.0.1";
+                    Respostas.Campo<Control>(frm, "txtBase").Text = TestDb.Database;
+                    Respostas.Campo<Control>(frm, "txtPorta").Text = TestDb.Port;
+                    Respostas.Campo<Button>(frm, "btnGravar").PerformClick();
+                    Respostas.Esperar(() => frm.IsDisposed || !frm.Visible, "configuração gravada");
+                    Assert.Empty(r.Mensagens);
+                }
+                Assert.StartsWith(db.PastaDados, DBConfig.GetFile());
+                DBConfig lido = XMLSerializer.Deserialize<DBConfig>(DBConfig.GetFile());
+                Assert.Equal("127.0.0.1", lido.Server);
+                Assert.Equal(TestDb.Database, lido.Database);
+                Assert.Equal(TestDb.Port, lido.Port);
+            }
+            finally
+            {
+                DBConnection.DBServer = "127.0.0.1";
+                DBConnection.DBDataBase = TestDb.Database;
+                DBConnection.DBPort = TestDb.Port;
+                DBConnection.Value.ResetDefaultConnection();
+            }
+        }
+
+        private class RelatorioUsuarios : IBaseReport
+        {
+            public string DescricaoConteudo() { return "TLIB usuários"; }
+            public List<IBaseConsultaFiltro> GetFiltros(bool todos) { return new List<IBaseConsultaFiltro>(); }
+            public string GetFiltroCompleto() { return string.Empty; }
+            public IConnection GetConnection() { return DBConnection.Value.DefaultConnection; }
+            public List<T> LoadReport<T>(IConnection connection) where T : class, new()
+            {
+                return DatabaseLoader.LoadAll<T>(new ConsultaUsuario().GetSQL(), connection);
+            }
+        }
+
+        private class frmRelatorioUsuarios : frmBaseRelatorio
+        {
+            private readonly BindingSource bdsUsuarios = new BindingSource();
+            protected override IBaseReport criarInstanciaRelatorio() { return new RelatorioUsuarios(); }
+            protected override void processarRelatorio()
+            {
+                loadReport<Usuario>(bdsUsuarios);
+                setParametro("Usuarios", string.Join(",", bdsUsuarios.List.Cast<Usuario>().Select(u => u.Login)));
+            }
+        }
+
+        [Fact]
+        public void D7_Relatorio_processado_no_visualizador()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = new frmRelatorioUsuarios();
+                frm.Show();
+                Application.DoEvents();
+                var processar = Respostas.Campo<Button>(frm, "btnProcessar");
+                processar.PerformClick();
+                var viewer = Respostas.Campo<ReportViewer>(frm, "reportViewer");
+                Respostas.Esperar(() => viewer.LocalReport.GetParameters().Any() && processar.Enabled, "relatório processado");
+                Assert.Contains("ADMIN", viewer.LocalReport.GetParameters().Single(p => p.Name == "Usuarios").Values[0].Split(','));
+                Assert.Equal(DisplayMode.PrintLayout, viewer.DisplayMode);
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D8_Etiqueta_PPLA_de_palete_enviada_a_impressora()
+        {
+            string arquivo = Path.Combine(Environment.GetEnvironmentVariable("PELNEVEX_DEVICE_DIR"), "TLIB-ETIQUETAS.out");
+            if (File.Exists(arquivo)) File.Delete(arquivo);
+
+            MPrinter.WMS.ImprimirEtiquetaPaleteDeposito(new PrinterPalete { Codigo = 123, CdBarras = "4512" }, new PaleteParamsPrinter { Printer = "TLIB-ETIQUETAS" });
+
+            // Pallet defaults: Altura 10 and Deslocamento 10 move every record 10 up and 10 right.
+            Assert.Equal("\u0002L\rH10D11\r" +
+                         "134500001500020PL:123\r" +
+                         "1F66100001500400000000004512\r" +
+                         "Q0001\rE\r\u0002f320\r",
+                         File.ReadAllText(arquivo, System.Text.Encoding.GetEncoding("ISO-8859-1")));
+        }
+
+        [Fact]
+        public void D10_Encerramento_patrimonial_so_aceita_o_mes_seguinte()
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                Assert.True(BaseDadoHelper.Insert(Encerramento(1, 2026)) > 0);
+                Exception ex = Record.Exception(() => BaseDadoHelper.Insert(Encerramento(3, 2026)));
+                Assert.NotNull(ex);
+                Assert.Contains("Próximo mês de encerramento das movimentações deve ser 2 do ano de 2026", ex.ToString());
+                Assert.True(BaseDadoHelper.Insert(Encerramento(2, 2026)) > 0);
+                Assert.Equal(2L, db.Contar("select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1 and nr_ano = 2026"));
+
+                Assert.True(BaseDadoHelper.Delete(Encerramento(2, 2026)) > 0);
+                Assert.Equal(1L, db.Contar("select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1 and nr_ano = 2026"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        private static EncerrarMvtoPatrimonial Encerramento(int mes, int ano)
+        {
+            return new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(1), Mes = mes, Ano = ano, Observacao = "TLIB" };
+        }
+    }
+}

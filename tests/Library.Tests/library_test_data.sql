@@ -1,0 +1,27 @@
+-- Data of the Library.Tests (jobs D1-D10 of the libraries), on top of database/09_data.sql
+-- (store 1, depot 1, user 1 ADMIN/ADMIN, the collector menu). Codes 8xx and logins/names starting
+-- with TLIB are the tests' own; LibraryDbFixture removes them before and after the run.
+insert into wms.tb_deposito ( cd_deposito, nm_deposito, nr_loja, is_troca_avaria )
+values ( 801, 'TLIB DEPÓSITO 801', 1, false );
+
+insert into wms.tb_setor ( cd_setor, nm_setor, sg_setor, cd_deposito )
+values ( 801, 'TLIB SETOR 801', 'T', 801 );
+
+insert into wms.tb_area_armazenamento ( cd_area_armazenamento, nm_area_armazenamento, cd_deposito, cd_setor, is_picking )
+values ( 801, 'TLIB ÁREA 801', 801, 801, false );
+
+insert into sistema.tb_grupo ( cd_grupo, nm_grupo )
+values ( 801, 'TLIB GRUPO 801' );
+
+-- A collector menu entry (under Cadastros, which has three) with two permission types, for the
+-- group permission tree (sistema.fn_get_menus_permissao).
+insert into sistema.tb_menu ( cd_menu, nm_menu, ds_form, cd_menu_pai, nr_ordem, nm_menu_reduzido_favorito, ds_tags_pesquisa,
+                              tp_icone, tp_icone_favorito, tp_modulo_sistema, is_separador_acima, is_indisponivel, ds_link_help, is_uso_sistema )
+values ( 801, 'TLIB MENU', 'PelneVex.View.Manutencao.Cadastro.frmAbrirCadastroCelula', 42, 9, 'TLIB MENU', '', 0, 0, 5, false, false, '', false );
+
+insert into sistema.tb_menu_permissao_tipo ( cd_menu, tp_permissao )
+values ( 801, 1 ), ( 801, 3 );
+
+-- One department, so the product-category filter (005 ucFiltroEM) of the stock searches has a list.
+insert into produto.tb_depto ( cd_depto, nr_depto, nm_depto )
+values ( 801, 801, 'TLIB DEPTO' );
