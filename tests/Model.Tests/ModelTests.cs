@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Market.Lib.Persistence.Database.Engine;
 using Market.Model.Business.Entity.Sistema.Acesso;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
@@ -152,7 +153,7 @@ namespace PelneVex.Tests.Model
             Assert.Equal(2L, Convert.ToInt64(db.Scalar("select count(*) from wms.tb_deposito_tipo_armazenamento where cd_deposito = " + dep.Codigo)));
 
             var lido = new Deposito() { Codigo = dep.Codigo };
-            BaseDadoHelper.Load(lido);
+            BaseDadoHelper.Load(lido, true, null, new LoaderParams() { LoadDetails = false });
             Assert.Null(lido.TiposArmazenamento);
             BaseDadoHelper.LoadDetails(lido, "TiposArmazenamento");
 

@@ -2,7 +2,7 @@ using Market.Lib.Persistence.Database.Map;
 
 namespace Market.Model.Entity.Cadastro {
     [Table("cadastro", "tb_base", "Base dos cadastros")]
-    public class BaseCadastro: BaseDadosUsuarioData {
+    public class BaseCadastro: BaseDadoUsuarioDataHora {
 
         private int? codigo;
         private string nome = string.Empty;

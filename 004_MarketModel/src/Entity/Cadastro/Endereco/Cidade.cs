@@ -2,7 +2,7 @@ using Market.Lib.Persistence.Database.Map;
 
 namespace Market.Model.Entity.Cadastro.Endereco {
     [Table("cadastro", "tb_cidade", "Cidade")]
-    public class Cidade: BaseDadosUsuarioData {
+    public class Cidade: BaseDadoUsuarioDataHora {
 
         [Field( Name = "cd_cidade", IsPK = true, Description = "Código da cidade", AutoIncrement = true, Domain = typeof( DmInt ) )]
         [FieldView(DisplayText = "Cidade")]

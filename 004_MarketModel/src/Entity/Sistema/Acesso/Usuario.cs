@@ -8,7 +8,7 @@ using System.Collections.Generic;
 namespace Market.Model.Entity.Sistema.Acesso
 {
     [Table("sistema", "tb_sys_usuario", "Usuário", false)]
-    public class Usuario : BaseDadosUsuarioData
+    public class Usuario : BaseDadoUsuarioDataHora
     {
         private int? codigo;
         [Field("cd_usuario", "Código do usuário", typeof(DmCodigo),IsPK=true, AutoIncrement = true)]

@@ -64,7 +64,7 @@ namespace Market.Model.Search.WMS.Cadastro
             //Select
             String Sql = "select * from (SELECT \r\n" +
                               "                              p.cd_posicao_deposito,\r\n" +
-                              "                              (cast( p.cd_posicao_deposito as public.dm_varchar14 ) || CAST( p.nr_digito_verificador as public.dm_varchar4)) as cd_barra," + ObjConsulta.GetSQLCaseEnum(typeof(TipoPosicaoDeposito), "tp_posicao_deposito", "p", true) + ObjConsulta.GetSQLCaseEnum(typeof(SituacaoPosicaoDeposito), "tp_situacao", "p", true) + "                              \r\n" +
+                              "                              (cast( p.cd_posicao_deposito as public.dm_varchar14 ) || CAST( p.nr_digito_verificador as public.dm_varchar4)) as cd_barra," + ObjConsulta.GetSQLCaseEnum(typeof(TipoPosicaoDeposito), "tp_posicao_deposito", "p", true) + "," + ObjConsulta.GetSQLCaseEnum(typeof(SituacaoPosicaoDeposito), "tp_situacao", "p", true) + ",                              \r\n" +
                               "                              p.cd_deposito,\r\n" +
                               "                              d.nm_deposito,\r\n" +
                               "                              d.nr_loja,\r\n" +                              
