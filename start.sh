@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts the PelneVex collector: makes sure PostgreSQL answers on 127.0.0.1 ($PGPORT, default 5432)
+# Starts the PelneVex collector: makes sure PostgreSQL answers on 127.0.0.1 ($PGPORT, default 5432;
+# when nothing answers there it starts its own cluster in $PELNEVEX_PGDATA, trusting local connections)
 # and holds the database $PELNEVEX_DB (default "pelnevex") loaded from database/, writes the program's
 # DBConfig settings file when there is none, builds, and runs the program under Mono (on $DISPLAY, or
 # under xvfb-run when there is no display).
@@ -9,14 +10,9 @@ export MONO_IOMAP=all PGOPTIONS="-c client_min_messages=warning"
 port=${PGPORT:-5432}; db=${PELNEVEX_DB:-pelnevex}
 psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
 if ! pg_isready -q -h 127.0.0.1 -p "$port"; then
-  if command -v pg_ctlcluster >/dev/null && pg_lsclusters -h 2>/dev/null | awk '{print $3}' | grep -qx "$port"; then
-    ver=$(pg_lsclusters -h | awk -v p="$port" '$3==p{print $1" "$2; exit}')
-    pg_ctlcluster $ver start || exit 1
-  else
-    PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1); data=${PELNEVEX_PGDATA:-/var/lib/postgresql/pelnevex}
-    [ -d "$data" ] || { mkdir -p "$data" && chown postgres "$data" && su postgres -c "$PGBIN/initdb -D $data -A trust -U postgres -E UTF8 --locale=C.UTF-8" >/dev/null; } || exit 1
-    su postgres -c "$PGBIN/pg_ctl -D $data -o '-p $port -c listen_addresses=127.0.0.1' -l $data/log -w start" >/dev/null || exit 1
-  fi
+  PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1); data=${PELNEVEX_PGDATA:-/var/lib/postgresql/pelnevex}
+  [ -d "$data" ] || { mkdir -p "$data" && chown postgres "$data" && su postgres -c "$PGBIN/initdb -D $data -A trust -U postgres -E UTF8 --locale=C.UTF-8" >/dev/null; } || exit 1
+  su postgres -c "$PGBIN/pg_ctl -D $data -o '-p $port -c listen_addresses=127.0.0.1' -l $data/log -w start" >/dev/null || exit 1
 fi
 if ! $psql -d postgres -tAc "select 1 from pg_database where datname='$db'" | grep -q 1; then
   $psql -d postgres -c "create database $db" || exit 1
@@ -32,7 +28,7 @@ if [ ! -f "$cfg" ]; then
   <Database>$db</Database>
   <Port>$port</Port>
   <User>postgres</User>
-  <Password />
+  <Password>${PGPASSWORD:-}</Password>
 </DBConfig>
 XML
 fi

@@ -26,7 +26,7 @@ namespace PelneVex.View
             qtUnitarioMTextBox.SELRANEX.DisplayFormat = "###,###";
             // For CAIXA the package quantity is shown and editable, and the unit quantity is
             // read-only only when isEANCaixa is true.
-            if (tipoUC == TipoUnidadeCompra.CAIXA)
+            if (tipoUC == TipoUnidadeCompra.Embalagem)
             {
                 qtUnitarioMTextBox.SELRANEX.SomenteLeitura = isEANCaixa;
 
@@ -47,34 +47,34 @@ namespace PelneVex.View
 
                 qtUnitarioMTextBox.SELRANEX.Titulo = "Qtd.UN";
 
-                if (tipoUC == TipoUnidadeCompra.KG)
+                if (tipoUC == TipoUnidadeCompra.Peso)
                     qtUnitarioMTextBox.SELRANEX.Titulo = "Qtd.KG";
             }
 
             // Data types are set after the branches. Package quantity is always an integer. KG
             // switches the unit field to decimal with three places, and every other type keeps the
             // whole-number format set at the top.
-            qtEmbalagemMTextBox.SELRANEX.Tipo = MRepository.TipoDado.INTEIRO;
-            if (tipoUC == TipoUnidadeCompra.KG)
+            qtEmbalagemMTextBox.SELRANEX.Tipo = MRepository.TipoDado.Numerico;
+            if (tipoUC == TipoUnidadeCompra.Peso)
             {
                 qtUnitarioMTextBox.SELRANEX.DisplayFormat = "###,##0.000";
-                qtUnitarioMTextBox.SELRANEX.Tipo = MRepository.TipoDado.DECIMAL;
+                qtUnitarioMTextBox.SELRANEX.Tipo = MRepository.TipoDado.Decimal;
             }
 
             if (dtValidadeMTextBoxDate != null)
             {
-                dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = nivelControleLoteDeposito != NivelControleLoteDeposito.POR_VALIDADE
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.POR_PRODUTO_VALIDADE
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.TODOS
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.POR_FORNECEDOR_VALIDADE;
+                dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = nivelControleLoteDeposito != NivelControleLoteDeposito.Validade
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.ValidadeLote
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.ValidadeLotePorCaixa
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.ValidadePorCaixa;
             }
 
             if (loteFornecedorMTextBox != null)
             {
-                loteFornecedorMTextBox.SELRANEX.SomenteLeitura = nivelControleLoteDeposito != NivelControleLoteDeposito.POR_FORNECEDOR_PRODUTO
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.POR_PRODUTO
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.POR_PRODUTO_VALIDADE
-                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.TODOS;
+                loteFornecedorMTextBox.SELRANEX.SomenteLeitura = nivelControleLoteDeposito != NivelControleLoteDeposito.LotePorCaixa
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.Lote
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.ValidadeLote
+                                                         && nivelControleLoteDeposito != NivelControleLoteDeposito.ValidadeLotePorCaixa;
             }
 
             // Focus goes to the first editable field in the order expiry, lot, unit quantity,

@@ -19,8 +19,6 @@ namespace PelneVex.View
 {
     public partial class frmCollectorLogin : Market.Base.Forms.ViewCollector.frmBaseCollectorLogin
     {
-        private const string STR_CONNECTION_DB_CENTER = "Server=192.168.60.3;Port=5432;Database=desenvolvimento;User Id=postgres;Password=<password>;";
-
         public frmCollectorLogin()
         {
             InitializeComponent();
@@ -47,13 +45,13 @@ namespace PelneVex.View
                     {
                         // The system is older than the database. Offering to open the versions
                         // page still returns false, whether or not the user accepts.
-                        case SituacaoModuloSistema.SISTEMA_DESATUALIZADO:
-                            if (MsgC.Confirmar("AVISO", "O seu sistema Market WMS-C está desatualizado e não suporta a estrutura atual da base de dados. Deseja atualizar este sistema?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Sim, RepositoryMButton.TipoBtn.Nao))
+                        case SituacaoModuloSistema.ModuloDesatualizado:
+                            if (MsgC.Confirmar("AVISO", "O seu sistema Market WMS-C está desatualizado e não suporta a estrutura atual da base de dados. Deseja atualizar este sistema?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar))
                                 frmCollectorMain.AbrirURLVersoes();
                             return false;
                         // The database is older than the system. The user is only informed, and
                         // entry is refused.
-                        case SituacaoModuloSistema.BANCO_DESATUALIZADO:
+                        case SituacaoModuloSistema.ModuloMaisAtualizadoQueBase:
                             MsgC.Informa("AVISO", "A versão do seu sistema está mais atualizada que a estrutura da base de dados. \n\nAtualize o sistema Market Gestor e tente entrar novamente.");
                             return false;
                     }
@@ -132,7 +130,7 @@ namespace PelneVex.View
         /// </summary>
         protected override ModuloSistema getModuloSistema()
         {
-            return ModuloSistema.WMS_C;
+            return ModuloSistema.WMSColetor;
         }
 
         protected override string getNomeModuloSistema()
@@ -165,7 +163,7 @@ namespace PelneVex.View
         /// </summary>
         protected override string getStrConnectionCenter()
         {
-            return STR_CONNECTION_DB_CENTER;
+            return Settings.Default.StrConnectionCenter;
         }
     }
 }

@@ -20,7 +20,8 @@ namespace PelneVex.View
     {
         public static void AbrirURLVersoes()
         {
-            Process.Start("http://help.vendor.example/wms/index.html?wmscversao.htm");
+            try { Process.Start("http://help.vendor.example/wms/index.html?wmscversao.htm"); }
+            catch (System.Exception) { } // no browser on this machine
         }
 
         public frmCollectorMain()

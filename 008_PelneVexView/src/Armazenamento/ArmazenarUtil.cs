@@ -3,14 +3,9 @@ using Market.Base.Forms.Functions.Forms;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Business.Entity.WMS.Armazenamento;
-using Market.Model.Business.Entity.WMS.Notificacao;
-using Market.Model.Business.Entity.WMS.Transacao;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Armazenamento;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Coletor.Consulta;
-using Market.Model.Entity.WMS.ExpedicaoSaida;
-using Market.Model.Entity.WMS.Transacao;
 using Market.Model.Search.WMS.Armazenamento;
 using System.Windows.Forms;
 
@@ -31,14 +26,14 @@ namespace PelneVex.View.Armazenamento
             bool celulaPreparada = true;
             if (celula.TipoArmazenamento.Palete)
             {
-                int? cdPaleteCelula = Market.Model.Business.Entity.WMS.Armazenamento.BusinessPaleteArmazenarItensCelula.GetCdPaleteCelula(celula, null);
+                long? cdPaleteCelula = Market.Model.Business.Entity.WMS.Armazenamento.BusinessPaleteArmazenarItensCelula.GetCdPaleteCelula(celula, null);
                 if(cdPaleteCelula==null)
                 {
-                    frmInformarPaleteVazioCelula frm = FormUtils.Collector.Show<frmInformarPaleteVazioCelula>(new ParamsFrmColetor() 
+                    RetornoFrmColetor frm = FormUtils.Collector.Show<frmInformarPaleteVazioCelula>(new ParamsFrmColetor() 
                     { 
                         Obj = celula 
                     });
-                    celulaPreparada = (frm.Tipo == TipoRetornoColetor.ok);
+                    celulaPreparada = (frm.Tipo == TipoRetornoColetor.Concluir);
                 }
             }
             return celulaPreparada;

@@ -1,14 +1,11 @@
-using Market.Base.Forms.CheckBox.Repository;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.RadioButtons.Repository;
 using Market.Model;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Armazenamento;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Pedidos;
 using System.Windows.Forms;
 
 namespace PelneVex.View.Armazenamento
@@ -90,7 +87,7 @@ namespace PelneVex.View.Armazenamento
                 BaseDadoHelper.Update(getPaleteArmazenar());
                 // Returning CANCELAR is set only when Update succeeds; on a BusinessException the
                 // message is shown and the form still closes.
-                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.CANCELAR;
+                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
             }
             catch (Market.Model.Business.BusinessException ex)
             {

@@ -55,7 +55,7 @@ namespace PelneVex.View.Armazenamento
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.INTEIRO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -75,7 +75,7 @@ namespace PelneVex.View.Armazenamento
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CONFIRMA;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 

@@ -1,13 +1,10 @@
-using Market.Base.Forms.CheckBox.Repository;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.RadioButtons.Repository;
 using Market.Model;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Armazenamento;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Pedidos;
 using Market.Model.Business.Entity.WMS.Armazenamento;
 using System.Windows.Forms;
 
@@ -109,7 +106,7 @@ namespace PelneVex.View.Armazenamento
                 if (BusinessPaleteArmazenar.AlterarEnderecoArmazenamentoProdutos(getPaleteArmazenar(), getCelulaAtual(), obj, getDefaultConnection()))
                 {
                     RetornoForm.ObjRetorno = obj;
-                    RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.CANCELAR;
+                    RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
                 }
             }
             catch (Market.Model.Business.BusinessException ex)

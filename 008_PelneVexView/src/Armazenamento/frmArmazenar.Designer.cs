@@ -1,12 +1,8 @@
-using Market.Base.Forms.CheckBox.Repository;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
-using Market.Base.Forms.RadioButtons.Repository;
 using Market.Model.Business;
-using Market.Model.Exceptions;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Pedidos;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -63,7 +59,7 @@ namespace PelneVex.View.Armazenamento
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.INTEIRO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -81,14 +77,14 @@ namespace PelneVex.View.Armazenamento
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CONFIRMA;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnVoltar
             // 
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CANCELA;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // frmArmazenar
             // 

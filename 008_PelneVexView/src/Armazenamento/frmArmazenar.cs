@@ -1,13 +1,10 @@
-using Market.Base.Forms.CheckBox.Repository;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.RadioButtons.Repository;
 using Market.Model;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Armazenamento;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Pedidos;
 using System.Windows.Forms;
 using Market.Model.Business.Entity.WMS.Armazenamento;
 
@@ -48,7 +45,7 @@ namespace PelneVex.View.Armazenamento
                 }
                 
                 // Only pallets in RECEBIDO_E_CONFERIDO may be stored from this screen.
-                if (obj.Palete.Situacao != SituacaoPosicaoDeposito.RECEBIDO_E_CONFERIDO)
+                if (obj.Palete.Situacao != SituacaoPosicaoDeposito.Armazenagem)
                 {
                     MsgC.Alerta("ATENÇÃO", "Palete não pertence ao setor de armazenamento!");
                     return;
@@ -67,7 +64,7 @@ namespace PelneVex.View.Armazenamento
                 // left, or returns early when the operator chooses VOLTAR on a cell screen.
                 while ((celulaSug = BusinessPaleteArmazenar.GetProximaCelulaRota(obj, getDefaultConnection())) != null)
                 {
-                    if (Controller.MWMS.ShowFrm.ArmazenarPaleteMisto(obj.Palete, celulaSug, obj).Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.VOLTAR)
+                    if (Controller.MWMS.ShowFrm.ArmazenarPaleteMisto(obj.Palete, celulaSug, obj).Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Voltar)
                         return;
                 }
             }

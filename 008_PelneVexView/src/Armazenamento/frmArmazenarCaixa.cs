@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes;
 using Market.Base.Forms.Functions;
@@ -55,7 +54,7 @@ namespace PelneVex.View.Armazenamento
 
             // Leaving without a valid scan reports Continuar, so the caller can tell the put-away
             // was not confirmed.
-            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Continuar;
+            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum;
         }
        
         protected override void depoisDeCapturar()
@@ -73,7 +72,7 @@ namespace PelneVex.View.Armazenamento
 
             // Set before the update, so the caller gets AcaoEscolhida_1 even when the update
             // raises a business error.
-            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.AcaoEscolhida_1;
+            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
 
             
             try
@@ -151,7 +150,7 @@ namespace PelneVex.View.Armazenamento
             btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             btnConfirma.SELRANEXButton.ModoReduzido = true;
             btnConfirma.SELRANEXButton.Selecionado = false;
-            btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirma;
+            btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // lblTituloSuperior
             this.lblTituloSuperior.Location = new System.Drawing.Point(7, 54);
             this.lblTituloSuperior.Size = new System.Drawing.Size(170, 19);

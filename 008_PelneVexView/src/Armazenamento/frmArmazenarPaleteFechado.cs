@@ -47,8 +47,8 @@ namespace PelneVex.View.Armazenamento
             }
 
             if (!MsgC.Confirmar("LOCAL CORRETO", "Armazene o palete " + this.Codigo + " nesta célula! Confirmar armazenamento?", "SIM", "NÃO"
-                , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnConfirmar
-                , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnVoltar))
+                , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar
+                , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar))
                 return;
 
             // The depositing user is set on the entity before the update, so a declined
@@ -78,7 +78,7 @@ namespace PelneVex.View.Armazenamento
         {
             // The form closes only when the cell was actually changed; any other return keeps it
             // open for a new scan.
-            if (MWMS.ShowFrm.AlterarEnderecoArmazenamentoPalete(this.getPaleteArmazenar()).Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.PosicaoDepositoAlterada)
+            if (MWMS.ShowFrm.AlterarEnderecoArmazenamentoPalete(this.getPaleteArmazenar()).Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir)
             {
                 this.Close();
             }

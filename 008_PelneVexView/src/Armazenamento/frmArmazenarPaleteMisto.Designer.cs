@@ -61,7 +61,7 @@ namespace PelneVex.View.Armazenamento
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -83,7 +83,7 @@ namespace PelneVex.View.Armazenamento
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnConfirmar;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 
@@ -118,7 +118,7 @@ namespace PelneVex.View.Armazenamento
             this.btnAlterarEndereco.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnAlterarEndereco.SELRANEXButton.ModoReduzido = false;
             this.btnAlterarEndereco.SELRANEXButton.Selecionado = false;
-            this.btnAlterarEndereco.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnBlue;
+            this.btnAlterarEndereco.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             this.btnAlterarEndereco.Name = "btnAlterarEndereco";
             this.btnAlterarEndereco.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnAlterarEndereco.Size = new System.Drawing.Size(131, 27);

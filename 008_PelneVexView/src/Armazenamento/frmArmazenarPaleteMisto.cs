@@ -9,7 +9,6 @@ using Market.Base.Forms.Functions;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
-using Market.Model.Entity.WMS.Loja;
 using PelneVex.Controller;
 using Market.Model.Business.Entity.WMS.Armazenamento;
 using Market.Model.Business.Entity.WMS.Cadastro;
@@ -89,7 +88,7 @@ namespace PelneVex.View.Armazenamento
                     if (item.InformarPaleteDestino)
                     {
                         item.Celula = this.getCelula();
-                        if (FormUtils.Collector.Show<frmInformarPaleteDestino>(new ParamsFrmColetor() { Obj = item }).Tipo != TipoRetornoColetor.PosicaoDepositoAlterada) return;
+                        if (FormUtils.Collector.Show<frmInformarPaleteDestino>(new ParamsFrmColetor() { Obj = item }).Tipo != TipoRetornoColetor.Concluir) return;
                     }
 
                     RetornoFrmColetor ret;
@@ -105,9 +104,9 @@ namespace PelneVex.View.Armazenamento
                     // to the next item.
                     switch (ret.Tipo)
                     {
-                        case TipoRetornoColetor.Cancelou:
+                        case TipoRetornoColetor.Voltar:
                             return; //return para ao cancelar Execucao.
-                        case TipoRetornoColetor.NaoExisteProximo:
+                        case TipoRetornoColetor.NaoLocalizado:
                             return;
                     }
                 }
@@ -123,7 +122,7 @@ namespace PelneVex.View.Armazenamento
         {
             RetornoFrmColetor ret = MWMS.ShowFrm.AlterarEnderecoArmazenamentoProduto(this.getPalete(), this.getCelula(), this.getPaleteArmazenar());
 
-            if (ret.Tipo == TipoRetornoColetor.PosicaoDepositoAlterada)
+            if (ret.Tipo == TipoRetornoColetor.Concluir)
             {
                 // The new cell replaces Nivel2Obj and its description, and the parameters are
                 // reapplied before the address is redrawn, so later scans and item loads use the

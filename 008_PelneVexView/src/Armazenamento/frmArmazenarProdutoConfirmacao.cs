@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes;
 using Market.Base.Forms.Functions;
@@ -66,7 +65,7 @@ namespace PelneVex.View.Armazenamento
 
         private void concluirArmazenamento()
         {
-            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.AcaoEscolhida_1;
+            RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
 
             try
             {
@@ -117,7 +116,7 @@ namespace PelneVex.View.Armazenamento
                 }
 
                 // AcaoEscolhida_2 tells the caller only part of the quantity was stored.
-                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.AcaoEscolhida_2;
+                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar;
 
                 try
                 {
@@ -209,7 +208,7 @@ namespace PelneVex.View.Armazenamento
             btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             btnConfirma.SELRANEXButton.ModoReduzido = true;
             btnConfirma.SELRANEXButton.Selecionado = false;
-            btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirma;
+            btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnConfirma.TabStop = false;
             // lblTituloSuperior
             this.lblTituloSuperior.Location = new System.Drawing.Point(76, 449);
@@ -276,7 +275,7 @@ namespace PelneVex.View.Armazenamento
             this.btnConfirmar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirmar.SELRANEXButton.ModoReduzido = false;
             this.btnConfirmar.SELRANEXButton.Selecionado = false;
-            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirma;
+            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnConfirmar.Name = "btnConfirmar";
             this.btnConfirmar.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnConfirmar.Size = new System.Drawing.Size(189, 38);
@@ -292,7 +291,7 @@ namespace PelneVex.View.Armazenamento
             this.btnEspacoInsuficiente.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnEspacoInsuficiente.SELRANEXButton.ModoReduzido = false;
             this.btnEspacoInsuficiente.SELRANEXButton.Selecionado = false;
-            this.btnEspacoInsuficiente.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Personalizado;
+            this.btnEspacoInsuficiente.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             this.btnEspacoInsuficiente.Name = "btnEspacoInsuficiente";
             this.btnEspacoInsuficiente.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnEspacoInsuficiente.Size = new System.Drawing.Size(189, 27);

@@ -1,6 +1,5 @@
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Lib.Helper;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Business;
@@ -66,7 +65,7 @@ namespace PelneVex.View.Armazenamento
                     if (BusinessPaleteArmazenarItensCelula.VincularPaleteVazioCelula(getCelula(), pallet, UsuarioLogado.Value, null))
                     {
                         // The form closes with Fechar only after the link succeeds.
-                        RetornoForm.Tipo = TipoRetornoColetor.Fechar;
+                        RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                         Close();
                     }
 
@@ -125,7 +124,7 @@ namespace PelneVex.View.Armazenamento
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.String_));
+            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto));
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -144,7 +143,7 @@ namespace PelneVex.View.Armazenamento
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Enviar));
+            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar));
             // 
             // lblTituloSuperior
             // 

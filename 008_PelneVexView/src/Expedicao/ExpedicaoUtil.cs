@@ -19,7 +19,7 @@ namespace PelneVex.View.Expedicao
         {
             // If the operator declines, the method returns false before any business call is made.
             if (!MsgC.Confirmar("ENCERRAR?", "Encerrar o embarque da carga '" + carga.Codigo.ToString() + "-" + carga.Descricao + "' ?",
-                "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Back))
+                "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar))
             {
                 return false;
             }

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using PelneVex.Controller;
-using MagicTools;
-using MarketLibrary.Classes;
 
 namespace PelneVex.View.Expedicao
 {

@@ -44,7 +44,7 @@ namespace PelneVex.View.Expedicao
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Desfazer;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // tabPagePrincipal
             // 
@@ -101,7 +101,7 @@ namespace PelneVex.View.Expedicao
             this.btnConsultaVeiculo.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsultaVeiculo.SELRANEXButton.ModoReduzido = true;
             this.btnConsultaVeiculo.SELRANEXButton.Selecionado = false;
-            this.btnConsultaVeiculo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Pesquisar;
+            this.btnConsultaVeiculo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsultaVeiculo.Name = "btnConsultaVeiculo";
             this.btnConsultaVeiculo.Size = new System.Drawing.Size(32, 27);
             this.btnConsultaVeiculo.TabIndex = 5;
@@ -137,7 +137,7 @@ namespace PelneVex.View.Expedicao
             this.btnLimparVeiculo.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparVeiculo.SELRANEXButton.ModoReduzido = true;
             this.btnLimparVeiculo.SELRANEXButton.Selecionado = false;
-            this.btnLimparVeiculo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Limpar;
+            this.btnLimparVeiculo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparVeiculo.Name = "btnLimparVeiculo";
             this.btnLimparVeiculo.Size = new System.Drawing.Size(32, 27);
             this.btnLimparVeiculo.TabIndex = 7;

@@ -92,7 +92,7 @@ namespace PelneVex.View.Expedicao
         private void btnConsultaVeiculo_Click(object sender, EventArgs e)
         {
             RetornoFrmColetor retorno = Controller.MWMS.ShowFrm.ConsultaVeiculo();
-            if (retorno.Tipo == TipoRetornoColetor.Entidade && retorno.ObjRetorno != null)
+            if (retorno.Tipo == TipoRetornoColetor.Selecionar && retorno.ObjRetorno != null)
             {
                 getCarga().Veiculo = new LookupVeiculo();
                 getCarga().Veiculo.SetLookup((retorno.ObjRetorno as Veiculo).Codigo);
@@ -116,7 +116,7 @@ namespace PelneVex.View.Expedicao
         private void ucDetalheDestinos_SELRANEX_InserindoDetalhe(object sender, CollectorDetailEventArgs e)
         {
             RetornoFrmColetor retorno = Controller.MWMS.ShowFrm.ConsultaDestinosCargaSaida(UsuarioLogado.Value.Deposito.Value);
-            if (retorno.Tipo != TipoRetornoColetor.Entidade || retorno.ObjRetorno == null)
+            if (retorno.Tipo != TipoRetornoColetor.Selecionar || retorno.ObjRetorno == null)
                 return;
 
             Destino destino = (Destino)retorno.ObjRetorno;

@@ -1,5 +1,5 @@
 using Market.Base.Forms.ViewCollector;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Base.Forms.Functions;
@@ -44,7 +44,7 @@ namespace PelneVex.View.Expedicao
 
             // Only a finished merge closes this screen; cancelling the target screen returns here
             // for another scan.
-            if (retorno.Tipo == TipoRetornoColetor.Finalizado)
+            if (retorno.Tipo == TipoRetornoColetor.Concluir)
                 this.Close();
 
 

@@ -8,57 +8,29 @@ using System;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
 using Market.Base.Forms.Componentes.Button.Repository;
-using Market.Base.Forms.Controls.Interface;
-using Market.Base.Forms.Controls.Interface.ForeinKey;
-using Market.Base.Forms.Expressions;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.Functions.Expressions;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Functions;
 using Market.Model.Entity;
-using Market.Model.Entity.Cadastros;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Expedicao;
-using Market.Model.Interface;
 using Market.Model.Search;
 using Market.Model.Search.WMS.Expedicao;
-using PelneVex.Controller.MWMS;
+using PelneVex.Controller;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
-using Market.Base.Forms.Componentes.Label.Repository;
-using Market.Base.Forms.Controls;
-using Market.Base.Forms.Controls.Interface;
-using Market.Base.Forms.Controls.Interface.ForeinKey;
-using Market.Base.Forms.Controls.Interface.ForeinKey.Base;
-using Market.Base.Forms.Expressions;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.Functions.Expressions;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Functions;
 using Market.Model.Entity;
-using Market.Model.Entity.Cadastros;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Enum;
 using Market.Model.Entity.WMS.Expedicao;
-using Market.Model.Entity.WMS.Produtividade.Enum;
-using Market.Model.Interface;
-using Market.Model.Interface.Generic;
-using Market.Model.Interface.Link;
 using Market.Model.Search;
 using Market.Model.Search.WMS.Expedicao;
-using PelneVex.Controller.MWMS;
-using RepositoryMLabel = Market.Base.Forms.Componentes.Label.Repository.RepositoryMLabel;
 using RepositoryMButton = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton;
-using MLabel = Market.Base.Forms.Componentes.Label.MLabel;
 using Forms = Market.Base.Forms.Functions.Forms;
-using Market.Base.Forms.Componentes.ColorGradeMarket.Class;
 using Linq = System.Linq;
 using Expressions = System.Linq.Expressions;
-using Market.Base.Forms.Componentes.Label;
-using Market.Base.Forms.Componentes.ColorGradeMarket;
-using Market.Base.Forms.Componentes.ColorGradeMarket.Controller;
-using Market.Lib.Functions.Message;
-using Market.Base.Forms.Componentes.ColorGradeMarket.ColorGradeCollector;
 
 namespace PelneVex.View.Expedicao
 {
@@ -139,7 +111,7 @@ namespace PelneVex.View.Expedicao
                     // EncerrarProcesso; any other result ends the whole run. For destinations A
                     // (loaded), B and C, A is skipped and B opens, and C opens only if B ends with
                     // EncerrarProcesso.
-                    if (MWMS.ShowFrm.EmbarcarPaleteCarga(getCarga(), obj).Tipo != Forms.TipoRetornoColetor.EncerrarProcesso) return;
+                    if (MWMS.ShowFrm.EmbarcarPaleteCarga(getCarga(), obj).Tipo != Forms.TipoRetornoColetor.Concluir) return;
                 }
             }
             finally

@@ -4,13 +4,14 @@
  * open the load registration screen, and Encerrar closes loading of the selected load. Each action
  * that can change a load ends by restarting the query, so the grid is rebuilt afterwards.
  */
-using PelneVex.Controller.MWMS;
+using PelneVex.Controller;
 using System;
 using System.Windows.Forms;
 using System.Linq.Expressions;
 using Market.Lib.Functions;
 using System.Windows.Forms.VisualStyles;
 using RepositoryMButton = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton;
+using Forms = Market.Base.Forms.Functions.Forms;
 using Market.Base.Forms.Functions;
 
 namespace PelneVex.View.Expedicao
@@ -20,6 +21,19 @@ namespace PelneVex.View.Expedicao
         public frmConsultaCargaSaida()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Cargas de saída da loja do depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Expedicao.ConsultaCargaSaida consulta = new Market.Model.Search.WMS.Expedicao.ConsultaCargaSaida();
+            consulta.Loja.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Value.Loja.ToString());
+            // O período (filtro não padrão) fica sem datas: a lista não se limita ao mês atual.
+            consulta.Periodo.DtInicial = null;
+            consulta.Periodo.DtFinal = null;
+            return consulta;
         }
 
         protected override string[] getColunasAtivas()
@@ -49,7 +63,7 @@ namespace PelneVex.View.Expedicao
             Forms.RetornoFrmColetor ap = MWMS.ShowFrm.CadastroCargaSaida(null);
             // A cancelled screen or a missing result adds nothing; a confirmed new load is
             // appended to the binding source directly, without requerying.
-            if (ap.Tipo == Forms.TipoRetornoColetor.Confirmar && ap.ObjRetorno != null)
+            if (ap.Tipo == Forms.TipoRetornoColetor.Gravar && ap.ObjRetorno != null)
             {
                 bdsConsulta.Add(ap.ObjRetorno as Market.Model.Entity.WMS.Expedicao.CargaSaida);
                 btnSelecionar.Focus();

@@ -11,7 +11,7 @@ using Market.Base.Forms.Functions;
 using RepositoryMButton = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton;
 using Market.Model.Search.WMS.Expedicao;
 using Market.Model.Entity.WMS.Expedicao;
-using PelneVex.Controller.MWMS;
+using PelneVex.Controller;
 using Market.Model.Entity.WMS.Cadastro;
 
 namespace PelneVex.View.Expedicao

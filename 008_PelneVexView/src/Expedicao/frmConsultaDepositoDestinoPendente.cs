@@ -17,6 +17,16 @@ namespace PelneVex.View.Expedicao
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Destinos com paletes pendentes no depósito recebido como DadoMestre.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Expedicao.ConsultaDepositoDestinoPendente consulta = new Market.Model.Search.WMS.Expedicao.ConsultaDepositoDestinoPendente();
+            consulta.CdDeposito.Valor = ((Market.Model.Entity.WMS.Cadastro.Deposito)DadoMestre).Codigo.Value;
+            return consulta;
+        }
+
         protected override string[] getColunasAtivas()
         {
             Destino obj = new Destino();

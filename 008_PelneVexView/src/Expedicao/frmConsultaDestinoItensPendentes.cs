@@ -4,7 +4,7 @@ using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Expedicao;
 using Market.Model.Search.WMS.Expedicao;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 
 namespace PelneVex.View.Expedicao
 {
@@ -13,6 +13,17 @@ namespace PelneVex.View.Expedicao
         public frmConsultaDestinoItensPendentes() 
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Paletes pendentes, no depósito do operador, do destino recebido como DadoMestre.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Expedicao.ConsultaDestinoItensPendete consulta = new Market.Model.Search.WMS.Expedicao.ConsultaDestinoItensPendete();
+            consulta.CdDeposito.Valor = Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Codigo.Value;
+            consulta.CdDestino.Valor = ((Market.Model.Entity.WMS.Cadastro.Destino)DadoMestre).Codigo.Value;
+            return consulta;
         }
 
         /// <summary>

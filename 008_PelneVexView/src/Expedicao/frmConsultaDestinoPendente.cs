@@ -5,7 +5,7 @@ using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Search.WMS.Expedicao;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 
 namespace PelneVex.View.Expedicao
 {
@@ -14,6 +14,16 @@ namespace PelneVex.View.Expedicao
         public frmConsultaDestinoPendente() 
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Destinos com paletes pendentes no depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Expedicao.ConsultaDestinoPendente consulta = new Market.Model.Search.WMS.Expedicao.ConsultaDestinoPendente();
+            consulta.CdDeposito.Valor = Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Codigo.Value;
+            return consulta;
         }
 
         /// <summary>

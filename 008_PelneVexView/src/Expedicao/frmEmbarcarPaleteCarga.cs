@@ -1,14 +1,11 @@
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
 using Market.Model.Business.Entity.WMS.Expedicao;
-using Market.Model.Business.Entity.WMS.Notificacao;
-using Market.Model.Business.Entity.WMS.Transacao;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Expedicao;
 using Market.Model.Entity.WMS.Recebimento;
-using Market.Model.Entity.WMS.Transacao;
 using System;
 using System.Windows.Forms;
 
@@ -66,7 +63,7 @@ namespace PelneVex.View.Expedicao
             {
                 if (newItem.Persist() > 0)
                 {
-                    RetornoForm.Tipo = TipoRetornoColetor.ok;
+                    RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                     MsgC.Informa("EMBARCADO", "Palete '" + palete.Codigo.Value.ToString() + "' embarcado na carga " + getCarga().Codigo.ToString() + " com destino a " + getCargaDestino().Destino.Descricao + "!");
                 }
             }
@@ -80,7 +77,7 @@ namespace PelneVex.View.Expedicao
             }
 
             // RetornoForm is only set to ok when Persist returns more than zero.
-            if (this.RetornoForm.Tipo == TipoRetornoColetor.ok)
+            if (this.RetornoForm.Tipo == TipoRetornoColetor.Concluir)
             {
                 // Once nothing is pending for this destination in the load's store, the screen
                 // closes itself.

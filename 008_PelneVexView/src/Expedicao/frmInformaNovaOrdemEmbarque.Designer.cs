@@ -49,7 +49,7 @@ namespace PelneVex.View.Expedicao
             this.btnVolta.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVolta.SELRANEXButton.ModoReduzido = false;
             this.btnVolta.SELRANEXButton.Selecionado = false;
-            this.btnVolta.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Fechar;
+            this.btnVolta.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair;
             this.btnVolta.Name = "btnVolta";
             this.btnVolta.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnVolta.Size = new System.Drawing.Size(98, 27);
@@ -66,7 +66,7 @@ namespace PelneVex.View.Expedicao
             this.btnConfirmar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirmar.SELRANEXButton.ModoReduzido = false;
             this.btnConfirmar.SELRANEXButton.Selecionado = false;
-            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnConfirmar.Name = "btnConfirmar";
             this.btnConfirmar.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnConfirmar.Size = new System.Drawing.Size(195, 35);
@@ -93,7 +93,7 @@ namespace PelneVex.View.Expedicao
             this.txtOrdemEmbarque.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtOrdemEmbarque.SELRANEX.SomenteLeitura = false;
             this.txtOrdemEmbarque.SELRANEX.SomenteNumeros = true;
-            this.txtOrdemEmbarque.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TipoMask_NumInt;
+            this.txtOrdemEmbarque.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtOrdemEmbarque.SELRANEX.Titulo = "Nova ordem";
             this.txtOrdemEmbarque.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,

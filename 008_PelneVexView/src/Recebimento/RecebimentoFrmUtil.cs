@@ -4,7 +4,7 @@ using Market.Base.Forms.Functions;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Model.Business.Entity.WMS.Cadastro;
 using Market.Model.Entity.Sistema.Acesso;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Model.Entity.WMS.Cadastro;
 
 namespace PelneVex.View.Recebimento
@@ -26,7 +26,7 @@ namespace PelneVex.View.Recebimento
                 var produto = BusinessProduto.GetProdutoWMS(codigoBarra);
                 if (produto != null)
                 {
-                    var resposta = MsgC.Confirmar("CADASTRO", "Este produto não tem as suas informações de armazenamento cadastradas. Abrir o cadastro do produto?", "SIM", "NÃO", RepositoryMButton.TipoBtn.btnSim, RepositoryMButton.TipoBtn.btnNao);
+                    var resposta = MsgC.Confirmar("CADASTRO", "Este produto não tem as suas informações de armazenamento cadastradas. Abrir o cadastro do produto?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar);
                     // If the user declines, produtoDeposito stays null and null is returned.
                     if (resposta)
                     {
@@ -58,7 +58,7 @@ namespace PelneVex.View.Recebimento
                     return null;
                 }
             }
-            else if (produtoDeposito.TipoArmazenamento.Codigo == 99 && MsgC.Confirmar("CADASTRO", "Este produto não tem as suas informações de armazenamento atualizadas. Abrir o cadastro do produto?", "SIM", "NÃO", RepositoryMButton.TipoBtn.btnSim, RepositoryMButton.TipoBtn.btnNao) && ShowFrm.CadastroProdutoDeposito(produtoDeposito, codigoBarra).RegistrosAfetados == 0)
+            else if (produtoDeposito.TipoArmazenamento.Codigo == 99 && MsgC.Confirmar("CADASTRO", "Este produto não tem as suas informações de armazenamento atualizadas. Abrir o cadastro do produto?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar) && ShowFrm.CadastroProdutoDeposito(produtoDeposito, codigoBarra).RegistrosAfetados == 0)
                 return null;
 
             // Code 99 is answered with a prompt; declining or saving returns the existing record.

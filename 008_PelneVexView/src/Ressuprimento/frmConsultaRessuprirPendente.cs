@@ -10,13 +10,10 @@ using Market.Model.Entity;
 using Market.Model.Business.Entity.WMS.Ressuprimento;
 using Market.Model.Search;
 using Market.Base.Forms.Componentes.Button.Repository;
-using Market.UI.Base.Component.SELRANEXComponent.Grid;
-using Market.Lib.Persistence.Database.Filters;
 using Market.Base.Forms.Functions;
 using PelneVex.Controller;
 using Market.Base.Forms.Functions.Forms;
 using Market.Base.Forms.Componentes;
-using Market.Lib.ViewModel;
 
 namespace PelneVex.View.Ressuprimento
 {

@@ -66,7 +66,7 @@ namespace PelneVex.View.Ressuprimento
 
                 this.RetornoForm = MWMS.ShowFrm.RessuprirPalete(rPalete);
 
-            } while (RetornoForm.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Ok);
+            } while (RetornoForm.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir);
 
             this.Close();
 

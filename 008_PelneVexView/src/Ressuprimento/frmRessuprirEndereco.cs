@@ -3,7 +3,6 @@ using Market.Base.Forms.ViewCollector;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Model.Entity.WMS.Ressuprimento;
-using Market.Model.Entity.WMS.Palete;
 using Market.Base.Forms.Functions.Forms;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Cadastro;
@@ -45,7 +44,7 @@ namespace PelneVex.View.Ressuprimento
             // A transfer job hands the pallet to the transfer screen instead of recording it here.
             // This form closes unless that screen returns Erro, so after an error the operator
             // stays here and can rescan.
-            if (getRessuprirPalete().Tipo == TipoRessuprimento.Transferencia)
+            if (getRessuprirPalete().Tipo == TipoRessuprimento.TransferirPalete)
             {
                 if (getRessuprirPalete().CelulaDestino == null)
                 {
@@ -53,7 +52,7 @@ namespace PelneVex.View.Ressuprimento
 
                     // A transfer job without a destination cell cannot go on, so the operator is
                     // sent back to the previous screen.
-                    this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.TelaAnterior;
+                    this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Voltar;
                     this.Close();
                 }
                 else
@@ -68,7 +67,7 @@ namespace PelneVex.View.Ressuprimento
 
                 return;
             }
-            else if (!MsgC.Confirmar("PALETE CORRETO", "Baixe o palete para a área de separação. Concluir o ressuprimento?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirma, RepositoryMButton.TipoBtn.Voltar))
+            else if (!MsgC.Confirmar("PALETE CORRETO", "Baixe o palete para a área de separação. Concluir o ressuprimento?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar))
             {
                 return;
             }
@@ -84,7 +83,7 @@ namespace PelneVex.View.Ressuprimento
                 // the loop.
                 if (BaseDadoHelper.Update(getRessuprirPalete(), null, true, null) > 0)
                 {
-                    this.RetornoForm.Tipo = TipoRetornoColetor.Ok;
+                    this.RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                 }
             }
             catch (BusinessException ex)

@@ -57,7 +57,7 @@ namespace PelneVex.View.Ressuprimento
                 return;
             }
 
-            if (!MsgC.Confirmar("LOCAL CORRETO", "Deposite o palete " + getRessuprirPalete().Palete.Codigo.ToString() + " nesse endereço. Concluir o ressuprimento?", "SIM", "NÃO", RepositoryMButton.TipoBtn.btnSim, RepositoryMButton.TipoBtn.btnNao))
+            if (!MsgC.Confirmar("LOCAL CORRETO", "Deposite o palete " + getRessuprirPalete().Palete.Codigo.ToString() + " nesse endereço. Concluir o ressuprimento?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar))
                 return;
 
             // The depositing user is recorded on the entity before the update, so the saved row
@@ -68,7 +68,7 @@ namespace PelneVex.View.Ressuprimento
                 // The result type is set to changed data only when at least one row was updated;
                 // on zero rows or a business error the caller sees no change.
                 if (BaseDadoHelper.Update(getRessuprirPalete(), null, true) > 0)
-                    RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.dadosAlterados;
+                    RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
             }
             catch (BusinessException excBusiness)
             {
@@ -120,7 +120,7 @@ namespace PelneVex.View.Ressuprimento
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -139,7 +139,7 @@ namespace PelneVex.View.Ressuprimento
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSim;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 
@@ -150,7 +150,7 @@ namespace PelneVex.View.Ressuprimento
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSair;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair;
             // 
             // lbllocal
             // 

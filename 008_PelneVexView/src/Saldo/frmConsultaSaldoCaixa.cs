@@ -7,17 +7,13 @@ using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Business.Entity.Sistema.Acesso;
 using Market.Model.Entity;
-using Market.Model.Business.Entity.WMS.Saldo;
 using Market.Model.Search;
 using Market.Base.Forms.Componentes.Button.Repository;
-using Market.UI.Base.Component.SELRANEXComponent.Grid;
-using Market.Lib.Persistence.Database.Filters;
 using Market.Model.Search.WMS.Ressuprimento;
 using Market.Base.Forms.Functions;
 using PelneVex.Controller;
 using Market.Base.Forms.Functions.Forms;
 using Market.Base.Forms.Componentes;
-using Market.Lib.ViewModel;
 
 namespace PelneVex.View.Saldo
 {

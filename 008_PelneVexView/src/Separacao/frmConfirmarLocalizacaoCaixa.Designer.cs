@@ -59,7 +59,7 @@ namespace PelneVex.View.Separacao
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.INTEIRO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = 0M;
             this.txtCodBarra.SELRANEX.ValorMinimo = 0M;
@@ -115,7 +115,7 @@ namespace PelneVex.View.Separacao
             this.btnNaoEncontrou.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnNaoEncontrou.SELRANEXButton.ModoReduzido = false;
             this.btnNaoEncontrou.SELRANEXButton.Selecionado = false;
-            this.btnNaoEncontrou.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.item;
+            this.btnNaoEncontrou.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             this.btnNaoEncontrou.Name = "btnNaoEncontrou";
             this.btnNaoEncontrou.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnNaoEncontrou.Size = new System.Drawing.Size(130, 27);

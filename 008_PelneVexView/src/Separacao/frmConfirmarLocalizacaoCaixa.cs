@@ -1,9 +1,6 @@
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Base.Forms.Functions.Forms.Parameters;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Functions.Coletor.Sessao;
-using Market.Model.Functions.Coletor.Zebra;
 using System;
 using System.Windows.Forms;
 
@@ -65,7 +62,7 @@ namespace PelneVex.View.Separacao
 
             // Sim tells the caller the box was found; the "Não encontrou?" button returns Nao
             // instead.
-            RetornoForm.Tipo = TipoRetornoColetor.Sim;
+            RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             Close();
         }
 
@@ -76,7 +73,7 @@ namespace PelneVex.View.Separacao
         private void btnNaoEncontrou_Click(object sender, EventArgs e)
         {
             // Lets the picker report the box missing without scanning anything.
-            RetornoForm.Tipo = TipoRetornoColetor.Nao;
+            RetornoForm.Tipo = TipoRetornoColetor.NaoLocalizado;
             Close();
         }
 

@@ -86,7 +86,7 @@ namespace PelneVex.View.Separacao
             this.chkSomentePendente.SELRANEX.ProximoControleFocoAutomatico = null;
             this.chkSomentePendente.SELRANEX.SomenteLeitura = false;
             this.chkSomentePendente.SELRANEX.SomenteNumeros = false;
-            this.chkSomentePendente.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.NENHUM_VALIDAR;
+            this.chkSomentePendente.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.chkSomentePendente.SELRANEX.Titulo = "Qtd. pendente p/ separação";
             this.chkSomentePendente.SELRANEX.Valor = 0M;
             this.chkSomentePendente.SELRANEX.ValorMaximo = 0M;

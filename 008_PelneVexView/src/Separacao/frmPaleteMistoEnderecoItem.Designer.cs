@@ -49,7 +49,7 @@ namespace PelneVex.View.Separacao
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.CodBarra;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -68,7 +68,7 @@ namespace PelneVex.View.Separacao
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.ENTRADA;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 
@@ -79,7 +79,7 @@ namespace PelneVex.View.Separacao
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CANCELAR;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // pnlRodape
             // 
@@ -113,7 +113,7 @@ namespace PelneVex.View.Separacao
             this.btnEncerrarSeparacaoPL.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.ModoReduzido = false;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.Selecionado = false;
-            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.ENCERRAR;
+            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnEncerrarSeparacaoPL.Name = "btnEncerrarSeparacaoPL";
             this.btnEncerrarSeparacaoPL.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnEncerrarSeparacaoPL.Size = new System.Drawing.Size(117, 27);

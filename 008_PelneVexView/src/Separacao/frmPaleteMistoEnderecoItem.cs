@@ -7,7 +7,6 @@ using Market.Base.Forms.ViewCollector;
 using Market.Model.Business.Entity.WMS.Separacao;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Separacao;
-using PelneVex.Controller.MWMS;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 
@@ -92,8 +91,8 @@ namespace PelneVex.View.Separacao
 
             // On ERRO_SEM_ACERTO or NULO the form stays open so the operator can scan again; any
             // other result closes it and goes back to the caller.
-            if (this.RetornoForm.Tipo != TipoRetornoColetor.ERRO_SEM_ACERTO &&
-                this.RetornoForm.Tipo != TipoRetornoColetor.NULO)
+            if (this.RetornoForm.Tipo != TipoRetornoColetor.Erro &&
+                this.RetornoForm.Tipo != TipoRetornoColetor.Nenhum)
             {
                 this.Close();
             }
@@ -118,7 +117,7 @@ namespace PelneVex.View.Separacao
             // When the pallet is closed, returning ENCERRADO ends the caller's item loop.
             if (SeparacaoFrmUtil.EncerrarPaleteSeparacao(getPaleteSeparacao(), getSeparar().Separacao))
             {
-                this.RetornoForm.Tipo = TipoRetornoColetor.ENCERRADO;
+                this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
 
                 this.Close();
             }

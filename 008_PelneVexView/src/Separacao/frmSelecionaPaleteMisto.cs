@@ -9,7 +9,7 @@ using Market.Model.Business.Entity.WMS.Separacao;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Separacao;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 
@@ -114,7 +114,7 @@ namespace PelneVex.View.Separacao
             while (true)
             {
                 lstSeparacao = BusinessSeparar.GetListSeparar(getSeparacao(), cdSetor,
-                    ((Usuario)UsuarioLogado.Value).Codigo.Value, TipoItemSeparacao.PalleteMisto, NUMERO_ITENS_SEPARACAO, getDefaultConnection());
+                    ((Usuario)UsuarioLogado.Value).Codigo.Value, TipoItemSeparacao.PaleteMisto, NUMERO_ITENS_SEPARACAO, getDefaultConnection());
 
                 if (lstSeparacao == null || lstSeparacao.Count == 0)
                 {
@@ -123,7 +123,7 @@ namespace PelneVex.View.Separacao
                     // If the pallet is not closed, the form stays open with no result set.
                     if (SeparacaoFrmUtil.EncerrarPaleteSeparacao(paleteSeparacao, getSeparacao()))
                     {
-                        this.RetornoForm.Tipo = TipoRetornoColetor.ENCERRADO;
+                        this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
 
                         this.Close();
                         return;
@@ -158,8 +158,8 @@ namespace PelneVex.View.Separacao
 
                     
 
-                    if (retornoSeparacao.Tipo != TipoRetornoColetor.CANCELADO &&
-                        retornoSeparacao.Tipo != TipoRetornoColetor.PULADO)
+                    if (retornoSeparacao.Tipo != TipoRetornoColetor.Cancelar &&
+                        retornoSeparacao.Tipo != TipoRetornoColetor.NaoLocalizado)
                     {
                         break;
                     }
@@ -168,8 +168,8 @@ namespace PelneVex.View.Separacao
 
                 // A result other than CANCELADO or PULADO ends the fetching.
                 if (retornoSeparacao != null &&
-                    retornoSeparacao.Tipo != TipoRetornoColetor.CANCELADO &&
-                    retornoSeparacao.Tipo != TipoRetornoColetor.PULADO)
+                    retornoSeparacao.Tipo != TipoRetornoColetor.Cancelar &&
+                    retornoSeparacao.Tipo != TipoRetornoColetor.NaoLocalizado)
                 {
                     break;
                 }
@@ -188,7 +188,7 @@ namespace PelneVex.View.Separacao
 
             // Cancelling closes this screen too. Other results keep it open and refresh the
             // last-pallet label so the next pallet can be scanned.
-            if (retornoSeparacao.Tipo == TipoRetornoColetor.CANCELADO)
+            if (retornoSeparacao.Tipo == TipoRetornoColetor.Cancelar)
             {
                 this.Close();
                 return;

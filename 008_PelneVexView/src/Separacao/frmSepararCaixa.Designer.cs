@@ -129,7 +129,7 @@ namespace PelneVex.View.Separacao
             this.btnEncerrarSeparacaoPL.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.ModoReduzido = false;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.Selecionado = false;
-            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Encerrar;
+            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnEncerrarSeparacaoPL.Name = "btnEncerrarSeparacaoPL";
             this.btnEncerrarSeparacaoPL.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnEncerrarSeparacaoPL.Size = new System.Drawing.Size(117, 27);

@@ -5,12 +5,9 @@ using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Separacao;
-using Market.Model.Persist;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Model.Entity.WMS.Separacao.DAO;
 using Market.Model.Business;
-using Market.Model.Business.WMS.Separacao;
 using Market.Base.Forms.ViewCollector;
 using Market.Base.Forms.Componentes.Button.Repository;
 
@@ -82,7 +79,7 @@ namespace PelneVex.View.Separacao
                     if (BaseDadoHelper.Update(getSepararCaixa(), null, true, null) > 0)
                     {
                         //Retorno padrão do form
-                        base.RetornoForm.Tipo = TipoRetornoColetor.TrataPorMetodoSugestaoSeparacao;
+                        base.RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                     }
                 }
                 catch (BusinessException ex) { MsgC.Erro(ex); }
@@ -113,7 +110,7 @@ namespace PelneVex.View.Separacao
             // on this box.
             if (SeparacaoFrmUtil.EncerrarPaleteSeparacao(getPaleteSeparacao(), getSepararCaixa().Separacao))
             {
-                base.RetornoForm.Tipo = TipoRetornoColetor.TrataPorMetodoEncerrarSeparacaoAposDeposito;
+                base.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 base.Close();
             }
         }
@@ -126,7 +123,7 @@ namespace PelneVex.View.Separacao
             
             SeparacaoFrmUtil.SeparacaoNaoEncontrada(getSepararCaixa());
 
-            base.RetornoForm.Tipo = TipoRetornoColetor.TrataPorMetodoSeparacaoNaoEncontrada;
+            base.RetornoForm.Tipo = TipoRetornoColetor.NaoLocalizado;
             
             base.Close();
         }

@@ -77,7 +77,7 @@ namespace PelneVex.View.Separacao
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Ok_32x32;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 
@@ -88,7 +88,7 @@ namespace PelneVex.View.Separacao
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar_32x32;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // ucEnderecoPalete
             // 
@@ -116,7 +116,7 @@ namespace PelneVex.View.Separacao
             this.btnNaoEncontrou.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnNaoEncontrou.SELRANEXButton.ModoReduzido = false;
             this.btnNaoEncontrou.SELRANEXButton.Selecionado = false;
-            this.btnNaoEncontrou.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar_32x32;
+            this.btnNaoEncontrou.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             this.btnNaoEncontrou.Name = "btnNaoEncontrou";
             this.btnNaoEncontrou.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnNaoEncontrou.Size = new System.Drawing.Size(130, 27);

@@ -1,60 +1,22 @@
 using System;
 using System.Windows.Forms;
 using Market.Base.Forms.Controller;
-using Market.Base.Forms.Controller.Event.Component;
-using Market.Base.Forms.Controller.Event.Repository;
-using Market.Base.Forms.Controller.Event.Zoom;
-using Market.Base.Forms.Controller.Event.Zoom.Lookup;
-using Market.Base.Forms.Controller.Event.Zoom.Zooms;
-using Market.Base.Forms.Controller.Mapper;
-using Market.Base.Forms.Componentes.DataGrid;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
-using Market.Base.Forms.Componentes.MensagemBox;
 using Market.Base.Forms.Componentes.Button;
-using Market.Base.Forms.Componentes.Grid;
-using Market.Base.Forms.Componentes.DateTimePicker;
-using Market.Base.Forms.Componentes.Textos;
-using Market.Base.Forms.Componentes.Zoom;
-using Market.Base.Forms.Componentes.Filtro;
-using Market.Base.Forms.Componentes.Orientacao;
-using Market.Base.Forms.Componentes.Progesso;
-using Market.Base.Forms.Componentes.Data;
-using Market.Base.Forms.Componentes.MKPanel;
-using Market.Base.Forms.Componentes.CheckBox;
 using Market.Base.Forms.Functions;
-using Market.Base.Forms.Functions.Comunication;
-using Market.Base.Forms.Functions.Exceptions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Base.Forms.Functions.FunctionKeys;
-using Market.Base.Forms.Functions.Geral;
-using Market.Base.Forms.Functions.Reports;
-using Market.Base.Forms.Functions.Reports.RelatorState;
-using Market.Base.Forms.Functions.Utilidades;
 using Market.Base.Forms.ViewCollector;
-using Market.Lib.Exceptions;
-using Market.Lib.File;
 using Market.Lib.Functions;
-using Market.Lib.Log;
-using Market.Lib.Configuration.Modulo;
-using Market.Lib.Generic.Report;
-using Market.Lib.WCF.Client;
-using Market.Lib.Generic.Report.Excecao;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Database.Engine;
-using Market.Lib.Persistence.Database.Engine.SQLExpression;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.Receber;
 using Market.Model.Entity.WMS.Separacao;
-using Market.Model.Entity.WMS.Agenda;
 using Market.Model.Entity.WMS;
 using Market.Model.Business;
-using Market.Model.Business.Entity.Cadastro.Fornecedor;
-using Market.Model.Business.Exceptions;
 using Market.Model.Business.Entity;
-using Market.Model.Business.Entity.WMS.Receber;
 using Market.Model.Lookup;
 using Market.Model.Lookup.Cadastro;
 using Market.Model.Lookup.WMS;
@@ -110,7 +72,7 @@ namespace PelneVex.View.Separacao
 				// the return type as Nenhum.
 				if (Market.Model.Entity.BaseDadoHelper.Persist(getSepararPalete(), (IConnection)null, true, (IBaseDado)null, (PersistParams)null) > 0)
 				{
-					RetornoForm.Tipo = TipoRetornoColetor.EnvioComSucesso;
+					RetornoForm.Tipo = TipoRetornoColetor.Concluir;
 				}
 			} 
 			catch (BusinessException ex)
@@ -144,7 +106,7 @@ namespace PelneVex.View.Separacao
 			}
 				
 			SeparacaoFrmUtil.SeparacaoNaoEncontrada(getSepararPalete());
-			RetornoForm.Tipo = TipoRetornoColetor.SeparacaoNaoEncontrada;
+			RetornoForm.Tipo = TipoRetornoColetor.NaoLocalizado;
 			this.Close();
 		}
 	}

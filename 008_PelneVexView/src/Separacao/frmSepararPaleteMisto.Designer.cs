@@ -56,7 +56,7 @@ namespace PelneVex.View.Separacao
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Ok_32x32;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnSelecionar.Size = new System.Drawing.Size(119, 27);
             // 
             // btnSair
@@ -65,7 +65,7 @@ namespace PelneVex.View.Separacao
             this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSair.SELRANEXButton.ModoReduzido = true;
             this.btnSair.SELRANEXButton.Selecionado = false;
-            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar_32x32;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // btnExcluir
             // 
@@ -73,7 +73,7 @@ namespace PelneVex.View.Separacao
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir_32x32;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             this.btnExcluir.Visible = false;
             // 
             // lblUltimoPalete
@@ -106,7 +106,7 @@ namespace PelneVex.View.Separacao
             this.btnEncerrarSeparacaoPL.SELRANEXButton.DesabilitaAutomatico = false;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.ModoReduzido = true;
             this.btnEncerrarSeparacaoPL.SELRANEXButton.Selecionado = false;
-            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Y_32x32;
+            this.btnEncerrarSeparacaoPL.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnEncerrarSeparacaoPL.Name = "btnEncerrarSeparacaoPL";
             this.btnEncerrarSeparacaoPL.Size = new System.Drawing.Size(32, 27);
             this.btnEncerrarSeparacaoPL.TabIndex = 17;

@@ -36,6 +36,16 @@ namespace PelneVex.View.Armazenamento.Transferencia
         }
 
         /// <summary>
+        /// Paletes em transferência no depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Armazenamento.Transferencia.ConsultaTransferenciaPosicaoPaletePendente consulta = new Market.Model.Search.WMS.Armazenamento.Transferencia.ConsultaTransferenciaPosicaoPaletePendente();
+            consulta.Deposito.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Codigo.Value);
+            return consulta;
+        }
+
+        /// <summary>
         /// Column names come from member expressions, so renaming a property on the result type
         /// keeps this list in step.
         /// </summary>

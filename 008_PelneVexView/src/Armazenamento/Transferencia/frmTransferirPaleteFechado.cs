@@ -65,7 +65,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                         {
                             return;
                         }
-                        else if (MWMS.ShowFrm.ConfirmarTransferenciaPalete(tPos).Tipo != TipoRetornoColetor.Exit)
+                        else if (MWMS.ShowFrm.ConfirmarTransferenciaPalete(tPos).Tipo != TipoRetornoColetor.Voltar)
                         {
                             Close();
                         }

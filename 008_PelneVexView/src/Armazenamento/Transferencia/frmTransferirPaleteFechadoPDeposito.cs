@@ -15,7 +15,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         {
             base.antesDeCapturar();
             // Set after the base runs so this form always sends the pallet back to stock.
-            TipoTransferenciaPosicao = TipoTransferenciaPosicao.PaleteFechado_Deposito;
+            TipoTransferenciaPosicao = TipoTransferenciaPosicao.DepositoOriginal;
         }
         #endregion EVENTOS
     }

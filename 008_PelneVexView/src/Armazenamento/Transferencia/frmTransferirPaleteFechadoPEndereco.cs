@@ -15,7 +15,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         {
             base.antesDeCapturar();
             // Set after the base runs so this form always transfers the pallet to an address.
-            TipoTransferenciaPosicao = TipoTransferenciaPosicao.PaleteFechado_Endereco;
+            TipoTransferenciaPosicao = TipoTransferenciaPosicao.Endereco;
         }
         #endregion EVENTOS
     }

@@ -1,6 +1,5 @@
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Lib.Helper;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Business;
@@ -46,7 +45,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                     return;
                 }
                 // Declining the prompt returns before any transfer record is fetched or created.
-                if (!MsgC.Confirmar("CONFIRMAR","Iniciar processo de transferência com o palete " + pallet.Codigo.ToString() + "?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Enviar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair)) return;
+                if (!MsgC.Confirmar("CONFIRMAR","Iniciar processo de transferência com o palete " + pallet.Codigo.ToString() + "?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair)) return;
 
                 TransferenciaPosicaoPaleteMisto transfPaleteMisto = null;
                 try
@@ -67,7 +66,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
                 // This form stays open only when the options screen returns Sair, so staff can
                 // scan another pallet.
-                if (retForm.Tipo != TipoRetornoColetor.Sair)
+                if (retForm.Tipo != TipoRetornoColetor.Voltar)
                 {
                     Close();
                 }
@@ -122,7 +121,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.String_));
+            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto));
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -141,7 +140,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Enviar));
+            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar));
             // 
             // lblTituloSuperior
             // 

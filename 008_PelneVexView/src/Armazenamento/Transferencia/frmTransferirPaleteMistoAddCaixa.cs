@@ -1,5 +1,4 @@
 using Market.Base.Forms.Functions;
-using Market.Lib.Helper;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Business;
@@ -47,7 +46,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                     MsgC.Informa("ATENÇÃO", "Código de barras inválido.");
                     return;
                 }
-                 if (!MsgC.Confirmar("CONFIRMAR", "Transferir caixa " + pallet.Codigo.ToString() + "?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Enviar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair)) return;
+                 if (!MsgC.Confirmar("CONFIRMAR", "Transferir caixa " + pallet.Codigo.ToString() + "?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair)) return;
 
 
                
@@ -118,7 +117,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.String_));
+            this.txtCodBarra.SELRANEX.Tipo = ((Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado)(Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto));
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -136,7 +135,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Enviar));
+            this.btnConfirma.SELRANEXButton.Tipo = ((Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn)(Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar));
             // 
             // lblTituloSuperior
             // 

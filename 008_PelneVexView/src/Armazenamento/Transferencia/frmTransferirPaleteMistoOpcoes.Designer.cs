@@ -59,7 +59,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Int;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = 0M;
             this.txtCodBarra.SELRANEX.ValorMinimo = 0M;
@@ -72,7 +72,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnConfirmar;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnConfirma.Visible = false;
             // 
             // lblTituloSuperior
@@ -90,7 +90,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnTransProduto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnTransProduto.SELRANEXButton.ModoReduzido = false;
             this.btnTransProduto.SELRANEXButton.Selecionado = false;
-            this.btnTransProduto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnTratarCaixaPaleteMisto;
+            this.btnTransProduto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.TransCaixa;
             this.btnTransProduto.Name = "btnTransProduto";
             this.btnTransProduto.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnTransProduto.Size = new System.Drawing.Size(227, 30);
@@ -108,7 +108,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnTransCaixa.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnTransCaixa.SELRANEXButton.ModoReduzido = false;
             this.btnTransCaixa.SELRANEXButton.Selecionado = false;
-            this.btnTransCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnTratarCaixaPaleteMisto;
+            this.btnTransCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.TransCaixa;
             this.btnTransCaixa.Name = "btnTransCaixa";
             this.btnTransCaixa.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnTransCaixa.Size = new System.Drawing.Size(227, 30);
@@ -126,7 +126,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnAddProduto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnAddProduto.SELRANEXButton.ModoReduzido = false;
             this.btnAddProduto.SELRANEXButton.Selecionado = false;
-            this.btnAddProduto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnAdicionarCaixaPaleteMisto;
+            this.btnAddProduto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Novo;
             this.btnAddProduto.Name = "btnAddProduto";
             this.btnAddProduto.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnAddProduto.Size = new System.Drawing.Size(227, 30);
@@ -144,7 +144,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnAddCaixa.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnAddCaixa.SELRANEXButton.ModoReduzido = false;
             this.btnAddCaixa.SELRANEXButton.Selecionado = false;
-            this.btnAddCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnAdicionarCaixaPaleteMisto;
+            this.btnAddCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Novo;
             this.btnAddCaixa.Name = "btnAddCaixa";
             this.btnAddCaixa.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnAddCaixa.Size = new System.Drawing.Size(227, 30);

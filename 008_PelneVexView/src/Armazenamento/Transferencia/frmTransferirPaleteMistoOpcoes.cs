@@ -19,13 +19,13 @@ namespace PelneVex.View.Armazenamento.Transferencia
         /// </summary>
         private void btnAddCaixa_Click(object sender, EventArgs e)
         {
-            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.Adicionar;
+            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.AdicionandoItem;
             MWMS.ShowFrm.TransferenciaPaleteMistoAddCaixa(GetTransferenciaPosicaoPaleteMisto());
         }
 
         private void btnAddProduto_Click(object sender, EventArgs e)
         {
-            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.Adicionar;
+            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.AdicionandoItem;
             MWMS.ShowFrm.TransferenciaPaleteMistoProduto(GetTransferenciaPosicaoPaleteMisto());
         }
 
@@ -40,13 +40,13 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
         private void btnTransCaixa_Click(object sender, EventArgs e)
         {
-            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.Transferir;
+            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.TransferindoItem;
             MWMS.ShowFrm.TransferenciaPaleteMistoTransCaixa(GetTransferenciaPosicaoPaleteMisto());
         }
 
         private void btnTransProduto_Click(object sender, EventArgs e)
         {
-            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.Transferir;
+            GetTransferenciaPosicaoPaleteMisto().TipoProcesso = TipoProcessoTransferencia.TransferindoItem;
             // Product transfer opens the same screen as product add. Only TipoProcesso tells the
             // two apart there.
             MWMS.ShowFrm.TransferenciaPaleteMistoProduto(GetTransferenciaPosicaoPaleteMisto());

@@ -18,7 +18,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         protected override void antesDeCapturar()
         {
             base.antesDeCapturar();
-            this.TipoTransferenciaPosicao = TipoTransferenciaPosicao.SaldoTroca;
+            this.TipoTransferenciaPosicao = TipoTransferenciaPosicao.Troca;
         }
     }
 }

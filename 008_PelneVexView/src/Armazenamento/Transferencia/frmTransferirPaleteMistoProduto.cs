@@ -3,7 +3,7 @@ using Market.Model.Business.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Business.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Entity.WMS.Cadastro;
-using PelneVex.Controller.MWMS;
+using PelneVex.Controller;
 using System.Windows.Forms;
 
 namespace PelneVex.View.Armazenamento.Transferencia
@@ -34,7 +34,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.Text = "Adicionar produto";
             lblAjuda.Text = "(Célula, Palete ou Caixa do depósito,\r\n que o produto está armazenado)";
 
-            if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.Transferencia)
+            if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.TransferindoItem)
             {
                 this.Text = "Transferir produto";
                 lblAjuda.Text = "(Célula, Palete ou Caixa do depósito,\r\n onde o produto será armazenado)";
@@ -45,7 +45,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         {
             // Position is looked up by the numeric code read from the scan, so the full barcode is
             // checked separately below.
-            PosicaoDeposito posDeposito = BusinessPosicaoDeposito.getPosicaoDeposito((int)this.Codigo, null);
+            PosicaoDeposito posDeposito = BusinessPosicaoDeposito.getPosicaoDeposito((long)this.Codigo, null);
             if (posDeposito != null)
             {
                 // A position that exists but whose barcode does not match the scan is rejected,
@@ -55,7 +55,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                     MsgC.Informa("ATENÇÃO", "Código de barras inválido.");
                     return;
                 }
-                else if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.Transferencia
+                else if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.TransferindoItem
                             && posDeposito.Tipo == TipoPosicaoDeposito.Celula && !ArmazenarUtil.CelulaPreparadaParaArmazenar((Celula)posDeposito))
                 {
                     // On a transfer, a cell must be ready to receive stock; no message is shown
@@ -65,7 +65,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
                 // This screen stays open only while the product screen reports it is still open;
                 // any other result ends the flow here.
-                if (MWMS.ShowFrm.TransferenciaPaleteMistoProdutoCaptura(getTransferenciaPosicaoPaleteMisto(), posDeposito).Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.FormularioAberto)
+                if (MWMS.ShowFrm.TransferenciaPaleteMistoProdutoCaptura(getTransferenciaPosicaoPaleteMisto(), posDeposito).Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum)
                 {
                     this.Close();
                 }

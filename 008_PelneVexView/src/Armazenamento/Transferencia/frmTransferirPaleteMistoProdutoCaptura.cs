@@ -3,7 +3,7 @@ using Market.Model.Business.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Armazenamento.Transferencia;
 using Market.Model.Entity.WMS.Cadastro;
-using PelneVex.Controller.MWMS;
+using PelneVex.Controller;
 using PelneVex.View.Recebimento;
 using System.Windows.Forms;
 
@@ -36,7 +36,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             base.depoisDeIniciarFormulario();
             this.Text = "Adicionar produto";
 
-            if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.Transferencia)
+            if (getTransferenciaPosicaoPaleteMisto().TipoProcesso == TipoProcessoTransferencia.TransferindoItem)
             {
                 this.Text = "Transferir produto";
             }
@@ -50,7 +50,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                 TransferenciaPosicaoPaleteMistoItemPR transItemPR = null;
                 // When adding, the scanned position is the item's origin with no destination; when
                 // transferring, the pallet is the origin and the scanned position the destination.
-                if (getTransferenciaPosicaoPaleteMisto().TipoProcesso != TipoProcessoTransferencia.Transferencia)
+                if (getTransferenciaPosicaoPaleteMisto().TipoProcesso != TipoProcessoTransferencia.TransferindoItem)
                 {
                     transItemPR = BusinessTransferenciaPosicaoPaleteMistoItemPR.CreateTransferenciaPosicaoPaleteMistoItemPR(getTransferenciaPosicaoPaleteMisto(), prodDeposito.CdProdutoDeposito.Value, getPosicaoDeposito(), null);
                 }
@@ -63,7 +63,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                 Market.Base.Forms.Functions.Forms.RetornoFrmColetor ret = MWMS.ShowFrm.TransferenciaPaleteMistoProdutoDados(transItemPR, this.CodigoBarras, this.CodigoBarrasCaixa);
                 // Unlike the position screen, an error result also keeps this screen open so the
                 // operator can scan again.
-                if (ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.FormularioAberto &&
+                if (ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum &&
                         ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Erro)
                 {
                     this.Close();

@@ -1,23 +1,14 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lantaren.Base.Forms.ViewCollector;
-using Lantaren.Base.Forms.Functions;
-using Lantaren.Lib.Exceptions.Persistence.Database.Collection;
-using Lantaren.Lib.Persistence.Database.SGDB;
-using Lantaren.Lib.Persistence.Database.Engine;
-using Lantaren.Model.Entity.WMS.Armazenamento.Transferencia;
-using Lantaren.Model.Entity.AcessoDados.Entidades.WMS.Cadastro;
-using Lantaren.Model.Entity.WMS.Cadastro;
-using Lantaren.Model.Entity.WMS.Endereco;
-using Lantaren.Lib.Persistence.Database.Engine.Queryng;
-using Lantaren.Model.Entity.BaseDadoCollection.WMS.Processo;
-using Lantaren.Model.Entity.WMS.Params.Sequencial;
-using Lantaren.Model.Business.Entity.WMS.Inventario.Venda;
-using Lantaren.Lib.System.WMS.Debug;
-using Lantaren.Lib.Functions;
-using Lantaren.Model.Business.Entity.WMS.Recebimento.Enderecamento;
-using Lantaren.Lib.Functions.Session;
-using Lantaren.Model.Entity.Estoque.Cadastro;
+using Market.Base.Forms.ViewCollector;
+using Market.Base.Forms.Functions;
+using Market.Lib.Persistence.Database.SGDB;
+using Market.Lib.Persistence.Database.Engine;
+using Market.Model.Entity.WMS.Armazenamento.Transferencia;
+using Market.Model.Entity.WMS.Cadastro;
+using Market.Lib.Functions;
+using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
+using Market.Model.Entity.Estoque.Cadastro;
 
 namespace PelneVex.View.Armazenamento.Transferencia
 {    
@@ -27,19 +18,19 @@ namespace PelneVex.View.Armazenamento.Transferencia
         private System.Windows.Forms.BindingSource bdsProdutoDepositoInfo;
         private System.Windows.Forms.TabPage tabPageDeposito;
         private System.Windows.Forms.Label qtEmbalagemLabel;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox qtEmbalagemMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox qPMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox qEMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox tEMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox nomeMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox cdProdutoDepositoMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox qtUnitarioMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox qtEmbalagemMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox qPMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox qEMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox tEMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox nomeMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox cdProdutoDepositoMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox qtUnitarioMTextBox;
         private System.Windows.Forms.Label lblSetor;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox txtNmSetor;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox txtNmSetor;
         private System.Windows.Forms.Label lblArmazto;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox txtNomeArmazenamento;
-        private Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox loteFornecedorMTextBox;
-        private Lantaren.Base.Forms.Componentes.SELRANEXDate.MTextBoxDate dtValidadeMTextBoxDate;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox txtNomeArmazenamento;
+        private Market.Base.Forms.Componentes.SELRANEX.MTextBox loteFornecedorMTextBox;
+        private Market.Base.Forms.Componentes.SELRANEXDate.MTextBoxDate dtValidadeMTextBoxDate;
 
         /// <summary>
         /// Throws if the current record is not a transfer item.
@@ -60,7 +51,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         }
 
         #region Abstract
-        protected override Lantaren.Model.Entity.IBaseDado criarInstanciaDado()
+        protected override Market.Model.Entity.IBaseDado criarInstanciaDado()
         {
             return new TransferenciaPosicaoPaleteMistoItemPR();
         }
@@ -78,7 +69,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             produtoDeposito.CdProdutoDeposito = getItem().CdProdutoDeposito.Value;
             // The binding source is replaced only when the load succeeds, so on failure the stock
             // and storage fields keep their old or empty bindings.
-            if (Lantaren.Model.Entity.BaseDadoHelper.Load(produtoDeposito))
+            if (Market.Model.Entity.BaseDadoHelper.Load(produtoDeposito))
             {
                 bdsProdutoDepositoInfo.DataSource = produtoDeposito;
             }
@@ -109,7 +100,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
                     decimal sobra = ((getItem().QtEmbalagem.Value) * (getItem().QE)) - (getItem().QtUnitario.Value);
                     // Only Caixa units are checked; answering NÃO blocks the save, while SIM keeps
                     // the odd quantity.
-                    if (sobra != 0 && getItem().TipoUC == TipoUnidadeCompra.Caixa &&
+                    if (sobra != 0 && getItem().TipoUC == TipoUnidadeCompra.Embalagem &&
                         !MsgC.Confirmar("ATENÇÃO", "Quantidade unitária não forma caixas fechadas. Existe a diferença de " + DecimalHelper.FormatoValor(sobra, 0) + " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?", "SIM", "NÃO"))
                     {
                         return false;
@@ -120,7 +111,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             return ret;
         }
 
-        protected override void antesDeGravar(Lantaren.Lib.Persistence.Database.SGDB.IConnection connection)
+        protected override void antesDeGravar(Market.Lib.Persistence.Database.SGDB.IConnection connection)
         {
             // Reads the ProdutoDeposito bound at preparation time; if the load failed the binding
             // source still holds the designer's type, and the cast throws.
@@ -156,22 +147,22 @@ namespace PelneVex.View.Armazenamento.Transferencia
             System.Windows.Forms.Label qtUnitarioLabel;
             System.Windows.Forms.Label dtValidadeLabel;
             System.Windows.Forms.Label loteFornecedorLabel;
-            this.qPMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.qPMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
             this.bdsProdutoDepositoInfo = new System.Windows.Forms.BindingSource(this.components);
-            this.qEMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
-            this.tEMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
-            this.cdProdutoDepositoMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
-            this.qtUnitarioMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
-            this.dtValidadeMTextBoxDate = new Lantaren.Base.Forms.Componentes.SELRANEXDate.MTextBoxDate();
-            this.loteFornecedorMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.qEMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.tEMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.cdProdutoDepositoMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.qtUnitarioMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.dtValidadeMTextBoxDate = new Market.Base.Forms.Componentes.SELRANEXDate.MTextBoxDate();
+            this.loteFornecedorMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
             this.qtEmbalagemLabel = new System.Windows.Forms.Label();
-            this.qtEmbalagemMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
-            this.nomeMTextBox = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.qtEmbalagemMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.nomeMTextBox = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
             this.tabPageDeposito = new System.Windows.Forms.TabPage();
             this.lblSetor = new System.Windows.Forms.Label();
-            this.txtNmSetor = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.txtNmSetor = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
             this.lblArmazto = new System.Windows.Forms.Label();
-            this.txtNomeArmazenamento = new Lantaren.Base.Forms.Componentes.SELRANEX.MTextBox();
+            this.txtNomeArmazenamento = new Market.Base.Forms.Componentes.SELRANEX.MTextBox();
             qDLabel = new System.Windows.Forms.Label();
             qELabel = new System.Windows.Forms.Label();
             tELabel = new System.Windows.Forms.Label();
@@ -198,14 +189,14 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnGravar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnGravar.SELRANEXButton.ModoReduzido = false;
             this.btnGravar.SELRANEXButton.Selecionado = false;
-            this.btnGravar.SELRANEXButton.Tipo = Lantaren.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
+            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             // 
             // btnCancelar
             // 
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Lantaren.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // tabControlCentral
             // 
@@ -265,7 +256,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.qPMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qPMTextBox.SELRANEX.SomenteLeitura = true;
             this.qPMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qPMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qPMTextBox.SELRANEX.Titulo = "QP";
             this.qPMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.qPMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -277,7 +268,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             // 
             // bdsProdutoDepositoInfo
             // 
-            this.bdsProdutoDepositoInfo.DataSource = typeof(Lantaren.Model.Entity.WMS.Cadastro.ProdutoDeposito);
+            this.bdsProdutoDepositoInfo.DataSource = typeof(Market.Model.Entity.WMS.Cadastro.ProdutoDeposito);
             // 
             // qELabel
             // 
@@ -308,7 +299,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.qEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qEMTextBox.SELRANEX.SomenteLeitura = true;
             this.qEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qEMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qEMTextBox.SELRANEX.Titulo = "QE";
             this.qEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.qEMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -347,7 +338,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.tEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.tEMTextBox.SELRANEX.SomenteLeitura = true;
             this.tEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.tEMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.tEMTextBox.SELRANEX.Titulo = "TE";
             this.tEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.tEMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -386,7 +377,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.cdProdutoDepositoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteLeitura = true;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteNumeros = false;
-            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.cdProdutoDepositoMTextBox.SELRANEX.Titulo = "Produto";
             this.cdProdutoDepositoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.cdProdutoDepositoMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -425,7 +416,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.qtUnitarioMTextBox.SELRANEX.ProximoControleFocoAutomatico = this.btnGravar;
             this.qtUnitarioMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtUnitarioMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtUnitarioMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.qtUnitarioMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qtUnitarioMTextBox.SELRANEX.Titulo = "Qt.Unidades";
             this.qtUnitarioMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.qtUnitarioMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -463,7 +454,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.dtValidadeMTextBoxDate.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = false;
             this.dtValidadeMTextBoxDate.SELRANEX.SomenteNumeros = false;
-            this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dtValidadeMTextBoxDate.SELRANEX.Titulo = "Dt.Validade";
             this.dtValidadeMTextBoxDate.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.dtValidadeMTextBoxDate.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -501,7 +492,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.loteFornecedorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.loteFornecedorMTextBox.SELRANEX.SomenteLeitura = false;
             this.loteFornecedorMTextBox.SELRANEX.SomenteNumeros = false;
-            this.loteFornecedorMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.loteFornecedorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.loteFornecedorMTextBox.SELRANEX.Titulo = "Lote";
             this.loteFornecedorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.loteFornecedorMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -538,7 +529,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.qtEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtEmbalagemMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.qtEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qtEmbalagemMTextBox.SELRANEX.Titulo = "Qt.CX";
             this.qtEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.qtEmbalagemMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -564,7 +555,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
             this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nomeMTextBox.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nomeMTextBox.SELRANEX.Titulo = "";
             this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.nomeMTextBox.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -617,7 +608,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtNmSetor.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtNmSetor.SELRANEX.SomenteLeitura = true;
             this.txtNmSetor.SELRANEX.SomenteNumeros = false;
-            this.txtNmSetor.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.txtNmSetor.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtNmSetor.SELRANEX.Titulo = "Setor";
             this.txtNmSetor.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.txtNmSetor.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });
@@ -656,7 +647,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtNomeArmazenamento.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtNomeArmazenamento.SELRANEX.SomenteLeitura = true;
             this.txtNomeArmazenamento.SELRANEX.SomenteNumeros = false;
-            this.txtNomeArmazenamento.SELRANEX.Tipo = Lantaren.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
+            this.txtNomeArmazenamento.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtNomeArmazenamento.SELRANEX.Titulo = "Arm.";
             this.txtNomeArmazenamento.SELRANEX.ValorMaximo = new decimal(new int[] { 0, 0, 0, 0 });
             this.txtNomeArmazenamento.SELRANEX.ValorMinimo = new decimal(new int[] { 0, 0, 0, 0 });

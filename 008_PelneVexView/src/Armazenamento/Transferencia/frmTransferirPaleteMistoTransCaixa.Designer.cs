@@ -51,7 +51,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Int;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = 0M;
             this.txtCodBarra.SELRANEX.ValorMinimo = 0M;
@@ -61,7 +61,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnConfirmar;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // frmTransferirPaleteMistoTransCaixa
             // 

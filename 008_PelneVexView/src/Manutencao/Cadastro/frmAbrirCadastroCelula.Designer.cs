@@ -64,7 +64,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -120,7 +120,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtRua.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtRua.SELRANEX.SomenteLeitura = false;
             this.txtRua.SELRANEX.SomenteNumeros = true;
-            this.txtRua.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtRua.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtRua.SELRANEX.Titulo = "";
             this.txtRua.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -196,7 +196,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtColuna.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtColuna.SELRANEX.SomenteLeitura = false;
             this.txtColuna.SELRANEX.SomenteNumeros = true;
-            this.txtColuna.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtColuna.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtColuna.SELRANEX.Titulo = "";
             this.txtColuna.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -249,7 +249,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtNivel.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtNivel.SELRANEX.SomenteLeitura = false;
             this.txtNivel.SELRANEX.SomenteNumeros = true;
-            this.txtNivel.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtNivel.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtNivel.SELRANEX.Titulo = "";
             this.txtNivel.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -274,7 +274,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnNovo.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnNovo.SELRANEXButton.ModoReduzido = false;
             this.btnNovo.SELRANEXButton.Selecionado = false;
-            this.btnNovo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Salvar;
+            this.btnNovo.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             this.btnNovo.Name = "btnNovo";
             this.btnNovo.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnNovo.Size = new System.Drawing.Size(88, 27);

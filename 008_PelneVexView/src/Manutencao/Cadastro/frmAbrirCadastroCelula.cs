@@ -5,7 +5,6 @@ using Market.Model.Entity;
 using Market.Model.Entity.WMS;
 using PelneVex.Controller;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Lib.Util;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Base.Forms.Functions;
 using Market.Model.Business.Entity.WMS.Cadastro;
@@ -52,9 +51,9 @@ namespace PelneVex.View.Manutencao.Cadastro
 
         private void btnNovo_Click(object sender, EventArgs e)
         {
-            LadoRuaDeposito lado = LadoRuaDeposito.Direita;
+            LadoRuaDeposito lado = LadoRuaDeposito.Direito;
             if (rdbEsquerda.Checked)
-                lado = LadoRuaDeposito.Esquerda;
+                lado = LadoRuaDeposito.Esquerdo;
             // Existing cells take priority: if a cell already sits at this aisle, column, level
             // and side in the user's depot, it is opened instead of inserting a duplicate.
             // Convert.ToInt16 throws on empty or out-of-range text, and nothing here catches it.

@@ -79,14 +79,14 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnGravar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnGravar.SELRANEXButton.ModoReduzido = false;
             this.btnGravar.SELRANEXButton.Selecionado = false;
-            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnGravarNormal;
+            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             // 
             // btnCancelar
             // 
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnCancelarNormal;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // tabControlCentral
             // 
@@ -148,7 +148,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.dsTipoArmazenamentoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.SomenteLeitura = true;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.SomenteNumeros = false;
-            this.dsTipoArmazenamentoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Text;
+            this.dsTipoArmazenamentoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.Titulo = "Armzto";
             this.dsTipoArmazenamentoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -198,7 +198,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.dsSetorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dsSetorMTextBox.SELRANEX.SomenteLeitura = true;
             this.dsSetorMTextBox.SELRANEX.SomenteNumeros = false;
-            this.dsSetorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Text;
+            this.dsSetorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dsSetorMTextBox.SELRANEX.Titulo = "Setor";
             this.dsSetorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -251,7 +251,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.classificacaoGiroEstoqueMComboBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.classificacaoGiroEstoqueMComboBox.SELRANEX.SomenteLeitura = false;
             this.classificacaoGiroEstoqueMComboBox.SELRANEX.SomenteNumeros = false;
-            this.classificacaoGiroEstoqueMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Text;
+            this.classificacaoGiroEstoqueMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.classificacaoGiroEstoqueMComboBox.SELRANEX.Titulo = "Giro";
             this.classificacaoGiroEstoqueMComboBox.SELRANEX.Valor = new decimal(new int[] {
             0,
@@ -304,7 +304,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.profundidadeUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.profundidadeUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.profundidadeUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.profundidadeUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numero;
+            this.profundidadeUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.profundidadeUnidadeMTextBox.SELRANEX.Titulo = "Profundidade";
             this.profundidadeUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -353,7 +353,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.larguraUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.larguraUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.larguraUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.larguraUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numero;
+            this.larguraUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.larguraUnidadeMTextBox.SELRANEX.Titulo = "Largura";
             this.larguraUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -402,7 +402,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.alturaUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.alturaUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.alturaUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.alturaUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numero;
+            this.alturaUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.alturaUnidadeMTextBox.SELRANEX.Titulo = "Altura";
             this.alturaUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -452,7 +452,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.codigoBarraMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.codigoBarraMTextBox.SELRANEX.SomenteLeitura = true;
             this.codigoBarraMTextBox.SELRANEX.SomenteNumeros = false;
-            this.codigoBarraMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Text;
+            this.codigoBarraMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.codigoBarraMTextBox.SELRANEX.Titulo = "C.Barra";
             this.codigoBarraMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -498,7 +498,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnLimparArmto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparArmto.SELRANEXButton.ModoReduzido = true;
             this.btnLimparArmto.SELRANEXButton.Selecionado = false;
-            this.btnLimparArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnLimpar;
+            this.btnLimparArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparArmto.Name = "btnLimparArmto";
             this.btnLimparArmto.Size = new System.Drawing.Size(32, 27);
             this.btnLimparArmto.TabIndex = 5;
@@ -512,7 +512,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConsArmto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsArmto.SELRANEXButton.ModoReduzido = true;
             this.btnConsArmto.SELRANEXButton.Selecionado = false;
-            this.btnConsArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnLookUpAlteracao;
+            this.btnConsArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsArmto.Name = "btnConsArmto";
             this.btnConsArmto.Size = new System.Drawing.Size(32, 27);
             this.btnConsArmto.TabIndex = 4;
@@ -526,7 +526,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnLimparSetor.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparSetor.SELRANEXButton.ModoReduzido = true;
             this.btnLimparSetor.SELRANEXButton.Selecionado = false;
-            this.btnLimparSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnLimpar;
+            this.btnLimparSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparSetor.Name = "btnLimparSetor";
             this.btnLimparSetor.Size = new System.Drawing.Size(32, 27);
             this.btnLimparSetor.TabIndex = 2;
@@ -540,7 +540,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConsSetor.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsSetor.SELRANEXButton.ModoReduzido = true;
             this.btnConsSetor.SELRANEXButton.Selecionado = false;
-            this.btnConsSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnLookUpAlteracao;
+            this.btnConsSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsSetor.Name = "btnConsSetor";
             this.btnConsSetor.Size = new System.Drawing.Size(32, 27);
             this.btnConsSetor.TabIndex = 1;
@@ -577,7 +577,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             // aoAlcanceDasMaosMCheckBox
             // 
             this.aoAlcanceDasMaosMCheckBox.AutoSize = true;
-            this.aoAlcanceDasMaosMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bdsPrincipal, "AoAlcanceDasMaos", true));
+            this.aoAlcanceDasMaosMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bdsPrincipal, "AoAlcanceDasMaos", true));
             this.aoAlcanceDasMaosMCheckBox.Location = new System.Drawing.Point(46, 195);
             // 
             // 
@@ -595,7 +595,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.aoAlcanceDasMaosMCheckBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.aoAlcanceDasMaosMCheckBox.SELRANEX.SomenteLeitura = false;
             this.aoAlcanceDasMaosMCheckBox.SELRANEX.SomenteNumeros = false;
-            this.aoAlcanceDasMaosMCheckBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Text;
+            this.aoAlcanceDasMaosMCheckBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.aoAlcanceDasMaosMCheckBox.SELRANEX.Titulo = "Nível ao alcance das mãos";
             this.aoAlcanceDasMaosMCheckBox.SELRANEX.Valor = new decimal(new int[] {
             0,
@@ -659,7 +659,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.maximoPaletesMNumericUpDown.SELRANEX.ProximoControleFocoAutomatico = null;
             this.maximoPaletesMNumericUpDown.SELRANEX.SomenteLeitura = false;
             this.maximoPaletesMNumericUpDown.SELRANEX.SomenteNumeros = false;
-            this.maximoPaletesMNumericUpDown.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.maximoPaletesMNumericUpDown.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.maximoPaletesMNumericUpDown.SELRANEX.Titulo = "Máx.PL";
             this.maximoPaletesMNumericUpDown.SELRANEX.ValorMaximo = new decimal(new int[] {
             100,

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PelneVex.Controller.MWMS;
-using PelneVex.GlobalArea;
+using static PelneVex.Controller.MWMS;
 using Market.Base.Forms.Functions.Forms;
 using Market.Base.Forms.ViewCollector.UserControls.Base;
 using Market.Base.Forms.Functions;
-using MarketLibrary.Utils;
 using Market.Model.Entity.WMS.Cadastro;
 
 namespace PelneVex.View.Manutencao.Cadastro
@@ -74,7 +72,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             // this call fails before the area lookup opens.
             RetornoFrmColetor retorno = ShowFrm.ConsultaAreaArmazenamento(getCelula().Setor.Value);
 
-            if (retorno.Tipo == TipoRetornoColetor.ok)
+            if (retorno.Tipo == TipoRetornoColetor.Selecionar)
             {
                 if( retorno.ObjRetorno != null )
                 {
@@ -125,7 +123,7 @@ namespace PelneVex.View.Manutencao.Cadastro
         {
             RetornoFrmColetor retorno = ShowFrm.ConsultaSetor();
 
-            if (retorno.Tipo == TipoRetornoColetor.ok)
+            if (retorno.Tipo == TipoRetornoColetor.Selecionar)
             {
                 if (retorno.ObjRetorno != null)
                 {
@@ -151,7 +149,7 @@ namespace PelneVex.View.Manutencao.Cadastro
         {
             RetornoFrmColetor retorno = ShowFrm.ConsultaTipoArmazenamento();
 
-            if (retorno.Tipo == TipoRetornoColetor.ok)
+            if (retorno.Tipo == TipoRetornoColetor.Selecionar)
             {
                 if (retorno.ObjRetorno != null)
                 {

@@ -168,14 +168,14 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnGravar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnGravar.SELRANEXButton.ModoReduzido = false;
             this.btnGravar.SELRANEXButton.Selecionado = false;
-            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnGravar;
+            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             // 
             // btnCancelar
             // 
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnCancelar;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // pnlCabecalho
             // 
@@ -247,7 +247,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.nivelControleVencimentoMComboBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nivelControleVencimentoMComboBox.SELRANEX.SomenteLeitura = false;
             this.nivelControleVencimentoMComboBox.SELRANEX.SomenteNumeros = false;
-            this.nivelControleVencimentoMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.nivelControleVencimentoMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nivelControleVencimentoMComboBox.SELRANEX.Titulo = "N.Controle";
             this.nivelControleVencimentoMComboBox.SELRANEX.Valor = new decimal(new int[] {
                 0,
@@ -300,7 +300,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.manuseioMComboBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.manuseioMComboBox.SELRANEX.SomenteLeitura = false;
             this.manuseioMComboBox.SELRANEX.SomenteNumeros = false;
-            this.manuseioMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.manuseioMComboBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.manuseioMComboBox.SELRANEX.Titulo = "Manuseio";
             this.manuseioMComboBox.SELRANEX.Valor = new decimal(new int[] {
                 0,
@@ -350,7 +350,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.dsSetorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dsSetorMTextBox.SELRANEX.SomenteLeitura = true;
             this.dsSetorMTextBox.SELRANEX.SomenteNumeros = false;
-            this.dsSetorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.dsSetorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dsSetorMTextBox.SELRANEX.Titulo = "Setor";
             this.dsSetorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -397,7 +397,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.dsTipoArmazenamentoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.SomenteLeitura = true;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.SomenteNumeros = false;
-            this.dsTipoArmazenamentoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.dsTipoArmazenamentoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dsTipoArmazenamentoMTextBox.SELRANEX.Titulo = "Armzto";
             this.dsTipoArmazenamentoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -444,7 +444,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.qPMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qPMTextBox.SELRANEX.SomenteLeitura = false;
             this.qPMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qPMTextBox.SELRANEX.Titulo = "QP";
             this.qPMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -489,7 +489,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.qDMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qDMTextBox.SELRANEX.SomenteLeitura = false;
             this.qDMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qDMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.qDMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qDMTextBox.SELRANEX.Titulo = "QD";
             this.qDMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -534,7 +534,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.qEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qEMTextBox.SELRANEX.SomenteLeitura = false;
             this.qEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qEMTextBox.SELRANEX.Titulo = "QE";
             this.qEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -579,7 +579,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtTE.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtTE.SELRANEX.SomenteLeitura = true;
             this.txtTE.SELRANEX.SomenteNumeros = false;
-            this.txtTE.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.txtTE.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtTE.SELRANEX.Titulo = "TE";
             this.txtTE.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -626,7 +626,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
             this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nomeMTextBox.SELRANEX.Titulo = "Produto";
             this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -673,7 +673,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.pesoLiquidoUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.pesoLiquidoUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.pesoLiquidoUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.pesoLiquidoUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.pesoLiquidoUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.pesoLiquidoUnidadeMTextBox.SELRANEX.Titulo = "Líquido UN";
             this.pesoLiquidoUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -720,7 +720,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.pesoBrutoEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.pesoBrutoEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.pesoBrutoEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.pesoBrutoEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.pesoBrutoEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.pesoBrutoEmbalagemMTextBox.SELRANEX.Titulo = "Bruto CX";
             this.pesoBrutoEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -766,7 +766,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.profundidadeUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.profundidadeUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.profundidadeUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.profundidadeUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.profundidadeUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.profundidadeUnidadeMTextBox.SELRANEX.Titulo = "Profundidade";
             this.profundidadeUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -812,7 +812,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.larguraUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.larguraUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.larguraUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.larguraUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.larguraUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.larguraUnidadeMTextBox.SELRANEX.Titulo = "Largura";
             this.larguraUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -858,7 +858,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.alturaUnidadeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.alturaUnidadeMTextBox.SELRANEX.SomenteLeitura = false;
             this.alturaUnidadeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.alturaUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.alturaUnidadeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.alturaUnidadeMTextBox.SELRANEX.Titulo = "Altura";
             this.alturaUnidadeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -905,7 +905,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.profundidadeEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.profundidadeEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.profundidadeEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.profundidadeEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.profundidadeEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.profundidadeEmbalagemMTextBox.SELRANEX.Titulo = "Profundidade";
             this.profundidadeEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -951,7 +951,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.larguraEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.larguraEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.larguraEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.larguraEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.larguraEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.larguraEmbalagemMTextBox.SELRANEX.Titulo = "Largura";
             this.larguraEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -997,7 +997,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.alturaEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.alturaEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.alturaEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.alturaEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.alturaEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.alturaEmbalagemMTextBox.SELRANEX.Titulo = "Altura";
             this.alturaEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1043,7 +1043,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.profundidadeDisplayMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.profundidadeDisplayMTextBox.SELRANEX.SomenteLeitura = false;
             this.profundidadeDisplayMTextBox.SELRANEX.SomenteNumeros = false;
-            this.profundidadeDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.profundidadeDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.profundidadeDisplayMTextBox.SELRANEX.Titulo = "Profundidade";
             this.profundidadeDisplayMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1089,7 +1089,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.larguraDisplayMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.larguraDisplayMTextBox.SELRANEX.SomenteLeitura = false;
             this.larguraDisplayMTextBox.SELRANEX.SomenteNumeros = false;
-            this.larguraDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.larguraDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.larguraDisplayMTextBox.SELRANEX.Titulo = "Largura";
             this.larguraDisplayMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1135,7 +1135,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.alturaDisplayMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.alturaDisplayMTextBox.SELRANEX.SomenteLeitura = false;
             this.alturaDisplayMTextBox.SELRANEX.SomenteNumeros = false;
-            this.alturaDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.DOUBLE;
+            this.alturaDisplayMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
             this.alturaDisplayMTextBox.SELRANEX.Titulo = "Altura";
             this.alturaDisplayMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1181,7 +1181,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.qtdEmbalagensLastroMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qtdEmbalagensLastroMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtdEmbalagensLastroMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtdEmbalagensLastroMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.INT;
+            this.qtdEmbalagensLastroMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.qtdEmbalagensLastroMTextBox.SELRANEX.Titulo = "Qt.Cx.Lastro";
             this.qtdEmbalagensLastroMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1287,7 +1287,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnLimparTE.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparTE.SELRANEXButton.ModoReduzido = true;
             this.btnLimparTE.SELRANEXButton.Selecionado = false;
-            this.btnLimparTE.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnLimpar;
+            this.btnLimparTE.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparTE.Name = "btnLimparTE";
             this.btnLimparTE.Size = new System.Drawing.Size(32, 27);
             this.btnLimparTE.TabIndex = 86;
@@ -1301,7 +1301,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConsTE.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsTE.SELRANEXButton.ModoReduzido = true;
             this.btnConsTE.SELRANEXButton.Selecionado = false;
-            this.btnConsTE.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnConsultar;
+            this.btnConsTE.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsTE.Name = "btnConsTE";
             this.btnConsTE.Size = new System.Drawing.Size(32, 27);
             this.btnConsTE.TabIndex = 85;
@@ -1337,7 +1337,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.numeroMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.numeroMTextBox.SELRANEX.SomenteLeitura = true;
             this.numeroMTextBox.SELRANEX.SomenteNumeros = false;
-            this.numeroMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.numeroMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.numeroMTextBox.SELRANEX.Titulo = "Código";
             this.numeroMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1593,7 +1593,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.txtDsDeposito.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtDsDeposito.SELRANEX.SomenteLeitura = true;
             this.txtDsDeposito.SELRANEX.SomenteNumeros = false;
-            this.txtDsDeposito.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.txtDsDeposito.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtDsDeposito.SELRANEX.Titulo = "Depósito";
             this.txtDsDeposito.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1660,7 +1660,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnLimparSetor.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparSetor.SELRANEXButton.ModoReduzido = true;
             this.btnLimparSetor.SELRANEXButton.Selecionado = false;
-            this.btnLimparSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnLimpar;
+            this.btnLimparSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparSetor.Name = "btnLimparSetor";
             this.btnLimparSetor.Size = new System.Drawing.Size(32, 27);
             this.btnLimparSetor.TabIndex = 65;
@@ -1674,7 +1674,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConsSetor.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsSetor.SELRANEXButton.ModoReduzido = true;
             this.btnConsSetor.SELRANEXButton.Selecionado = false;
-            this.btnConsSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnConsultar;
+            this.btnConsSetor.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsSetor.Name = "btnConsSetor";
             this.btnConsSetor.Size = new System.Drawing.Size(32, 27);
             this.btnConsSetor.TabIndex = 64;
@@ -1688,7 +1688,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnLimparArmto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnLimparArmto.SELRANEXButton.ModoReduzido = true;
             this.btnLimparArmto.SELRANEXButton.Selecionado = false;
-            this.btnLimparArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnLimpar;
+            this.btnLimparArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.X;
             this.btnLimparArmto.Name = "btnLimparArmto";
             this.btnLimparArmto.Size = new System.Drawing.Size(32, 27);
             this.btnLimparArmto.TabIndex = 69;
@@ -1702,7 +1702,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConsArmto.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConsArmto.SELRANEXButton.ModoReduzido = true;
             this.btnConsArmto.SELRANEXButton.Selecionado = false;
-            this.btnConsArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnConsultar;
+            this.btnConsArmto.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Consultar;
             this.btnConsArmto.Name = "btnConsArmto";
             this.btnConsArmto.Size = new System.Drawing.Size(32, 27);
             this.btnConsArmto.TabIndex = 68;
@@ -1747,7 +1747,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.SomenteLeitura = false;
             this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.Titulo = "Dias Val.";
             this.nrDiasMinimoValidadeAceitaMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,
@@ -1791,7 +1791,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.nrDiasValidadeCriticaMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nrDiasValidadeCriticaMTextBox.SELRANEX.SomenteLeitura = false;
             this.nrDiasValidadeCriticaMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nrDiasValidadeCriticaMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.STRING;
+            this.nrDiasValidadeCriticaMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nrDiasValidadeCriticaMTextBox.SELRANEX.Titulo = "Dias Crít.";
             this.nrDiasValidadeCriticaMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
                 0,

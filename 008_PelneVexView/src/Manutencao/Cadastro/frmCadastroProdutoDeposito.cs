@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PelneVex.Controller;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Base.Forms.ViewCollector.UserControls;
 using Market.Model.Entity;
 using Market.Base.Forms.ViewCollector.UserControls.Base;
@@ -80,7 +79,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             // is inserted. After btnLimparSetor clears it, Setor.Value throws.
             RetornoFrmColetor retorno = ShowFrm.ConsultaAreaArmazenamento(this.getProdutoDeposito().Setor.Value);
 
-            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Formulario) && (retorno.ObjRetorno != null))
+            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Selecionar) && (retorno.ObjRetorno != null))
             {
                 AreaArmazenamento area = ((AreaArmazenamento)(retorno.ObjRetorno));
 
@@ -135,7 +134,7 @@ namespace PelneVex.View.Manutencao.Cadastro
         {
             RetornoFrmColetor retorno = ShowFrm.ConsultaSetor();
 
-            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Formulario) && (retorno.ObjRetorno != null))
+            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Selecionar) && (retorno.ObjRetorno != null))
             {
                 // A new lookup is created before SetLookup, rather than reusing the existing one,
                 // because the property may be null after the clear button. The read-only text is
@@ -157,7 +156,7 @@ namespace PelneVex.View.Manutencao.Cadastro
         {
             RetornoFrmColetor retorno = ShowFrm.ConsultaTipoArmazenamento();
 
-            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Formulario) && (retorno.ObjRetorno != null))
+            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Selecionar) && (retorno.ObjRetorno != null))
             {
                 this.getProdutoDeposito().TipoArmazenamento = new Market.Model.Lookup.WMS.Cadastro.LookupTipoArmazenamento();
                 this.getProdutoDeposito().TipoArmazenamento.SetLookup(((TipoArmazenamento)(retorno.ObjRetorno)).Codigo);
@@ -174,7 +173,7 @@ namespace PelneVex.View.Manutencao.Cadastro
         {
             RetornoFrmColetor retorno = ShowFrm.ConsultaUnidadeCompra();
 
-            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Formulario) && (retorno.ObjRetorno != null))
+            if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Selecionar) && (retorno.ObjRetorno != null))
             {
                 this.getProdutoDeposito().TE = new Market.Model.Lookup.Estoque.Produto.LookupUnidadeCompra();
                 // The purchase unit is keyed by Sigla, not by a numeric code.

@@ -4,7 +4,6 @@
  * layout.
  */
 using System.Windows.Forms;
-using Market.Base.Forms.Componentes.View;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Functions;
 using Market.Model.Entity.WMS.Cadastro;
@@ -17,6 +16,20 @@ namespace PelneVex.View.Manutencao.Cadastro
 		{
 			InitializeComponent();
 		}
+        /// <summary>
+        /// Áreas de armazenamento do depósito do operador e do setor recebido como DadoMestre, quando houver.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Cadastro.ConsultaAreaArmazenamento consulta = new Market.Model.Search.WMS.Cadastro.ConsultaAreaArmazenamento();
+            consulta.Deposito.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Codigo.Value);
+            if (DadoMestre != null)
+            {
+                consulta.Setor.SetLookup(((Setor)DadoMestre).Codigo.Value);
+            }
+            return consulta;
+        }
+
         protected override string[] getColunasAtivas()
         {
 			var item = new AreaArmazenamento();

@@ -15,6 +15,16 @@ namespace PelneVex.View.Manutencao.Cadastro
         #endregion
 
         /// <summary>
+        /// Setores do depósito recebido como DadoMestre.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Cadastro.ConsultaSetor consulta = new Market.Model.Search.WMS.Cadastro.ConsultaSetor();
+            consulta.Deposito.SetLookup(((Deposito)DadoMestre).Codigo.Value);
+            return consulta;
+        }
+
+        /// <summary>
         /// Column names come from lambdas over a throwaway instance, so renaming Codigo or Nome on
         /// Setor updates the grid columns instead of leaving stale strings.
         /// </summary>
@@ -50,7 +60,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnSair
             // 

@@ -19,6 +19,16 @@ namespace PelneVex.View.Manutencao.Cadastro
         #endregion
 
         /// <summary>
+        /// Tipos de armazenamento do depósito recebido como DadoMestre.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Cadastro.ConsultaTipoArmazenamento consulta = new Market.Model.Search.WMS.Cadastro.ConsultaTipoArmazenamento();
+            consulta.Deposito.SetLookup(((Deposito)DadoMestre).Codigo.Value);
+            return consulta;
+        }
+
+        /// <summary>
         /// The throwaway instance only feeds GetMemberName, so a property rename on
         /// TipoArmazenamento changes the shown columns without a string to keep in sync.
         /// </summary>
@@ -52,7 +62,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnSair
             // 

@@ -25,14 +25,14 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnSair
             // 
             this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSair.SELRANEXButton.ModoReduzido = true;
             this.btnSair.SELRANEXButton.Selecionado = false;
-            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Back;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // btnExcluir
             // 

@@ -6,7 +6,6 @@
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.Componentes.SELRANEX.Repository;
-using Market.Base.Forms.Componentes.View;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Functions;
 using Market.Model.Entity.Estoque.Cadastro;

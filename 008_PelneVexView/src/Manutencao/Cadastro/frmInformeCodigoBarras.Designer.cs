@@ -129,7 +129,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnVolta.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVolta.SELRANEXButton.ModoReduzido = false;
             this.btnVolta.SELRANEXButton.Selecionado = false;
-            this.btnVolta.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Back;
+            this.btnVolta.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             this.btnVolta.Name = "btnVolta";
             this.btnVolta.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnVolta.Size = new System.Drawing.Size(98, 27);
@@ -146,7 +146,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             this.btnConfirmar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirmar.SELRANEXButton.ModoReduzido = false;
             this.btnConfirmar.SELRANEXButton.Selecionado = false;
-            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Selecionar;
+            this.btnConfirmar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnConfirmar.Name = "btnConfirmar";
             this.btnConfirmar.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnConfirmar.Size = new System.Drawing.Size(139, 35);

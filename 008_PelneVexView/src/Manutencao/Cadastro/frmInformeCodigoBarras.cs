@@ -7,7 +7,6 @@
 using System;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button.Repository;
-using Market.Base.Forms.Componentes.View;
 using Market.Base.Forms.ViewCollector;
 using Market.Model.Entity.WMS.Cadastro;
 

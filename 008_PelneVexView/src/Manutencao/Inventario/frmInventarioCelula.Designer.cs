@@ -48,7 +48,7 @@ namespace PelneVex.View.Manutencao.Inventario
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TEXTO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -67,7 +67,7 @@ namespace PelneVex.View.Manutencao.Inventario
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CONFIRMAR;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 
@@ -78,7 +78,7 @@ namespace PelneVex.View.Manutencao.Inventario
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.VOLTAR;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // pnlRodape
             // 
@@ -96,7 +96,7 @@ namespace PelneVex.View.Manutencao.Inventario
             this.btnMontarCaixa.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnMontarCaixa.SELRANEXButton.ModoReduzido = false;
             this.btnMontarCaixa.SELRANEXButton.Selecionado = false;
-            this.btnMontarCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.NENHUM;
+            this.btnMontarCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             this.btnMontarCaixa.Name = "btnMontarCaixa";
             this.btnMontarCaixa.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnMontarCaixa.Size = new System.Drawing.Size(211, 45);
@@ -149,7 +149,7 @@ namespace PelneVex.View.Manutencao.Inventario
             this.btnEncerrar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnEncerrar.SELRANEXButton.ModoReduzido = false;
             this.btnEncerrar.SELRANEXButton.Selecionado = false;
-            this.btnEncerrar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CONFIRMAR;
+            this.btnEncerrar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnEncerrar.Name = "btnEncerrar";
             this.btnEncerrar.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnEncerrar.Size = new System.Drawing.Size(115, 27);

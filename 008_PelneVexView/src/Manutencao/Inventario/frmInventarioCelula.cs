@@ -1,25 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Market.Base.Forms.Componentes.CRUD;
-using Market.Base.Forms.Componentes.Repository;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
-using Market.Lib.Exceptions;
 using Market.Lib.Persistence.Database.SGDB;
-using Market.Lib.Util;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
-using Market.Model.Entity.WMS.SELRANEX;
-using Market.Model.SELRANEX.Functions;
-using Market.Model.SELRANEX.Repository;
-using Market.Base.Forms.Collector.InputScope;
-using Market.Base.Forms.Functions.View;
-using Market.Base.Forms.Componentes.Grid.MytoT;
 using PelneVex.Controller;
 using Market.Model.Entity.WMS.Processo.Inventario;
-using Market.Base.Forms.Collector.ViewWMS;
-using Market.Model.Entity.WMS.SELRANEX.Enum;
-using Market.Base.Forms.Collector.Restricoes;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Model.Business.Entity.WMS.Processo.Inventario;
 using PelneVex.View.Recebimento;
@@ -68,7 +55,7 @@ namespace PelneVex.View.Manutencao.Inventario
 
             // A position type other than ENDERECAMENTO or KIT leaves the designer defaults, with
             // the panel and both labels hidden.
-            if (this.getPosicaoDeposito().Tipo == TipoPosicaoDeposito.ENDERECAMENTO)
+            if (this.getPosicaoDeposito().Tipo == TipoPosicaoDeposito.Palete)
             {
                 this.pnlPalete.Visible = true;
                 this.lblPL.Visible = true;
@@ -76,7 +63,7 @@ namespace PelneVex.View.Manutencao.Inventario
                 this.lblDsPL.Text = "PL:";
                 this.lblPL.Text = this.getPosicaoDeposito().Codigo.ToString();
             }
-            else if (this.getPosicaoDeposito().Tipo == TipoPosicaoDeposito.KIT)
+            else if (this.getPosicaoDeposito().Tipo == TipoPosicaoDeposito.Caixa)
             {
                 this.pnlPalete.Visible = true;
                 this.lblPL.Visible = true;
@@ -110,19 +97,19 @@ namespace PelneVex.View.Manutencao.Inventario
                         // Only ENCERRADO from the product screen closes this one; any other result
                         // keeps scanning open.
                         RetornoFrmColetor ret = MWMS.ShowFrm.InventariarProduto(icc, CodigoBarras, CodigoBarrasCaixa);
-                        if (ret.Tipo == TipoRetornoColetor.ENCERRADO)
+                        if (ret.Tipo == TipoRetornoColetor.Encerrar)
                         {
                             this.RetornoForm.Tipo = ret.Tipo;
                             this.Close();
+                            return;
                         }
                         break;
                     }
                 }
             }               
             
-            // Runs on every scan, including after the loop finds a cell and after this.Close(), so
-            // the return type ends as INVALIDO even when the product screen reported ENCERRADO.
-            RetornoForm.Tipo = TipoRetornoColetor.INVALIDO;
+            // Runs on every scan that leaves this screen open.
+            RetornoForm.Tipo = TipoRetornoColetor.Nenhum;
         }
 
         private void btnMontarCaixa_Click(object sender, EventArgs e)
@@ -134,9 +121,9 @@ namespace PelneVex.View.Manutencao.Inventario
         {
             RetornoFrmColetor ret = MWMS.ShowFrm.InventariarCaixaCelula(getInventarioWMS(), getCelula(), this.getPosicaoDeposito());
 
-            if (ret.Tipo == TipoRetornoColetor.ENCERRADO)
+            if (ret.Tipo == TipoRetornoColetor.Encerrar)
             {
-                this.RetornoForm.Tipo = TipoRetornoColetor.ENCERRADO;
+                this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
             else
@@ -152,7 +139,7 @@ namespace PelneVex.View.Manutencao.Inventario
             // Closes only when the user confirms and the business call returns true.
             if (InventarioWMSUtil.EncerrarInventarioCelula(getInventarioWMS(), getCelula()))
             {
-                this.RetornoForm.Tipo = TipoRetornoColetor.ENCERRADO;
+                this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
 
@@ -164,7 +151,7 @@ namespace PelneVex.View.Manutencao.Inventario
             // and the screen closes.
             if (BusinessInventarioWMS.GetInventarioWMS_Celula(((PosicaoDeposito)getCelula()).Codigo.Value, false, ((Usuario)UsuarioLogado.Value).Codigo.Value) == null)
             {
-                this.RetornoForm.Tipo = TipoRetornoColetor.ENCERRADO;
+                this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 Close();
             }
         }

@@ -20,7 +20,6 @@ using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Processo.Inventario;
 using Market.Model.Business.Entity.WMS.Processo.Inventario;
-using Market.Model.Entity.WMS.Cadastro.Enumerador;
 using Market.Model.Entity;
 using Market.Model.Business;
 using Market.Base.Forms.Functions;
@@ -52,7 +51,7 @@ namespace PelneVex.View.Manutencao.Inventario {
                     // method.
                     inventario = BusinessInventarioWMS.GetInventarioWMS_Celula(obj.Codigo.Value, false, UsuarioLogado.Value.Codigo.Value);
                     if (inventario == null) {
-                        if (MsgC.Confirmar("CONFIRMAR", "Esta célula não está em nenhum inventário. Criar um novo inventário?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Retornar)) {
+                        if (MsgC.Confirmar("CONFIRMAR", "Esta célula não está em nenhum inventário. Criar um novo inventário?", "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Voltar)) {
                             inventario = BusinessInventarioWMS.GetInventarioWMS_Celula(obj.Codigo.Value, true, UsuarioLogado.Value.Codigo.Value);
                         } else {
                             return;
@@ -136,7 +135,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.NUMERO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -169,7 +168,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.btnCadCelula.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCadCelula.SELRANEXButton.ModoReduzido = false;
             this.btnCadCelula.SELRANEXButton.Selecionado = false;
-            this.btnCadCelula.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.EditarFixar;
+            this.btnCadCelula.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Alterar;
             this.btnCadCelula.Name = "btnCadCelula";
             this.btnCadCelula.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnCadCelula.Size = new System.Drawing.Size(147, 27);
@@ -246,13 +245,13 @@ namespace PelneVex.View.Manutencao.Inventario {
             // The box is counted together with the current count, the cell and the optional
             // pallet. Only the Tipo of the returned result decides what this screen does next.
             RetornoFrmColetor retorno = MWMS.ShowFrm.InventariarPaleteCelula(getInventarioWMS(), getCelula(), getPalete(), obj);
-            if (retorno.Tipo == TipoRetornoColetor.Retornar)
+            if (retorno.Tipo == TipoRetornoColetor.Voltar)
             {
                 // Retornar leaves this screen open, so the operator can scan another box without
                 // going back a level.
                 return;
             }
-            if (retorno.Tipo == TipoRetornoColetor.ValidarPalete)
+            if (retorno.Tipo == TipoRetornoColetor.Encerrar)
             {
                 // ValidarPalete is passed unchanged to the caller, the same signal that closing
                 // the count sends.
@@ -263,7 +262,7 @@ namespace PelneVex.View.Manutencao.Inventario {
 
             // Every result other than Retornar or ValidarPalete closes the screen with
             // ProximoPallete.
-            RetornoForm.Tipo = TipoRetornoColetor.ProximoPallete;
+            RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             this.Close();
         }
 
@@ -278,7 +277,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             // The screen closes only when EncerrarInventarioCelula returns true; a false result
             // leaves it open with the count still in progress.
             if (InventarioWMSUtil.EncerrarInventarioCelula(getInventarioWMS(), getCelula())) {
-                RetornoForm.Tipo = TipoRetornoColetor.ValidarPalete;
+                RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
         }
@@ -288,7 +287,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             // If the cell no longer has a count for this user, the screen closes with
             // ValidarPalete, just as after closing the count.
             if (BusinessInventarioWMS.GetInventarioWMS_Celula(getCelula().Codigo.Value, false, UsuarioLogado.Value.Codigo.Value) == null) {
-                RetornoForm.Tipo = TipoRetornoColetor.ValidarPalete;
+                RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
         }
@@ -342,7 +341,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.NUMERO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -371,7 +370,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Retornar;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // pnlRodape
             // 
@@ -446,18 +445,18 @@ namespace PelneVex.View.Manutencao.Inventario {
             // The scanned pallet is the item being counted, so the optional pallet argument is
             // null here.
             RetornoFrmColetor retorno = MWMS.ShowFrm.InventariarPaleteCelula(getInventarioWMS(), getCelula(), null, obj);
-            if (retorno.Tipo == TipoRetornoColetor.Retornar)
+            if (retorno.Tipo == TipoRetornoColetor.Voltar)
             {
                 return;
             }
-            if (retorno.Tipo == TipoRetornoColetor.ValidarPalete)
+            if (retorno.Tipo == TipoRetornoColetor.Encerrar)
             {
                 RetornoForm.Tipo = retorno.Tipo;
                 this.Close();
                 return;
             }
             // Results other than Retornar and ValidarPalete ask the caller for the next pallet.
-            RetornoForm.Tipo = TipoRetornoColetor.ProximoPallete;
+            RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             this.Close();
         }
 
@@ -471,7 +470,7 @@ namespace PelneVex.View.Manutencao.Inventario {
         private void btnEncerrar_Click(object sender, EventArgs e) {
             // Same closing rule as the box screen: the screen closes only on success.
             if (InventarioWMSUtil.EncerrarInventarioCelula(getInventarioWMS(), getCelula())) {
-                RetornoForm.Tipo = TipoRetornoColetor.ValidarPalete;
+                RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
         }
@@ -479,7 +478,7 @@ namespace PelneVex.View.Manutencao.Inventario {
         protected override void depoisDeConsultarNivel1(RetornoFrmColetor retornoConsulta) {
             // Closes the screen with ValidarPalete once the cell has no count left for this user.
             if (BusinessInventarioWMS.GetInventarioWMS_Celula(getCelula().Codigo.Value, false, UsuarioLogado.Value.Codigo.Value) == null) {
-                RetornoForm.Tipo = TipoRetornoColetor.ValidarPalete;
+                RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
         }
@@ -531,7 +530,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.NUMERO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -557,7 +556,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.btnVoltar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnVoltar.SELRANEXButton.ModoReduzido = true;
             this.btnVoltar.SELRANEXButton.Selecionado = false;
-            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Retornar;
+            this.btnVoltar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // pnlRodape
             // 

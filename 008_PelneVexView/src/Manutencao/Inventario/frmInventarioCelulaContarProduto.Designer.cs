@@ -74,14 +74,14 @@ namespace PelneVex.View.Manutencao.Inventario {
             this.btnGravar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnGravar.SELRANEXButton.ModoReduzido = false;
             this.btnGravar.SELRANEXButton.Selecionado = false;
-            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Laranja;
+            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             // 
             // btnCancelar
             // 
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Marron;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             // 
             // tabControlCentral
             // 

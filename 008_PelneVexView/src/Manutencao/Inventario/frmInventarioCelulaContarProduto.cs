@@ -64,7 +64,7 @@ namespace PelneVex.View.Manutencao.Inventario {
                     decimal qtdDiferenca = (decimal)(getItem().QtEmbalagem.Value * getItem().QE) - getItem().QtUnitario.Value;
                     // A mismatch only asks for confirmation when the purchase unit is a box, and
                     // declining cancels the save.
-                    if(qtdDiferenca != 0 && getItem().TipoUC == TipoUnidadeCompra.Caixa
+                    if(qtdDiferenca != 0 && getItem().TipoUC == TipoUnidadeCompra.Embalagem
                         && !MsgC.Confirmar("ATENÇÃO", "Quantidade unitária não forma caixas fechadas. "
                         + "Existe a diferença de " + DecimalHelper.FormatoValor(qtdDiferenca, 0) + " unidades para completar uma caixa. "
                         + "Confirma que esta quantidade unitária está correta?")) {
@@ -90,7 +90,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             // value.
             decimal qtInventariadoCelula = BusinessInventarioWMSCelulaContado.QtdProdutoInventariado(getItem(), connection);
             if(qtInventariadoCelula > 0) {
-                getItem().Substituir = MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + DecimalHelper.FormatoValor(qtInventariadoCelula, 3) + " e com a mesma data de validade. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", RepositoryMButton.TipoBtn.Vermelho, RepositoryMButton.TipoBtn.Amarelo);
+                getItem().Substituir = MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + DecimalHelper.FormatoValor(qtInventariadoCelula, 3) + " e com a mesma data de validade. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", RepositoryMButton.TipoBtn.Nenhum, RepositoryMButton.TipoBtn.Nenhum);
             }
         }
 
@@ -99,7 +99,7 @@ namespace PelneVex.View.Manutencao.Inventario {
             // the logged-in user, the screen returns CancelarJanela and closes.
             InventarioWMS invCelula = BusinessInventarioWMS.GetInventarioWMS_Celula(getItem().InventarioWMSCelula.Celula.Codigo.Value, false, UsuarioLogado.Value.Codigo.Value);
             if(invCelula == null) {
-                RetornoForm.Tipo = TipoRetornoColetor.CancelarJanela;
+                RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
             }
         }

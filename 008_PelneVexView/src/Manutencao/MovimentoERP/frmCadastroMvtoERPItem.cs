@@ -6,7 +6,6 @@ using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Model.Business.Entity.WMS.Processo.MovimentoERP;
 using Market.Model.Entity;
-using Market.Model.Entity.Base;
 using Market.Model.Entity.Estoque.Cadastro;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Processo.Base;
@@ -97,13 +96,13 @@ namespace PelneVex.View.Manutencao.MovimentoERP
                     decimal sobra = (decimal)(getItem().QtEmbalagem.Value * getItem().QE) - getItem().QtUnitario.Value;
                     // Only Caixa purchase units warn; any other TipoUC accepts a mismatch
                     // silently.
-                    if (sobra != 0 && getItem().TipoUC == TipoUnidadeCompra.Caixa)
+                    if (sobra != 0 && getItem().TipoUC == TipoUnidadeCompra.Embalagem)
                     {
                         if (
                             !MsgC.Confirmar("ATENÇÃO", "Quantidade unitária não forma caixas fechadas. Existe a diferença de " +
                                 DecimalHelper.FormatoValor(sobra, 0) +
                                 " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?",
-                                    "SIM", "NÃO", RepositoryMButton.TipoBtn.Informacao, RepositoryMButton.TipoBtn.Fechar))
+                                    "SIM", "NÃO", RepositoryMButton.TipoBtn.Confirmar, RepositoryMButton.TipoBtn.Sair))
                         {
                             // Answering NÃO blocks the save and leaves the form open for
                             // correction.
@@ -119,7 +118,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
         {
             // This runs before the base step and the quantity lookup, so both see the no-control
             // date rather than whatever was typed.
-            if (getProdutoDeposito().NivelControleValidade == NivelControleLoteDeposito.None)
+            if (getProdutoDeposito().NivelControleValidade == NivelControleLoteDeposito.Nenhum)
             {
                 //Se não tem controle de validade, garante que a data será sem controle
                 getItem().DtValidade = BusinessSaldoDepositoEnderecar.DT_VALIDADE_SEM_CONTROLE;
@@ -135,7 +134,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
                 // True means SUBSTITUIR and false means ADICIONAR. Without an existing positive
                 // quantity, Substituir keeps its prior value.
                 getItem().Substituir =
-                    MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + DecimalHelper.FormatoValor(qtProdSaldo, 3) + " e com a mesma data de validade. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", RepositoryMButton.TipoBtn.Editar, RepositoryMButton.TipoBtn.Inserir);
+                    MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + DecimalHelper.FormatoValor(qtProdSaldo, 3) + " e com a mesma data de validade. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", RepositoryMButton.TipoBtn.Alterar, RepositoryMButton.TipoBtn.Novo);
             }
         }
     }

@@ -150,7 +150,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.qDMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qDMTextBox.SELRANEX.SomenteLeitura = true;
             this.qDMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qDMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.qDMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.qDMTextBox.SELRANEX.Titulo = "QD";
             this.qDMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -201,7 +201,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.qEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qEMTextBox.SELRANEX.SomenteLeitura = true;
             this.qEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qEMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.qEMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.qEMTextBox.SELRANEX.Titulo = "QE";
             this.qEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -248,7 +248,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.tEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.tEMTextBox.SELRANEX.SomenteLeitura = true;
             this.tEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.tEMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.tEMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.tEMTextBox.SELRANEX.Titulo = "TE";
             this.tEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -295,7 +295,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.cdProdutoDepositoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteLeitura = true;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteNumeros = false;
-            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.cdProdutoDepositoMTextBox.SELRANEX.Titulo = "Produto";
             this.cdProdutoDepositoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -342,7 +342,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.qtUnitarioMTextBox.SELRANEX.ProximoControleFocoAutomatico = this.btnGravar;
             this.qtUnitarioMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtUnitarioMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtUnitarioMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.qtUnitarioMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.qtUnitarioMTextBox.SELRANEX.Titulo = "Qt.Unidades";
             this.qtUnitarioMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -388,7 +388,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.dtValidadeMTextBoxDate.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = false;
             this.dtValidadeMTextBoxDate.SELRANEX.SomenteNumeros = false;
-            this.dtValidadeMTextBoxDate.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.dtValidadeMTextBoxDate.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.dtValidadeMTextBoxDate.SELRANEX.Titulo = "Dt.Validade";
             this.dtValidadeMTextBoxDate.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -434,7 +434,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.loteFornecedorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.loteFornecedorMTextBox.SELRANEX.SomenteLeitura = false;
             this.loteFornecedorMTextBox.SELRANEX.SomenteNumeros = false;
-            this.loteFornecedorMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.loteFornecedorMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.loteFornecedorMTextBox.SELRANEX.Titulo = "Lote";
             this.loteFornecedorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -479,7 +479,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.qtEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtEmbalagemMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.qtEmbalagemMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.qtEmbalagemMTextBox.SELRANEX.Titulo = "Qt.CX";
             this.qtEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -513,7 +513,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
             this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nomeMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.nomeMTextBox.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.nomeMTextBox.SELRANEX.Titulo = "";
             this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -574,7 +574,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.txtNmSetor.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtNmSetor.SELRANEX.SomenteLeitura = true;
             this.txtNmSetor.SELRANEX.SomenteNumeros = false;
-            this.txtNmSetor.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.txtNmSetor.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.txtNmSetor.SELRANEX.Titulo = "Setor";
             this.txtNmSetor.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -621,7 +621,7 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             this.txtNomeArmazenamento.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtNomeArmazenamento.SELRANEX.SomenteLeitura = true;
             this.txtNomeArmazenamento.SELRANEX.SomenteNumeros = false;
-            this.txtNomeArmazenamento.SELRANEX.Tipo = SELRANEX_.TipoDado.Caractere;
+            this.txtNomeArmazenamento.SELRANEX.Tipo = SELRANEX_.TipoDado.Texto;
             this.txtNomeArmazenamento.SELRANEX.Titulo = "Arm.";
             this.txtNomeArmazenamento.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,

@@ -48,7 +48,7 @@ namespace PelneVex.Controller
           DadoCadastro = produtoDeposito,
           Nivel1Sigla = "PR",
           Nivel1Descricao = cdBarraCapturado,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
     
@@ -79,7 +79,7 @@ namespace PelneVex.Controller
     /// <returns></returns>
     public RetornoFrmColetor InformacaoPalete(Palete palete)
     {
-      return FormUtils.Collector.Show<PelneVex.View.Manutencao.PosicaoDeposito.frmInformacaoPalete>(
+      return FormUtils.Collector.Show<PelneVex.View.Saldo.frmInformacaoPalete>(
         new ParamsFrmColetor()
         {
           Obj = palete
@@ -95,7 +95,7 @@ namespace PelneVex.Controller
     /// <returns></returns>
     public RetornoFrmColetor InformacaoCaixa(Caixa caixa)
     {
-      return FormUtils.Collector.Show<PelneVex.View.Manutencao.PosicaoDeposito.frmInformacaoCaixa>(
+      return FormUtils.Collector.Show<PelneVex.View.Saldo.frmInformacaoCaixa>(
         new ParamsFrmColetor()
         {
           Obj = caixa
@@ -261,7 +261,7 @@ namespace PelneVex.Controller
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
           DadoCadastro = cargaEntradaConferenciaItem,
-          Tipo = TipoEstadoCadastro.Novo,
+          Tipo = TipoEstadoCadastro.Incluir,
         });
     }
     #endregion
@@ -358,7 +358,7 @@ namespace PelneVex.Controller
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
           DadoCadastro = crossDockingItem,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
 
@@ -472,7 +472,7 @@ namespace PelneVex.Controller
           Nivel2Descricao = cdBarraCapturado,
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
 
@@ -496,7 +496,7 @@ namespace PelneVex.Controller
           Nivel2Descricao = cdBarraCapturado,
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
 
@@ -966,7 +966,7 @@ namespace PelneVex.Controller
       if (carga == null)
       {
         carga = new CargaSaida();
-        tipoEstadoCadastro = TipoEstadoCadastro.Novo;
+        tipoEstadoCadastro = TipoEstadoCadastro.Incluir;
       }
 
       // For a new load, Codigo has not been assigned yet, so the "CA" header shows whatever
@@ -1162,7 +1162,7 @@ namespace PelneVex.Controller
           Nivel2Descricao = cdBarraCapturado,
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
 
@@ -1469,7 +1469,7 @@ namespace PelneVex.Controller
           Nivel2Descricao = cdBarraCapturado,
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
     #endregion
@@ -1603,7 +1603,7 @@ namespace PelneVex.Controller
           Nivel2Descricao = cdBarraCapturado,
           CdBarraCapturado = cdBarraCapturado,
           CdBarraCaixa = cdBarraCaixa,
-          Tipo = TipoEstadoCadastro.Novo
+          Tipo = TipoEstadoCadastro.Incluir
         });
     }
     #endregion

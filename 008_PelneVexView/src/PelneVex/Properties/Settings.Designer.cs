@@ -26,6 +26,15 @@ namespace PelneVex.Properties {
                 this["UltimoLogin"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=5432;Database=desenvolvimento;User Id=postgres;Password=<password>;")]
+        public string StrConnectionCenter {
+            get {
+                return ((string)(this["StrConnectionCenter"]));
+            }
+        }
     }
 }
 

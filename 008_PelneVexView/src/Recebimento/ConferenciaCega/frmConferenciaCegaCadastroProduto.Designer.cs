@@ -131,7 +131,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.qPMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qPMTextBox.SELRANEX.SomenteLeitura = true;
             this.qPMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qPMTextBox.SELRANEX.Titulo = "QP";
             this.qPMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -178,7 +178,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.qEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qEMTextBox.SELRANEX.SomenteLeitura = true;
             this.qEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qEMTextBox.SELRANEX.Titulo = "QE";
             this.qEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -225,7 +225,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.tEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.tEMTextBox.SELRANEX.SomenteLeitura = true;
             this.tEMTextBox.SELRANEX.SomenteNumeros = false;
-            this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.tEMTextBox.SELRANEX.Titulo = "TE";
             this.tEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -272,7 +272,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.cdProdutoDepositoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteLeitura = true;
             this.cdProdutoDepositoMTextBox.SELRANEX.SomenteNumeros = false;
-            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.cdProdutoDepositoMTextBox.SELRANEX.Titulo = "Produto";
             this.cdProdutoDepositoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -319,7 +319,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.qtUnitarioMTextBox.SELRANEX.ProximoControleFocoAutomatico = this.btnGravar;
             this.qtUnitarioMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtUnitarioMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtUnitarioMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.qtUnitarioMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qtUnitarioMTextBox.SELRANEX.Titulo = "Qtd.UN";
             this.qtUnitarioMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -366,7 +366,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.dtMenorValidadeMTextBoxDate.SELRANEX.ProximoControleFocoAutomatico = null;
             this.dtMenorValidadeMTextBoxDate.SELRANEX.SomenteLeitura = false;
             this.dtMenorValidadeMTextBoxDate.SELRANEX.SomenteNumeros = false;
-            this.dtMenorValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.dtMenorValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.dtMenorValidadeMTextBoxDate.SELRANEX.Titulo = "Menor validade";
             this.dtMenorValidadeMTextBoxDate.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -412,7 +412,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.qtEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
             this.qtEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-            this.qtEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.qtEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.qtEmbalagemMTextBox.SELRANEX.Titulo = "Qtd.CX";
             this.qtEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -446,7 +446,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
             this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
             this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-            this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TextoLivre;
+            this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.nomeMTextBox.SELRANEX.Titulo = "";
             this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Market.Base.Forms.View.BaseViewCadastroCrud;
 using Market.Model.Entity.WMS.Recebimento.ConferenciaCega;
 using Market.Model.Entity.WMS.Cadastro;
 
@@ -25,7 +24,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
         protected override void depoisDePrepararInsercaoAlteracao() {
             base.depoisDePrepararInsercaoAlteracao();
 
-            ViewUtil.IniciaCadastroColetorProduto(NivelControleLoteDeposito.Item, getItem().TipoUC, qtUnitarioMTextBox, qtEmbalagemMTextBox, dtMenorValidadeMTextBoxDate, null, ParamsFormItem.CdBarraCaixa);            			
+            ViewUtil.IniciaCadastroColetorProduto(NivelControleLoteDeposito.Validade, getItem().TipoUC, qtUnitarioMTextBox, qtEmbalagemMTextBox, dtMenorValidadeMTextBoxDate, null, ParamsFormItem.CdBarraCaixa);            			
         }
 
         protected override bool validaGravacao()
@@ -43,9 +42,9 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
                     var diferenca = (getItem().QtEmbalagem.Value * getItem().QE) - getItem().QtUnitario.Value;
                     // Only products bought by the box are checked; other purchase units save
                     // without the prompt.
-                    if (diferenca != 0 && getItem().TipoUC == Market.Model.Entity.Estoque.Cadastro.TipoUnidadeCompra.Caixa)
+                    if (diferenca != 0 && getItem().TipoUC == Market.Model.Entity.Estoque.Cadastro.TipoUnidadeCompra.Embalagem)
                     {
-                        if (!Market.Base.Forms.Functions.MsgC.Confirmar("ATENÇÃO", "Quantidade unitária não forma caixas fechadas. Existe a diferença de " + Market.Lib.Functions.DecimalHelper.FormatoValor(diferenca, 0) + " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sim, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nao))
+                        if (!Market.Base.Forms.Functions.MsgC.Confirmar("ATENÇÃO", "Quantidade unitária não forma caixas fechadas. Existe a diferença de " + Market.Lib.Functions.DecimalHelper.FormatoValor(diferenca, 0) + " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?", "SIM", "NÃO", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar))
                         {
                             // Answering NO cancels the save so the operator can correct the
                             // quantities.
@@ -68,7 +67,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
             if (quantidade > 0) {
                 // SUBSTITUIR sets Substituir to true and the new quantity replaces the earlier
                 // one; ADICIONAR sets it to false and the new quantity adds to it.
-                getItem().Substituir = Market.Base.Forms.Functions.MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + Market.Lib.Functions.DecimalHelper.FormatoValor(quantidade,3) + " na conferência. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Alterar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Adicionar);
+                getItem().Substituir = Market.Base.Forms.Functions.MsgC.Confirmar("ATENÇÃO", "Já existe este produto com a quantidade " + Market.Lib.Functions.DecimalHelper.FormatoValor(quantidade,3) + " na conferência. O que deve ser feito com esta nova quantidade?", "SUBSTITUIR", "ADICIONAR", Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Alterar, Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Novo);
             }
         }
     }

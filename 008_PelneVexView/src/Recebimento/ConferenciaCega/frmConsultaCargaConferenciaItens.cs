@@ -17,8 +17,6 @@ using System.Linq.Expressions;
 using Market.Model.Business.Entity.WMS.Recebimento;
 using Market.Base.Forms.Functions;
 using Market.Model.Business;
-using Market.Lib.Types;
-using Market.Lib.Patterns.ChainFactories;
 using Market.Model.Entity;
 using Market.Model.Entity.WMS.Recebimento.ConferenciaCega;
 

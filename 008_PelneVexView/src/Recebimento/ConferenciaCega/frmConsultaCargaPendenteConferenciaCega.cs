@@ -17,12 +17,9 @@ using System.Linq.Expressions;
 using Market.Model.Business.Entity.WMS.Recebimento;
 using Market.Base.Forms.Functions;
 using Market.Model.Business;
-using Market.Lib.Types;
-using Market.Lib.Patterns.ChainFactories;
 using Market.Model.Entity;
 using PelneVex.Controller;
 using Market.Base.Forms.Functions.Forms;
-using Market.Model.Search.WMS.Recebimento.ConferenciaCega;
 
 namespace PelneVex.View.Recebimento.ConferenciaCega
 {
@@ -34,6 +31,20 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
         public frmConsultaCargaPendenteConferenciaCega()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Cargas de entrada em conferência da loja do depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada consulta = new Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada();
+            consulta.Loja.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Value.Loja.ToString());
+            // O período (filtro não padrão) fica sem datas: a lista não se limita ao mês atual.
+            consulta.Periodo.DtInicial = null;
+            consulta.Periodo.DtFinal = null;
+            consulta.Situacao.Item = Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada.TipoConsultaSituacaoCargaEntrada.SomenteEmConferencia;
+            return consulta;
         }
 
         protected override string[] getColunasAtivas()
@@ -72,7 +83,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
                 // The as cast yields null for any type other than CargaEntrada, and reading
                 // Situacao would then throw.
                 CargaEntrada cargaInfo = dadoSelec as CargaEntrada;
-                if (cargaInfo.Situacao == TipoSituacaoCarga.ConferenciaRecontagem)
+                if (cargaInfo.Situacao == TipoSituacaoCarga.Recontagem)
                     MWMS.ShowFrm.ConferenciaCegaCapturaProdutoRecontagem(cargaInfo);
                 else
                     MWMS.ShowFrm.ConferenciaCegaCapturaProduto(cargaInfo);

@@ -5,7 +5,7 @@ using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Business.Entity.Estoque.Cadastro;
 using Market.Model.Business.Entity.WMS.Cadastro;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 
 namespace PelneVex.View.Recebimento.Crossdocking
 {
@@ -36,8 +36,8 @@ namespace PelneVex.View.Recebimento.Crossdocking
                     if (MsgC.Confirmar("CADASTRO",
                       "Este produto não tem as suas informações de armazenamento cadastradas em nenhum depósito. Abrir o cadastro do produto?",
                       "SIM", "NÃO",
-                      Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.SIM,
-                      Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.NAO))
+                      Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar,
+                      Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar))
                     {
                         protutoDeposito = BusinessProdutoDeposito.CreateProdutoDeposito(produto.Numero.Value,
                             UsuarioLogado.Value.Deposito.Codigo.Value);

@@ -65,14 +65,14 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnGravar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnGravar.SELRANEXButton.ModoReduzido = false;
             this.btnGravar.SELRANEXButton.Selecionado = false;
-            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.NENHUM;
+            this.btnGravar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             // 
             // btnCancelar
             // 
             this.btnCancelar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnCancelar.SELRANEXButton.ModoReduzido = false;
             this.btnCancelar.SELRANEXButton.Selecionado = false;
-            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.CANCELAR;
+            this.btnCancelar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Cancelar;
             // 
             // tabPagePrincipal
             // 

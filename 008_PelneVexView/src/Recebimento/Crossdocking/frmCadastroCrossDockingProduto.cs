@@ -50,14 +50,14 @@ namespace PelneVex.View.Recebimento.Crossdocking
                     // Only purchase units of type CAIXA are warned. Answering NÃO blocks the save,
                     // and any nonzero difference, including negative, triggers the prompt.
                     if (qtTeoricaCaixasFechadas != 0 &&
-                        getItem().TipoUC == TipoUnidadeCompra.CAIXA &&
+                        getItem().TipoUC == TipoUnidadeCompra.Embalagem &&
                         !MsgC.Confirmar("ATENÇÃO",
                         "Quantidade unitária não forma caixas fechadas. Existe a diferença de "
                         + DecimalHelper.FormatoValor(qtTeoricaCaixasFechadas, 0)
                         + " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?",
                         "SIM", "NÃO",
-                        RepositoryMButton.TipoBtn.SIM,
-                        RepositoryMButton.TipoBtn.NAO))
+                        RepositoryMButton.TipoBtn.Confirmar,
+                        RepositoryMButton.TipoBtn.Voltar))
 
                         return false;
                 }

@@ -105,7 +105,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnStatus;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnSelecionar.Visible = false;
             // 
             // btnSair
@@ -113,7 +113,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSair.SELRANEXButton.ModoReduzido = true;
             this.btnSair.SELRANEXButton.Selecionado = false;
-            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnVoltarColetor;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar;
             // 
             // btnExcluir
             // 
@@ -121,7 +121,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnAddElementoFiltro;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             this.btnExcluir.Visible = false;
             // 
             // chkPendentes
@@ -143,7 +143,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.chkPendentes.SELRANEX.ProximoControleFocoAutomatico = null;
             this.chkPendentes.SELRANEX.SomenteLeitura = false;
             this.chkPendentes.SELRANEX.SomenteNumeros = false;
-            this.chkPendentes.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Caractere;
+            this.chkPendentes.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.chkPendentes.SELRANEX.Titulo = "Pendentes crossdocking";
             this.chkPendentes.SELRANEX.Valor = new decimal(new int[] {
             0,

@@ -21,6 +21,20 @@ namespace PelneVex.View.Recebimento.Crossdocking
 
         #region Internals
 
+        /// <summary>
+        /// Cargas de entrada com crossdocking pendente da loja do depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada consulta = new Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada();
+            consulta.Loja.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Value.Loja.ToString());
+            // O período (filtro não padrão) fica sem datas: a lista não se limita ao mês atual.
+            consulta.Periodo.DtInicial = null;
+            consulta.Periodo.DtFinal = null;
+            consulta.Situacao.Item = Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada.TipoConsultaSituacaoCargaEntrada.SomentePendenteCrossDocking;
+            return consulta;
+        }
+
         protected override string[] getColunasAtivas()
         {
             var consultaRetornoTela = new CargaEntrada();
@@ -86,7 +100,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnStatus;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnExcluir
             // 
@@ -94,7 +108,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnAddElementoFiltro;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             this.btnExcluir.Visible = false;
             // 
             // frmConsultaCargaPendenteCrossDocking

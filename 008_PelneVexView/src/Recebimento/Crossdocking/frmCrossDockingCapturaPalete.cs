@@ -9,7 +9,7 @@ using Market.Model.Entity.WMS.Cadastro;
 using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Entity.WMS.Separacao;
 using Market.Model.Lookup;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 
 namespace PelneVex.View.Recebimento.Crossdocking
 {
@@ -63,7 +63,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
                 }
 
                 // Only pallets in Disponivel or Apanhado situation can receive cross-docked items.
-                if (!paloSaida.Situacao.Equals(SituacaoPosicaoDeposito.Disponivel) && !paloSaida.Situacao.Equals(SituacaoPosicaoDeposito.Apanhado))
+                if (!paloSaida.Situacao.Equals(SituacaoPosicaoDeposito.Nenhum) && !paloSaida.Situacao.Equals(SituacaoPosicaoDeposito.Expedicao))
                 {
                     MsgC.Alerta("INVÁLIDO", "O palete " + paloSaida.Codigo + " não está em situação válida para ser utilizado como destino do crossdocking. Utilize um palete da expedição ou vazio.");
                     return;
@@ -182,7 +182,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Inteiro;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Numerico;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -201,7 +201,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.BtnStatus;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 

@@ -58,7 +58,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.txtCodBarra.SELRANEX.ProximoControleFocoAutomatico = null;
             this.txtCodBarra.SELRANEX.SomenteLeitura = false;
             this.txtCodBarra.SELRANEX.SomenteNumeros = true;
-            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.TUDO;
+            this.txtCodBarra.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.txtCodBarra.SELRANEX.Titulo = "";
             this.txtCodBarra.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -77,7 +77,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
             this.btnConfirma.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnConfirma.SELRANEXButton.ModoReduzido = true;
             this.btnConfirma.SELRANEXButton.Selecionado = false;
-            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.ENTER;
+            this.btnConfirma.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // lblTituloSuperior
             // 

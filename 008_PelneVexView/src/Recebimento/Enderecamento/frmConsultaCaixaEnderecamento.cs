@@ -7,7 +7,6 @@ using Market.Model.Search;
 using Market.Model.Search.WMS.Saldo;
 using Market.Lib.Functions;
 using Market.Model.Lookup.Sistema.Acesso;
-using Market.Model.Lookup.Sistema.Geral;
 using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
 using Market.Model.Entity.Sistema.Acesso;
 
@@ -86,14 +85,14 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSim;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             // 
             // btnSair
             // 
             this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSair.SELRANEXButton.ModoReduzido = true;
             this.btnSair.SELRANEXButton.Selecionado = false;
-            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSair;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair;
             // 
             // btnExcluir
             // 
@@ -102,7 +101,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnExcluir;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             // 
             // frmConsultaCaixaEnderecamento
             // 

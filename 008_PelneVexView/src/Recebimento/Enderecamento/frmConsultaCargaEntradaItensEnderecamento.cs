@@ -97,7 +97,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSim;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnSelecionar.Visible = false;
             // 
             // btnSair
@@ -105,7 +105,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnSair.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSair.SELRANEXButton.ModoReduzido = true;
             this.btnSair.SELRANEXButton.Selecionado = false;
-            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnSair;
+            this.btnSair.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair;
             // 
             // btnExcluir
             // 
@@ -113,7 +113,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.btnExcluir;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             this.btnExcluir.Visible = false;
             // 
             // chkPendentes

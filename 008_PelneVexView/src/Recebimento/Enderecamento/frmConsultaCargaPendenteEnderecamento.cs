@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using Market.Base.Forms.ViewCollector;
 using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Search.WMS.Recebimento;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Lib.Functions;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Search;
@@ -26,6 +26,20 @@ namespace PelneVex.View.Recebimento.Enderecamento
         public frmConsultaCargaPendenteEnderecamento()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Cargas de entrada com endereçamento pendente da loja do depósito do operador.
+        /// </summary>
+        protected override Market.Model.Search.IBaseConsultaObj criarInstanciaConsulta()
+        {
+            Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada consulta = new Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada();
+            consulta.Loja.SetLookup(Market.Model.Entity.Sistema.Acesso.UsuarioLogado.Value.Deposito.Value.Loja.ToString());
+            // O período (filtro não padrão) fica sem datas: a lista não se limita ao mês atual.
+            consulta.Periodo.DtInicial = null;
+            consulta.Periodo.DtFinal = null;
+            consulta.Situacao.Item = Market.Model.Search.WMS.Recebimento.ConsultaCargaEntrada.TipoConsultaSituacaoCargaEntrada.SomentePendenteEnderecamento;
+            return consulta;
         }
 
         /// <summary>
@@ -133,7 +147,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             CargaEntrada obj = (CargaEntrada)getDadoSelecionado();
             // confirma a operação
             if (!Market.Base.Forms.Functions.MsgC.Confirmar("CONFIRMAÇÃO", "Encerrar o endereçamento dos paletes da carga " + obj.Codigo.Value + "?", "SIM", "NÃO",
-                Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Salvar,
+                Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar,
                 Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Sair))
             {
                 return; // cancela

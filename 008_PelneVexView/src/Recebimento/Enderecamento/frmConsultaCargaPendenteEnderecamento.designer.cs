@@ -57,7 +57,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnSelecionar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnSelecionar.SELRANEXButton.ModoReduzido = false;
             this.btnSelecionar.SELRANEXButton.Selecionado = false;
-            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Salvar;
+            this.btnSelecionar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             this.btnSelecionar.Size = new System.Drawing.Size(122, 27);
             // 
             // btnSair
@@ -74,7 +74,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnExcluir.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnExcluir.SELRANEXButton.ModoReduzido = true;
             this.btnExcluir.SELRANEXButton.Selecionado = false;
-            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Delete;
+            this.btnExcluir.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Excluir;
             // 
             // tmrAtualizarConsulta
             // 
@@ -89,7 +89,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnPaletes.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnPaletes.SELRANEXButton.ModoReduzido = false;
             this.btnPaletes.SELRANEXButton.Selecionado = false;
-            this.btnPaletes.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Select;
+            this.btnPaletes.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnPaletes.Name = "btnPaletes";
             this.btnPaletes.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnPaletes.Size = new System.Drawing.Size(85, 27);
@@ -106,7 +106,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnEncerrar.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnEncerrar.SELRANEXButton.ModoReduzido = false;
             this.btnEncerrar.SELRANEXButton.Selecionado = false;
-            this.btnEncerrar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Save;
+            this.btnEncerrar.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Gravar;
             this.btnEncerrar.Name = "btnEncerrar";
             this.btnEncerrar.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnEncerrar.Size = new System.Drawing.Size(105, 27);
@@ -123,7 +123,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnPendentes.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnPendentes.SELRANEXButton.ModoReduzido = false;
             this.btnPendentes.SELRANEXButton.Selecionado = false;
-            this.btnPendentes.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Select;
+            this.btnPendentes.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar;
             this.btnPendentes.Name = "btnPendentes";
             this.btnPendentes.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnPendentes.Size = new System.Drawing.Size(103, 27);

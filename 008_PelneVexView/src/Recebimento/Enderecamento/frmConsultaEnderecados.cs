@@ -13,7 +13,7 @@ using Market.Model.Entity.WMS.Recebimento;
 using Market.Model.Search;
 using Market.Model.Search.WMS.Base;
 using Market.Model.Search.WMS.Recebimento;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Lib.Functions;
 using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
 

@@ -13,7 +13,7 @@ using Market.Model.Search.WMS.Base;
 using Market.Model.Search.WMS.Recebimento;
 using Market.Lib.Functions;
 using Market.Model.Entity.Sistema.Acesso;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
 
 namespace PelneVex.View.Recebimento.Enderecamento

@@ -1,12 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Market.Base.Forms.Componentes.SELRANEX.Base;
 using Market.Model.Business.Entity.WMS.Recebimento.Enderecamento;
 using Market.Model.Business.Entity.WMS.Recebimento;
 using Market.Model.Entity.WMS.Cadastro;
 using Market.Base.Forms.Functions;
-using Market.Model.Business.Entity.WMS.Estoque;
 using Market.Model.Entity.WMS.Recebimento.Enderecamento;
 using Market.Model.Entity.WMS.Recebimento;
 using PelneVex.Controller;
@@ -79,9 +77,9 @@ namespace PelneVex.View.Recebimento.Enderecamento
                                                                             this.CodigoBarrasCaixa).Tipo;
             // This screen closes with OK only when the storage step succeeds; otherwise it stays
             // open for another scan.
-            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK)
+            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar)
             {
-                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK;
+                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar;
                 this.Close();
             }                                
         }

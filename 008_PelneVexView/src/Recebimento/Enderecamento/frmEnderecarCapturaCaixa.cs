@@ -11,7 +11,7 @@ using Market.Model.Lookup.WMS.Cadastro;
 using Market.Base.Forms.Functions;
 using Market.Model.Entity;
 using Market.Model.Business;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Persistence.Database.Map;
 
@@ -92,7 +92,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
                 // it only if it sits on the pallet in use. Any other state: refuse.
                 if (caixa.Disponivel)
                     novaCaixa(caixa);
-                else if (caixa.Situacao == SituacaoPosicaoDeposito.Movimentacao)
+                else if (caixa.Situacao == SituacaoPosicaoDeposito.Enderecamento)
                 {
                     // Compares the box's parent position with the current pallet, so a moving box
                     // is never taken over from another pallet.
@@ -125,7 +125,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             {
                 caixa.UsuarioDeposito = new LookupUsuario() ;
                 caixa.UsuarioDeposito.SetLookup(UsuarioLogado.Value.Codigo);
-                caixa.Situacao = SituacaoPosicaoDeposito.Movimentacao;
+                caixa.Situacao = SituacaoPosicaoDeposito.Enderecamento;
                 caixa.Deposito = new LookupDeposito();
                 caixa.Deposito.SetLookup(UsuarioLogado.Value.Deposito.Codigo);
                 caixa.PosicaoDepositoSuperior = new LookupPosicaoDeposito();
@@ -167,9 +167,9 @@ namespace PelneVex.View.Recebimento.Enderecamento
             else
             {
                 var retorno = ShowFrm.EnderecarCaixaProduto(getPalete(), caixa);
-                if (retorno.Tipo == TipoRetornoColetor.Sucesso)
+                if (retorno.Tipo == TipoRetornoColetor.Gravar)
                 {
-                    this.RetornoForm.Tipo = TipoRetornoColetor.Sucesso;
+                    this.RetornoForm.Tipo = TipoRetornoColetor.Gravar;
                     Close();
                 }
             }

@@ -9,7 +9,7 @@ using Market.Model.Lookup.WMS.Cadastro;
 using Market.Base.Forms.Functions;
 using Market.Model.Business;
 using Market.Model.Entity;
-using PelneVex.Controller.MWMS;
+using static PelneVex.Controller.MWMS;
 using Market.Base.Forms.ViewCollector;
 using Market.Lib.Persistence.Database.Map;
 
@@ -50,7 +50,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
                 // only if it belongs to the same load. Any other state: refuse.
                 if (palete.Disponivel)
                     novoPalete(palete);
-                else if (palete.Situacao == SituacaoPosicaoDeposito.Movimentacao)
+                else if (palete.Situacao == SituacaoPosicaoDeposito.Enderecamento)
                 {
                     // Stops a pallet already moving for one load from being mixed into another
                     // load.
@@ -85,7 +85,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
                 palete.Carga = new LookupCarga();                
                 palete.Carga.SetLookup(getCargaEntrada().Codigo);
                 palete.UsuarioDeposito.SetLookup(UsuarioLogado.Value.Codigo);
-                palete.Situacao = SituacaoPosicaoDeposito.Movimentacao;
+                palete.Situacao = SituacaoPosicaoDeposito.Enderecamento;
                 palete.Deposito=new LookupDeposito();
                 palete.Deposito.SetLookup(UsuarioLogado.Value.Deposito.Codigo);
                 BaseDadoHelper.Update(palete);

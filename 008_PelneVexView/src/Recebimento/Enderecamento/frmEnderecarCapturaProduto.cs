@@ -60,9 +60,9 @@ namespace PelneVex.View.Recebimento.Enderecamento
             // they are sent to the box capture screen instead, and this screen stays open whatever
             // that screen returns.
             if (
-                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.LotePadrão ||
-                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.LoteValidadePadrão ||
-                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.LoteporTranslado
+                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.LotePorCaixa ||
+                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.ValidadeLotePorCaixa ||
+                produto.NivelControleValidade == Market.Model.Entity.WMS.Cadastro.NivelControleLoteDeposito.ValidadePorCaixa
                 )
             {
                 PelneVex.Controller.MWMS.ShowFrm.EnderecarCapturaCaixa(this.getCargaEntrada(), this.getPalete(), produto);
@@ -94,9 +94,9 @@ namespace PelneVex.View.Recebimento.Enderecamento
                 ).Tipo;
             // This screen only closes when the storage step returns OK; any other result leaves it
             // open for the next scan.
-            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK)
+            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar)
             {
-                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK;
+                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar;
                 this.Close();
             }
 
@@ -114,9 +114,9 @@ namespace PelneVex.View.Recebimento.Enderecamento
         private void montarCaixa()
         {
             Market.Base.Forms.Functions.Forms.TipoRetornoColetor resultado = PelneVex.Controller.MWMS.ShowFrm.EnderecarCapturaCaixa(this.getCargaEntrada(), this.getPalete(), null).Tipo;
-            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK)
+            if (resultado == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar)
             {
-                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.OK;
+                this.RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar;
                 this.Close();
                 return;
             }
@@ -235,7 +235,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.btnMontarCaixa.SELRANEXButton.DesabilitaAutomatico = true;
             this.btnMontarCaixa.SELRANEXButton.ModoReduzido = false;
             this.btnMontarCaixa.SELRANEXButton.Selecionado = false;
-            this.btnMontarCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.None;
+            this.btnMontarCaixa.SELRANEXButton.Tipo = Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Nenhum;
             this.btnMontarCaixa.Name = "btnMontarCaixa";
             this.btnMontarCaixa.Padding = new System.Windows.Forms.Padding(9, 0, 0, 0);
             this.btnMontarCaixa.Size = new System.Drawing.Size(218, 45);
@@ -262,7 +262,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             this.chkPLFechado.SELRANEX.ProximoControleFocoAutomatico = null;
             this.chkPLFechado.SELRANEX.SomenteLeitura = false;
             this.chkPLFechado.SELRANEX.SomenteNumeros = false;
-            this.chkPLFechado.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Boleano;
+            this.chkPLFechado.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
             this.chkPLFechado.SELRANEX.Titulo = "Armazenar como palete fechado";
             this.chkPLFechado.SELRANEX.Valor = (new decimal(new int[] {
             0,

@@ -3,14 +3,10 @@ namespace PelneVex.View.Recebimento.Enderecamento
 	using System;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Cadastro;
 	using Market.Base.Forms;
 	using Market.Base.Forms.Componentes.Button.Repository;
 	using Market.Base.Forms.Functions;
-	using Market.Base.Forms.Util;
-	using Market.Base.Forms.Util.MBind;
 	using Market.Base.Forms.ViewCollector;
-	using Market.Lib.Business.Entity.BusinessParametro;
 	using Market.Lib.Functions;
 	using Market.Lib.Persistence.Database.Engine;
 	using Market.Lib.Persistence.Database.SGDB;
@@ -89,7 +85,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 					// The warning only appears for TipoUC Caixa; for other purchase units a
 					// mismatch is saved without asking. Answering NÃO returns false and the save
 					// does not happen.
-					if (diferenca != decimal.Zero && this.getItem().TipoUC == TipoUnidadeCompra.Caixa)
+					if (diferenca != decimal.Zero && this.getItem().TipoUC == TipoUnidadeCompra.Embalagem)
 					{
 						// Validar quantidades iguais
 						isValidaGravacao = MsgC.Confirmar(
@@ -97,8 +93,8 @@ namespace PelneVex.View.Recebimento.Enderecamento
 							"Quantidade unitária não forma caixas fechadas. Existe a diferença de " + DecimalHelper.FormatoValor(diferenca, 0) + " unidades para completar uma caixa. Confirma que esta quantidade unitária está correta?",
 							"SIM",
 							"NÃO",
-							RepositoryMButton.TipoBtn.SimPadrao,
-							RepositoryMButton.TipoBtn.NaoPadrao);
+							RepositoryMButton.TipoBtn.Confirmar,
+							RepositoryMButton.TipoBtn.Voltar);
 					}
 				}
 			}
@@ -136,8 +132,8 @@ namespace PelneVex.View.Recebimento.Enderecamento
 					"Já existe este produto com a quantidade " + DecimalHelper.FormatoValor(qtdEnderecadaExistente, 3) + " e com a mesma data de validade. O que deve ser feito com esta nova quantidade?",
 					"SUBSTITUIR",
 					"ADICIONAR",
-					RepositoryMButton.TipoBtn.Substituir,
-					RepositoryMButton.TipoBtn.Adicionar);
+					RepositoryMButton.TipoBtn.Alterar,
+					RepositoryMButton.TipoBtn.Novo);
 			}
 		}
 
@@ -275,7 +271,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.qtUnitarioMTextBox.SELRANEX.ProximoControleFocoAutomatico = this.btnGravar;
 			this.qtUnitarioMTextBox.SELRANEX.SomenteLeitura = false;
 			this.qtUnitarioMTextBox.SELRANEX.SomenteNumeros = false;
-			this.qtUnitarioMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.qtUnitarioMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.qtUnitarioMTextBox.SELRANEX.Titulo = "Qt.Unidades";
 			this.qtUnitarioMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -323,7 +319,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.cdProdutoDepositoMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.cdProdutoDepositoMTextBox.SELRANEX.SomenteLeitura = true;
 			this.cdProdutoDepositoMTextBox.SELRANEX.SomenteNumeros = false;
-			this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.cdProdutoDepositoMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.cdProdutoDepositoMTextBox.SELRANEX.Titulo = "Produto";
 			this.cdProdutoDepositoMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -377,7 +373,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.tEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.tEMTextBox.SELRANEX.SomenteLeitura = true;
 			this.tEMTextBox.SELRANEX.SomenteNumeros = false;
-			this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.tEMTextBox.SELRANEX.Titulo = "TE";
 			this.tEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -427,7 +423,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.qEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.qEMTextBox.SELRANEX.SomenteLeitura = true;
 			this.qEMTextBox.SELRANEX.SomenteNumeros = false;
-			this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.qEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.qEMTextBox.SELRANEX.Titulo = "QE";
 			this.qEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -477,7 +473,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.qPMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.qPMTextBox.SELRANEX.SomenteLeitura = true;
 			this.qPMTextBox.SELRANEX.SomenteNumeros = false;
-			this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.qPMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.qPMTextBox.SELRANEX.Titulo = "QP";
 			this.qPMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -528,7 +524,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.dtValidadeMTextBoxDate.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = false;
 			this.dtValidadeMTextBoxDate.SELRANEX.SomenteNumeros = false;
-			this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.dtValidadeMTextBoxDate.SELRANEX.Titulo = "Dt.Validade";
 			this.dtValidadeMTextBoxDate.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -577,7 +573,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.loteFornecedorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.loteFornecedorMTextBox.SELRANEX.SomenteLeitura = false;
 			this.loteFornecedorMTextBox.SELRANEX.SomenteNumeros = false;
-			this.loteFornecedorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.loteFornecedorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.loteFornecedorMTextBox.SELRANEX.Titulo = "Lote";
 			this.loteFornecedorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -614,7 +610,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.qtEmbalagemMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.qtEmbalagemMTextBox.SELRANEX.SomenteLeitura = false;
 			this.qtEmbalagemMTextBox.SELRANEX.SomenteNumeros = false;
-			this.qtEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.qtEmbalagemMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.qtEmbalagemMTextBox.SELRANEX.Titulo = "Qt.CX";
 			this.qtEmbalagemMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -662,7 +658,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
 			this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-			this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.nomeMTextBox.SELRANEX.Titulo = "";
 			this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -726,7 +722,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.txtNmSetor.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.txtNmSetor.SELRANEX.SomenteLeitura = true;
 			this.txtNmSetor.SELRANEX.SomenteNumeros = false;
-			this.txtNmSetor.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.txtNmSetor.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.txtNmSetor.SELRANEX.Titulo = "Setor";
 			this.txtNmSetor.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -776,7 +772,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.txtNomeArmazenamento.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.txtNomeArmazenamento.SELRANEX.SomenteLeitura = true;
 			this.txtNomeArmazenamento.SELRANEX.SomenteNumeros = false;
-			this.txtNomeArmazenamento.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Double;
+			this.txtNomeArmazenamento.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
 			this.txtNomeArmazenamento.SELRANEX.Titulo = "Arm.";
 			this.txtNomeArmazenamento.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
