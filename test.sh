@@ -5,7 +5,8 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 root=$(pwd)
-export MONO_IOMAP=all
+# the program is Brazilian: its date boxes and literals expect the pt-BR culture
+export MONO_IOMAP=all LANG=pt_BR.UTF-8
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 if [ -z "${PELNEVEX_TEST_PORT:-}" ]; then
   export PELNEVEX_TEST_PORT=54329

@@ -51,7 +51,7 @@ namespace Market.Base.Forms.Functions
                 View.UserControls.Filtro.ucFiltroCheck ucFiltroCheck = new View.UserControls.Filtro.ucFiltroCheck();
                 ucFiltroCheck.Obrigatorio = filtro.Obrigatorio;
                 // Bind's
-                ucFiltroCheck.chkFiltro.DataBindings.Add(@"CheckState", filtro, @"Selecionado", true, DataSourceUpdateMode.OnPropertyChanged);                
+                ucFiltroCheck.chkFiltro.DataBindings.Add(@"Checked", filtro, @"Selecionado", true, DataSourceUpdateMode.OnPropertyChanged);                
 
                 // Hint and read-only state go on the inner field, not on the user control.
                 ucFiltroCheck.chkFiltro.SELRANEX.Hint = filtro.Descricao;

@@ -109,6 +109,33 @@ namespace Market.Base.Forms.Componentes.SELRANEX
             get { return GetVazio(); }
         }
 
+        /// <summary>
+        /// A null text (a bound property holding null) clears the box, as MaskedTextBox does on .NET;
+        /// Mono's MaskedTextBox throws on null once a mask is set.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value ?? string.Empty; }
+        }
+
+        /// <summary>
+        /// As MaskedTextBox does on .NET, the same mask changes nothing and a new mask keeps the
+        /// text; Mono's MaskedTextBox empties the box on every mask assignment.
+        /// </summary>
+        public new string Mask
+        {
+            get { return base.Mask; }
+            set
+            {
+                if (base.Mask == value)
+                    return;
+                string texto = Text;
+                base.Mask = value;
+                Text = texto;
+            }
+        }
+
         #endregion //Properties
 
         #region Methods

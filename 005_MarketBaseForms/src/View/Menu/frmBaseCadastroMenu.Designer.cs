@@ -468,7 +468,7 @@ namespace Market.Base.Forms.View.Menu
             // separadorAcimaMCheckBox
             // 
             this.separadorAcimaMCheckBox.AutoSize = true;
-            this.separadorAcimaMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bdsPrincipal, "SeparadorAcima", true));
+            this.separadorAcimaMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bdsPrincipal, "SeparadorAcima", true));
             this.separadorAcimaMCheckBox.Location = new System.Drawing.Point(431, 62);
             this.separadorAcimaMCheckBox.SELRANEX.AtributoSomenteLeitura = false;
             this.separadorAcimaMCheckBox.SELRANEX.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
@@ -498,7 +498,7 @@ namespace Market.Base.Forms.View.Menu
             // mCheckBox1
             // 
             this.mCheckBox1.AutoSize = true;
-            this.mCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bdsPrincipal, "Indisponivel", true));
+            this.mCheckBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bdsPrincipal, "Indisponivel", true));
             this.mCheckBox1.Location = new System.Drawing.Point(431, 85);
             this.mCheckBox1.SELRANEX.AtributoSomenteLeitura = false;
             this.mCheckBox1.SELRANEX.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;

@@ -83,7 +83,7 @@ namespace PelneVex.View.Manutencao.Cadastro
             // caixaMCheckBox
             // 
             this.caixaMCheckBox.AutoSize = true;
-            this.caixaMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bdsPrincipal, "Caixa", true));
+            this.caixaMCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bdsPrincipal, "Caixa", true));
             this.caixaMCheckBox.Location = new System.Drawing.Point(86, 115);
             this.caixaMCheckBox.SELRANEX.AtributoSomenteLeitura = false;
             this.caixaMCheckBox.SELRANEX.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;

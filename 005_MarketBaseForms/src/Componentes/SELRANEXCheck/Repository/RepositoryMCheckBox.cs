@@ -1,7 +1,7 @@
 /*
  * Adapts an MCheckBox to the IMKTRepository contract that the other field repositories share.
  * Titulo and Hint are forwarded to the wrapped check box. The binding properties start from its
- * "CheckState" binding and walk to the BindingSource, the current record and the field name.
+ * "Checked" binding and walk to the BindingSource, the current record and the field name.
  * OnKeyDownPatrao moves focus between fields. Members that make no sense for a check box (value,
  * date, format, length, casing) return fixed values and ignore what is assigned to them.
  * MCheckBoxRepository must be set before Titulo, Hint, the binding properties or
@@ -20,11 +20,11 @@ namespace Market.Base.Forms.Componentes.SELRANEXCheck.Repository
         #region Constantes
 
         /// <summary>
-        /// Property name under which DataBinding looks up the binding. A binding made on Checked
-        /// instead of CheckState is not found, so every binding property then returns null or
-        /// empty.
+        /// Property name under which DataBinding looks up the binding. The forms bind Checked (Mono
+        /// cannot convert a bool into CheckState); another binding is not found, so every binding
+        /// property then returns null or empty.
         /// </summary>
-        public const string PARAM_DATABINDING = "CheckState";
+        public const string PARAM_DATABINDING = "Checked";
 
         #endregion
 
@@ -244,7 +244,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXCheck.Repository
         {
             get
             {
-                // Null when the check box has no binding registered for "CheckState".
+                // Null when the check box has no binding registered for "Checked".
                 return MCheckBoxRepository.DataBindings[PARAM_DATABINDING];
             }
         }
