@@ -6,7 +6,7 @@
 # under xvfb-run when there is no display).
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all LANG=pt_BR.UTF-8 PGOPTIONS="-c client_min_messages=warning"
+export MONO_IOMAP=all PGOPTIONS="-c client_min_messages=warning"
 port=${PGPORT:-5432}; db=${PELNEVEX_DB:-pelnevex}
 psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
 if ! pg_isready -q -h 127.0.0.1 -p "$port"; then
@@ -34,4 +34,5 @@ XML
 fi
 dotnet build 008_PelneVexView/PelneVex.csproj -v q -nologo || exit 1
 exe=008_PelneVexView/bin/Debug/PelneVex.exe
+export LANG=pt_BR.UTF-8   # the program is Brazilian: its date boxes expect the pt-BR culture
 if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; else exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$exe"; fi

@@ -5,8 +5,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 root=$(pwd)
-# the program is Brazilian: its date boxes and literals expect the pt-BR culture
-export MONO_IOMAP=all LANG=pt_BR.UTF-8
+export MONO_IOMAP=all
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 if [ -z "${PELNEVEX_TEST_PORT:-}" ]; then
   export PELNEVEX_TEST_PORT=54329
@@ -27,7 +26,8 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net481/xunit.cons
 passed=0; failed=0; rc=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
   xml=$(mktemp); 
-  xvfb-run -a mono "$runner" "$dll" -xml "$xml" -noshadow -parallel none || rc=1
+  # the program is Brazilian: its date boxes expect the pt-BR culture
+  LANG=pt_BR.UTF-8 xvfb-run -a mono "$runner" "$dll" -xml "$xml" -noshadow -parallel none || rc=1
   p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   e=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0})); rm -f "$xml"
