@@ -29,7 +29,7 @@ namespace Market.Desktop.Exemplo
         /// Módulo do usuário logado: o da base de menus usada (árvore de permissões, menus
         /// padrão das telas). Só o coletor tem menus nesta base.
         /// </summary>
-        public const ModuloSistema MODULO = ModuloSistema.WMSColetor;
+        private const ModuloSistema MODULO = ModuloSistema.WMSColetor;
 
         private readonly TextBox txtLogin = new TextBox { Left = 60, Top = 10, Width = 110, CharacterCasing = CharacterCasing.Upper };
         private readonly TextBox txtSenha = new TextBox { Left = 230, Top = 10, Width = 110, UseSystemPasswordChar = true };
@@ -85,7 +85,7 @@ namespace Market.Desktop.Exemplo
         /// As chamadas do login do coletor; devolve a mensagem de erro, ou null com o
         /// UsuarioLogado preenchido.
         /// </summary>
-        public static string Logar(string login, string senha)
+        private static string Logar(string login, string senha)
         {
             if (login == string.Empty) return "Informe um usuário.";
             if (senha.Trim() == string.Empty) return "Informe a senha.";

@@ -15,7 +15,7 @@ namespace PelneVex.Tests.App
     public class AppDbFixture : IDisposable
     {
         private const string LIMPAR = @"
-delete from sistema.tb_menu where cd_menu between 900 and 999 or nm_menu like 'TESTE P5%';
+delete from sistema.tb_menu where cd_menu between 900 and 999;
 delete from wms.tb_usuario_deposito where cd_usuario between 900 and 999;
 delete from sistema.tb_sys_usuario where cd_usuario between 900 and 999;
 delete from wms.tb_deposito where cd_deposito between 900 and 999;";

@@ -8,6 +8,7 @@ using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
 using PelneVex.View;
 using Xunit;
+using Menu = Market.Model.Entity.Sistema.Menu;
 
 namespace PelneVex.Tests.App
 {

@@ -10,7 +10,7 @@ namespace PelneVex.Tests.App
     /// <summary>
     /// Answers the modal windows that a program step opens, as the operator would. Each answer is
     /// tried, in order, against the top open window on a WinForms timer, so it runs inside the
-    /// ShowDialog loop of the program itself. A window nobody answers for 15 s is closed and
+    /// ShowDialog loop of the program itself. A window nobody answers for 5 s is closed and
     /// recorded in Inesperadas, so a test fails instead of hanging.
     /// </summary>
     public sealed class Operador : IDisposable
@@ -19,6 +19,7 @@ namespace PelneVex.Tests.App
         private readonly Timer timer = new Timer { Interval = 50 };
         private Form esperando;
         private DateTime desde;
+        private bool postada;
 
         public List<string> Mensagens { get; } = new List<string>();
         public List<string> Inesperadas { get; } = new List<string>();
@@ -33,23 +34,39 @@ namespace PelneVex.Tests.App
 
         private void responder()
         {
+            if (postada) return;
             Form topo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
             if (topo == null) return;
-            if (respostas.Count > 0)
-            {
-                // Removed before it runs: the answer may open another window, answered by a
-                // later tick inside that window's own loop.
-                Func<Form, bool> resposta = respostas[0];
-                respostas.RemoveAt(0);
-                if (resposta(topo)) { esperando = null; return; }
-                respostas.Insert(0, resposta);
-            }
-            if (esperando != topo) { esperando = topo; desde = DateTime.Now; return; }
-            if ((DateTime.Now - desde).TotalSeconds > 15)
+            if (esperando != topo) { esperando = topo; desde = DateTime.Now; }
+            else if ((DateTime.Now - desde).TotalSeconds > 5)
             {
                 Inesperadas.Add(topo.GetType().Name + ": " + TextoMensagem(topo));
-                topo.Close();
+                esperando = null;
+                topo.BeginInvoke((Action)topo.Close);
+                return;
             }
+            if (respostas.Count == 0) return;
+
+            // Removed before it runs, and run from the window's message queue rather than inside
+            // this tick: the answer may open another window (Mono fires no tick of a timer while
+            // its Tick handler is still running).
+            Func<Form, bool> resposta = respostas[0];
+            respostas.RemoveAt(0);
+            postada = true;
+            topo.BeginInvoke((Action)(() =>
+            {
+                postada = false;
+                try
+                {
+                    if (resposta(topo)) esperando = null;
+                    else respostas.Insert(0, resposta);
+                }
+                catch (Exception e)
+                {
+                    Inesperadas.Add(topo.GetType().Name + ": " + e.Message);
+                    topo.Close();
+                }
+            }));
         }
 
         /// <summary>Adds answers after the ones already waiting.</summary>
@@ -112,6 +129,18 @@ namespace PelneVex.Tests.App
                 acao((T)f);
                 return true;
             };
+        }
+
+        /// <summary>Runs the message loop until the condition holds (5 s at most).</summary>
+        public static void Esperar(Func<bool> condicao)
+        {
+            DateTime limite = DateTime.Now.AddSeconds(5);
+            while (!condicao())
+            {
+                if (DateTime.Now > limite) throw new TimeoutException();
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         private static string TextoMensagem(Form f)

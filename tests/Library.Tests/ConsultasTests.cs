@@ -46,9 +46,10 @@ namespace PelneVex.Tests.Library
                     {
                         string nome = tipo.FullName.Replace("Market.Model.Search.", "") + (codigoTipo >= 0 ? " tipo " + codigoTipo : "");
                         string sql = null;
+                        var painel = new FlowLayoutPanel();
                         try
                         {
-                            IBaseConsulta consulta = Preparar(tipo, codigoTipo);
+                            IBaseConsulta consulta = Preparar(tipo, codigoTipo, painel);
                             sql = consulta.GetSQL();
                             if (consulta is IBaseConsultaObj obj)
                             {
@@ -68,6 +69,10 @@ namespace PelneVex.Tests.Library
                             // A rejected statement leaves nothing open; start the next one clean.
                             conn.Disconnect();
                             conn = DBConnection.Value.GetNewConnection();
+                        }
+                        finally
+                        {
+                            painel.Dispose();
                         }
                     }
                 }
@@ -92,15 +97,17 @@ namespace PelneVex.Tests.Library
                 .Select(e => Convert.ToInt32(EnumHelper.GetPersistValue(e).ToString())).ToList();
         }
 
-        /// <summary>frmBaseConsulta.IniciaConsulta + carregarFiltros, without the form.</summary>
-        private static IBaseConsulta Preparar(Type tipo, int codigoTipo)
+        /// <summary>
+        /// frmBaseConsulta.IniciaConsulta + carregarFiltros, without the form; then the user's part:
+        /// the required code filters get a code.
+        /// </summary>
+        private static IBaseConsulta Preparar(Type tipo, int codigoTipo, FlowLayoutPanel painel)
         {
             var consulta = (IBaseConsulta)Activator.CreateInstance(tipo);
             consulta.CarregarDicionario();
             consulta.UtilizaSomenteAtivos = true;
             if (codigoTipo >= 0)
                 ((IBaseConsultaTipo)consulta).CodigoTipoConsulta = codigoTipo;
-            var painel = new FlowLayoutPanel();
             foreach (IBaseConsultaFiltro filtro in consulta.GetFiltros(true))
             {
                 filtro.UtilizaSomenteAtivos = true;
@@ -108,6 +115,13 @@ namespace PelneVex.Tests.Library
                     continue;
                 if (filtro.Padrao || filtro.Obrigatorio || filtro.Ativo)
                     ConsultaUtil.AddConsultaFiltro(painel, filtro, false);
+                // A required code the user must type: store 1, or the tests' own 801 (inventory, cell).
+                if (filtro.Obrigatorio && !filtro.IsFiltroOK() && filtro is BaseConsultaFiltroLookup lookup)
+                {
+                    lookup.SetLookup(1);
+                    if (!lookup.IsFiltroOK())
+                        lookup.SetLookup(801);
+                }
             }
             return consulta;
         }

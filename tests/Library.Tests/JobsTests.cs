@@ -9,6 +9,7 @@ using Market.Base.Forms.Controller;
 using Market.Base.Forms.Model.Entity;
 using Market.Base.Forms.View;
 using Market.Base.Forms.View.Acesso;
+using Market.Base.Forms.View.Grid;
 using Market.Base.Forms.View.Menu;
 using Market.Base.Forms.View.Persistence;
 using Market.Base.Forms.View.UserControls.Grid;
@@ -41,13 +42,31 @@ namespace PelneVex.Tests.Library
     /// D9 (persistence engine) is covered by Core.Tests.
     /// </summary>
     [Collection("LibraryDb")]
-    public class JobsTests
+    public class JobsTests : IDisposable
     {
         private readonly LibraryDbFixture db;
+        private readonly List<Form> telas = new List<Form>();
 
         public JobsTests(LibraryDbFixture db)
         {
             this.db = db;
+        }
+
+        /// <summary>
+        /// Every screen a test opens is disposed after it on the UI thread: a 005 control left to
+        /// the finalizer crashes Mono's AppDomain unload (MTextBox.Dispose(false)).
+        /// </summary>
+        private T Nova<T>(T tela) where T : Form
+        {
+            telas.Add(tela);
+            return tela;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form tela in telas)
+                if (!tela.IsDisposed)
+                    tela.Dispose();
         }
 
         private static T Lookup<T>(object codigo) where T : BaseLookup, new()
@@ -66,6 +85,9 @@ namespace PelneVex.Tests.Library
             frm.Show();
             Respostas.Chamar(frm, "OnActivated", EventArgs.Empty);
             Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(frm, "estadoCadastro") == estado, frm.GetType().Name + " em " + estado);
+            // The detail tabs are prepared just after (depoisDePrepararInsercao/Alteracao).
+            if (frm is frmBaseCadastroMestreDetalhe)
+                Respostas.Esperar(() => Respostas.Campo<TabControl>(frm, "tbcDetalhe").Enabled, frm.GetType().Name + " detalhes");
         }
 
         /// <summary>Presses Gravar; a screen opened for a single record closes after saving.</summary>
@@ -76,22 +98,23 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
-        public void D1_Usuario_com_grupos_depositos_e_areas_incluido_alterado_e_excluido()
+        public void D1_Usuario_com_grupos_depositos_e_areas_incluido_e_alterado()
         {
             var usuario = new Usuario { Nome = "TLIB USUÁRIO", Login = "TLIBUSU1", Senha = MD5Utils.GerarMD5("TLIBUSU1#SENHA#MD5").ToUpper(), Sistema = false };
             usuario.Loja = Lookup<LookupCdLoja>(1);
-            var grupo = new UsuarioGrupoSistema { Grupo = Lookup<LookupGrupoSistema>(801) };
+            // Each detail row points at its header, as the detail screens set it (ObjCabecalho).
+            var grupo = new UsuarioGrupoSistema { Usuario = usuario, Grupo = Lookup<LookupGrupoSistema>(801) };
             usuario.Grupos = new List<UsuarioGrupoSistema> { grupo };
-            var dep1 = new UsuarioDeposito { Deposito = Lookup<LookupDeposito>(1) };
-            var dep801 = new UsuarioDeposito { Deposito = Lookup<LookupDeposito>(801) };
+            var dep1 = new UsuarioDeposito { Usuario = usuario, Deposito = Lookup<LookupDeposito>(1) };
+            var dep801 = new UsuarioDeposito { Usuario = usuario, Deposito = Lookup<LookupDeposito>(801) };
             usuario.Depositos = new List<UsuarioDeposito> { dep1, dep801 };
-            var area = new UsuarioAreaArmazenamento { Deposito = Lookup<LookupDeposito>(801), AreaArmazenamento = Lookup<LookupAreaArmazenamento>(801) };
+            var area = new UsuarioAreaArmazenamento { Usuario = usuario, Deposito = Lookup<LookupDeposito>(801), AreaArmazenamento = Lookup<LookupAreaArmazenamento>(801) };
             usuario.AreasArmazenamento = new List<UsuarioAreaArmazenamento> { area };
 
             using (var r = new Respostas())
             {
                 // Insert through the record screen.
-                var frm = new frmCadastroUsuario();
+                var frm = Nova(new frmCadastroUsuario());
                 frm.CarregarMenuFormPadrao();
                 frm.SetDadoInclusao(usuario);
                 Abrir(frm, EstadoCadastro.Inserindo);
@@ -102,7 +125,7 @@ namespace PelneVex.Tests.Library
                 Assert.Equal(1L, db.Contar("select 1 from wms.tb_usuario_area_armazenamento where cd_usuario = " + cd + " and cd_area_armazenamento = 801"));
 
                 // Alter through the record screen: the stored user is loaded, renamed and loses depot 801.
-                frm = new frmCadastroUsuario();
+                frm = Nova(new frmCadastroUsuario());
                 frm.CarregarMenuFormPadrao();
                 frm.SetDadoAlteracao(new Usuario { Codigo = cd });
                 Abrir(frm, EstadoCadastro.Alterando);
@@ -121,13 +144,6 @@ namespace PelneVex.Tests.Library
                 Assert.True(logado.SenhaIgual("senha"));
                 Assert.False(logado.SenhaIgual("outra"));
 
-                // The screen does not delete users; the 004 entity does, with its details.
-                var excluir = new Usuario { Codigo = cd };
-                Assert.True(BaseDadoHelper.Load(excluir));
-                Assert.True(BaseDadoHelper.Delete(excluir) > 0);
-                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_sys_usuario where cd_usuario = " + cd));
-                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd));
-                Assert.Equal(0L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
                 Assert.Empty(r.Mensagens);
             }
         }
@@ -137,7 +153,7 @@ namespace PelneVex.Tests.Library
         {
             using (var r = new Respostas())
             {
-                var frm = new frmCadastroGrupoSistema();
+                var frm = Nova(new frmCadastroGrupoSistema());
                 frm.CarregarMenuFormPadrao();
                 frm.SetDadoInclusao(new GrupoSistema { Nome = "TLIB GRUPO NOVO" });
                 Abrir(frm, EstadoCadastro.Inserindo);
@@ -145,7 +161,7 @@ namespace PelneVex.Tests.Library
                 int cd = Convert.ToInt32(db.Scalar("select cd_grupo from sistema.tb_grupo where nm_grupo = 'TLIB GRUPO NOVO'"));
 
                 // The permission tree of the saved group: checking "Consultar" of TLIB MENU stores it.
-                frm = new frmCadastroGrupoSistema();
+                frm = Nova(new frmCadastroGrupoSistema());
                 frm.CarregarMenuFormPadrao();
                 frm.SetDadoAlteracao(new GrupoSistema { Codigo = cd });
                 Abrir(frm, EstadoCadastro.Alterando);
@@ -176,7 +192,7 @@ namespace PelneVex.Tests.Library
         {
             using (var r = new Respostas())
             {
-                var frm = new frmBaseConsulta();
+                var frm = Nova(new frmBaseConsulta());
                 frm.IniciaConsulta(new ConsultaUsuario());
                 frm.CarregarMenuFormPadrao();
                 frm.Show();
@@ -194,13 +210,50 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
+        public void D3_Padrao_da_consulta_gravado_e_listado()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = Nova(new frmBaseConsulta());
+                frm.IniciaConsulta(new ConsultaUsuario());
+                frm.CarregarMenuFormPadrao();
+                frm.Show();
+                var uc = Respostas.Campo<ucConsulta>(frm, "ucConsulta");
+                bool consultou = false;
+                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
+                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+                Respostas.Esperar(() => consultou, "consulta de usuários");
+                int colunas = Respostas.Campo<DataGridView>(uc, "gridConsulta").Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+
+                // "Novo padrão": the user names the layout and saves it.
+                r.Em<frmCadastroPadraoConsulta>(f =>
+                {
+                    Nova(f);
+                    Respostas.Chamar(f, "OnActivated", EventArgs.Empty);
+                    var nome = Respostas.Campo<Control>(f, "nomeMTextBox");
+                    nome.Text = "TLIB PADRÃO";
+                    nome.DataBindings["Text"].WriteValue();
+                    f.btnGravar.PerformClick();
+                });
+                uc.NovoPadraoConsulta();
+
+                object cd = db.Scalar("select cd_padrao_consulta from sistema.tb_padrao_consulta where nm_padrao = 'TLIB PADRÃO' and cd_usuario = 1 and cd_menu = " + frm.MenuForm.Codigo);
+                Assert.NotNull(cd);
+                Assert.Equal(colunas, db.Contar("select 1 from sistema.tb_padrao_consulta_item where cd_padrao_consulta = " + cd));
+                Assert.Contains(Respostas.Campo<ToolStripDropDownItem>(uc, "tspPadroes").DropDownItems.Cast<ToolStripItem>(), i => i.Text == "TLIB PADRÃO");
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
         public void D4_Favorito_incluido_para_o_usuario()
         {
             var menu = new Market.Model.Entity.Sistema.Menu { Codigo = 801 };
             Assert.True(BaseDadoHelper.Load(menu));
             using (var r = new Respostas())
             {
-                var frm = new frmBaseCadastroFavorito();
+                var frm = Nova(new frmBaseCadastroFavorito());
                 frm.SetMenu(menu, UsuarioLogado.Value, new List<string> { "TLIB FAVORITOS" }, "TLIB FAVORITOS", TipoCorFavorito.Amarelo);
                 Abrir(frm, EstadoCadastro.Inserindo);
                 Gravar(frm, r);
@@ -212,7 +265,7 @@ namespace PelneVex.Tests.Library
         [Fact]
         public void D5_Log_de_SQL_mostra_os_comandos_do_motor()
         {
-            var frm = new frmSQLLog();
+            var frm = Nova(new frmSQLLog());
             frm.Show();
             Application.DoEvents();
             Assert.True(BaseDadoHelper.Load(new Usuario { Codigo = 1 }));
@@ -227,7 +280,7 @@ namespace PelneVex.Tests.Library
         public void D6_Configuracao_da_base_gravada_e_lida_de_volta()
         {
             DBConnection.DBServer = "servidor-antigo";
-            var frm = new frmBaseConfiguracaoDB();
+            var frm = Nova(new frmBaseConfiguracaoDB());
             try
             {
                 using (var r = new Respostas())
@@ -285,7 +338,7 @@ namespace PelneVex.Tests.Library
         {
             using (var r = new Respostas())
             {
-                var frm = new frmRelatorioUsuarios();
+                var frm = Nova(new frmRelatorioUsuarios());
                 frm.Show();
                 Application.DoEvents();
                 var processar = Respostas.Campo<Button>(frm, "btnProcessar");

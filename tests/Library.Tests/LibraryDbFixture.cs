@@ -32,6 +32,8 @@ delete from sistema.tb_menu where cd_menu between 800 and 899;
 delete from sistema.tb_padrao_consulta_item where cd_padrao_consulta in ( select cd_padrao_consulta from sistema.tb_padrao_consulta where nm_padrao like 'TLIB%' );
 delete from sistema.tb_padrao_consulta where nm_padrao like 'TLIB%';
 delete from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1;
+delete from wms.tb_celula where cd_posicao_deposito between 800 and 899;
+delete from wms.tb_inventario where cd_inventario between 800 and 899;
 delete from wms.tb_area_armazenamento where cd_area_armazenamento between 800 and 899;
 delete from wms.tb_setor where cd_setor between 800 and 899;
 delete from wms.tb_deposito where cd_deposito between 800 and 899;

@@ -10,11 +10,14 @@ namespace PelneVex.Tests.Library
     /// <summary>
     /// Answers the message boxes (001 Msg → MessageBox) that a library screen opens, as the user
     /// would: each one is noted in Mensagens and gets the next queued answer (OK/Yes when none is
-    /// queued). Also pumps the WinForms loop while a screen's worker thread runs.
+    /// queued), and each modal screen the test expects gets its queued action (Em). Also pumps the
+    /// WinForms loop while a screen's worker thread runs.
     /// </summary>
     public sealed class Respostas : IDisposable
     {
         private readonly Queue<DialogResult> fila;
+        private readonly List<KeyValuePair<Type, Action<Form>>> acoes = new List<KeyValuePair<Type, Action<Form>>>();
+        private readonly List<Form> atendidas = new List<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
         public List<string> Mensagens { get; } = new List<string>();
@@ -26,8 +29,24 @@ namespace PelneVex.Tests.Library
             timer.Start();
         }
 
+        /// <summary>Runs the action on the next modal screen of type T that opens.</summary>
+        public Respostas Em<T>(Action<T> acao) where T : Form
+        {
+            acoes.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => acao((T)f)));
+            return this;
+        }
+
         private void responder()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !atendidas.Contains(f)).ToList())
+            {
+                int i = acoes.FindIndex(a => a.Key.IsInstanceOfType(f));
+                if (i < 0) continue;
+                Action<Form> acao = acoes[i].Value;
+                acoes.RemoveAt(i);
+                atendidas.Add(f);
+                acao(f);
+            }
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
             {
                 FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

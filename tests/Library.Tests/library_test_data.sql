@@ -25,3 +25,11 @@ values ( 801, 1 ), ( 801, 3 );
 -- One department, so the product-category filter (005 ucFiltroEM) of the stock searches has a list.
 insert into produto.tb_depto ( cd_depto, nr_depto, nm_depto )
 values ( 801, 801, 'TLIB DEPTO' );
+
+-- An inventory and a cell of depot 801, for the searches whose inventory and cell filters are required.
+insert into wms.tb_inventario ( cd_inventario, cd_deposito, cd_setor, tp_inventario, tp_situacao )
+values ( 801, 801, 801, 0, 0 );
+
+insert into wms.tb_celula ( cd_posicao_deposito, tp_posicao_deposito, tp_situacao, cd_deposito, nr_rua, tp_lado, nr_nivel, nr_coluna,
+                            cd_setor, cd_tipo_armazenamento, tp_classificacao_giro )
+values ( 801, 0, 0, 801, 99, 'A', 1, 1, 801, 801, 0 );

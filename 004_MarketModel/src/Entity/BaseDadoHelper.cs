@@ -9,20 +9,26 @@ using Market.Lib.Persistence.Database.SGDB;
 namespace Market.Model.Entity
 {
     /// <summary>
-    /// Operações de banco e de mapeamento sobre os objetos do modelo, executadas pelo mecanismo de persistência (003).
+    /// Operações de banco e de mapeamento sobre os objetos do modelo. As de banco passam pela regra de negócio do tipo
+    /// (Business.BusinessController), que as executa pelo mecanismo de persistência (003).
     /// </summary>
     public static class BaseDadoHelper
     {
         #region Persistência
 
+        private static Market.Model.Business.Entity.BaseBusinessEntity business(IBaseDado dado)
+        {
+            return Market.Model.Business.BusinessController.CreateBusinessEntity(dado.GetType());
+        }
+
         public static bool Load(this IBaseDado dado, bool filterOnlyPK = true, IConnection connection = null, LoaderParams pars = null)
         {
-            return DatabaseLoader.Load(dado, filterOnlyPK, connection, pars);
+            return business(dado).Load(dado, connection, filterOnlyPK, pars);
         }
 
         public static void LoadDetails(this IBaseDado dado, string propertyName = null, IConnection connection = null)
         {
-            DatabaseLoader.LoadDetails(dado, connection, propertyName);
+            business(dado).LoadDetails(dado, connection, propertyName);
         }
 
         /// <summary>
@@ -30,22 +36,22 @@ namespace Market.Model.Entity
         /// </summary>
         public static int Persist(this IBaseDado dado, IConnection connection = null, bool useTransaction = true, IBaseDado anterior = null, PersistParams pars = null)
         {
-            return DatabasePersist.Persist(dado, anterior, connection, useTransaction, pars);
+            return business(dado).Persist(dado, connection, useTransaction, anterior, pars);
         }
 
         public static int Insert(this IBaseDado dado, IConnection connection = null, bool useTransaction = true, PersistParams pars = null)
         {
-            return DatabasePersist.Insert(dado, connection, useTransaction, pars);
+            return business(dado).Insert(dado, connection, useTransaction, pars);
         }
 
         public static int Update(this IBaseDado dado, IConnection connection = null, bool useTransaction = true, PersistParams pars = null)
         {
-            return DatabasePersist.Update(dado, connection, useTransaction, pars);
+            return business(dado).Update(dado, connection, useTransaction, pars);
         }
 
         public static int Delete(this IBaseDado dado, IConnection connection = null, bool useTransaction = true, PersistParams pars = null)
         {
-            return DatabasePersist.Delete(dado, connection, useTransaction, pars);
+            return business(dado).Delete(dado, connection, useTransaction, pars);
         }
 
         #endregion

@@ -197,6 +197,8 @@ namespace Market.Base.Forms.ViewCollector
             //Carrega os dados filhos.
             if (BaseDadoHelper.Load(bdsPrincipal.Current as IBaseDado, true))
             {
+                // Mono's bindings do not follow PropertyChanged: the loaded values are pushed to the controls here.
+                bdsPrincipal.ResetBindings(false);
                 setEstadoCadastro(EstadoCadastroCollector.Alterando);
             }
             else

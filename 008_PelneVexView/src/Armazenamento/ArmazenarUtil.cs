@@ -19,7 +19,7 @@ namespace PelneVex.View.Armazenamento
         /// <summary>
         /// Only cells with pallet storage need an assigned pallet. If none is assigned, the
         /// operator is asked for an empty pallet, and the cell counts as ready only if that form
-        /// returns ok. Other cells are always ready.
+        /// returns Concluir. Other cells are always ready.
         /// </summary>
         public static bool CelulaPreparadaParaArmazenar(Celula celula)
         {

@@ -85,7 +85,7 @@ namespace PelneVex.View.Armazenamento
             try
             {
                 BaseDadoHelper.Update(getPaleteArmazenar());
-                // Returning CANCELAR is set only when Update succeeds; on a BusinessException the
+                // Returning Concluir is set only when Update succeeds; on a BusinessException the
                 // message is shown and the form still closes.
                 RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
             }

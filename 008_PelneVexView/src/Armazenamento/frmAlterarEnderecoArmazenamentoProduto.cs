@@ -100,7 +100,7 @@ namespace PelneVex.View.Armazenamento
 
             try
             {
-                // ObjRetorno and CANCELAR are set only when the business call returns true; on
+                // ObjRetorno and Concluir are set only when the business call returns true; on
                 // false or on an exception the form closes without a return object, so the caller
                 // keeps its old cell.
                 if (BusinessPaleteArmazenar.AlterarEnderecoArmazenamentoProdutos(getPaleteArmazenar(), getCelulaAtual(), obj, getDefaultConnection()))

@@ -52,7 +52,7 @@ namespace PelneVex.View.Armazenamento
             // Assumes the loaded box has a code; a null code throws here.
             lblTituloInferior.Text = getCaixa().Codigo.Value.ToString();
 
-            // Leaving without a valid scan reports Continuar, so the caller can tell the put-away
+            // Leaving without a valid scan reports Nenhum, so the caller can tell the put-away
             // was not confirmed.
             RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum;
         }
@@ -70,7 +70,7 @@ namespace PelneVex.View.Armazenamento
             }
 
 
-            // Set before the update, so the caller gets AcaoEscolhida_1 even when the update
+            // Set before the update, so the caller gets Concluir even when the update
             // raises a business error.
             RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
 

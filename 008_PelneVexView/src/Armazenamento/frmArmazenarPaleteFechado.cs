@@ -46,7 +46,7 @@ namespace PelneVex.View.Armazenamento
                 return;
             }
 
-            if (!MsgC.Confirmar("LOCAL CORRETO", "Armazene o palete " + this.Codigo + " nesta célula! Confirmar armazenamento?", "SIM", "NÃO"
+            if (!MsgC.Confirmar("LOCAL CORRETO", "Armazene o palete " + this.getPaleteArmazenar().CdPalete + " nesta célula! Confirmar armazenamento?", "SIM", "NÃO"
                 , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Confirmar
                 , Market.Base.Forms.Componentes.Button.Repository.RepositoryMButton.TipoBtn.Voltar))
                 return;

@@ -83,7 +83,7 @@ namespace PelneVex.View.Armazenamento
                 foreach (PaleteArmazenarItensCelula item in lstItens)
                 {
                     // When a destination pallet is required, any return other than
-                    // PosicaoDepositoAlterada stops the whole loop, leaving the remaining items
+                    // Concluir stops the whole loop, leaving the remaining items
                     // unprocessed.
                     if (item.InformarPaleteDestino)
                     {
@@ -100,7 +100,7 @@ namespace PelneVex.View.Armazenamento
                     else
                         ret = MWMS.ShowFrm.ArmazenarProduto(this.getPalete(), this.getCelula(), item);
 
-                    // Cancelou and NaoExisteProximo both end the loop; any other result moves on
+                    // Voltar and NaoLocalizado both end the loop; any other result moves on
                     // to the next item.
                     switch (ret.Tipo)
                     {

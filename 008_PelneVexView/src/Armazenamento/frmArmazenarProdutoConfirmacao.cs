@@ -115,7 +115,7 @@ namespace PelneVex.View.Armazenamento
                     return;
                 }
 
-                // AcaoEscolhida_2 tells the caller only part of the quantity was stored.
+                // Gravar (instead of Concluir) tells the caller only part of the quantity was stored.
                 RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Gravar;
 
                 try

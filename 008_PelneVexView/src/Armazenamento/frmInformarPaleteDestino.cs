@@ -58,7 +58,7 @@ namespace PelneVex.View.Armazenamento
                 }
 
                 // Only the chosen code is recorded; the caller reads CdPaleteDestino after the
-                // form closes with Fechar.
+                // form closes with Concluir.
                 getPaleteArmazenarItensCelula().CdPaleteDestino = pallet.Codigo;
                 RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                 Close();

@@ -64,7 +64,7 @@ namespace PelneVex.View.Armazenamento
                     // again. A BusinessException is shown and also keeps the form open.
                     if (BusinessPaleteArmazenarItensCelula.VincularPaleteVazioCelula(getCelula(), pallet, UsuarioLogado.Value, null))
                     {
-                        // The form closes with Fechar only after the link succeeds.
+                        // The form closes with Concluir only after the link succeeds.
                         RetornoForm.Tipo = TipoRetornoColetor.Concluir;
                         Close();
                     }

@@ -38,7 +38,7 @@ namespace PelneVex.View.Ressuprimento
 
         /// <summary>
         /// Asks the server for the operator's next pallet, one at a time, and shows each one. The
-        /// loop keeps going while each pallet screen returns Ok. It stops when the server has no
+        /// loop keeps going while each pallet screen returns Concluir. It stops when the server has no
         /// pallet left or the operator leaves a screen any other way. This form always closes
         /// afterwards.
         /// </summary>

@@ -78,9 +78,9 @@ namespace PelneVex.View.Ressuprimento
 
             try
             {
-                // RetornoForm becomes Ok only when the update touched at least one row. The form
-                // closes whatever the outcome, and in frmRessuprir any result other than Ok ends
-                // the loop.
+                // RetornoForm becomes Concluir only when the update touched at least one row. The
+                // form closes whatever the outcome, and in frmRessuprir any result other than
+                // Concluir ends the loop.
                 if (BaseDadoHelper.Update(getRessuprirPalete(), null, true, null) > 0)
                 {
                     this.RetornoForm.Tipo = TipoRetornoColetor.Concluir;

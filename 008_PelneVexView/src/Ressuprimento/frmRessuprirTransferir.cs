@@ -73,10 +73,12 @@ namespace PelneVex.View.Ressuprimento
             catch (BusinessException excBusiness)
             {
                 MsgC.Erro(excBusiness);
+                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Erro;
             }
 
-            // The form closes after both success and a business error, but not after a wrong scan
-            // or a declined confirmation.
+            // The form closes after both success and a business error (Erro: frmRessuprirEndereco
+            // stays open to scan the pallet again), but not after a wrong scan or a declined
+            // confirmation.
             Close();
         }
 

@@ -60,8 +60,8 @@ namespace PelneVex.View.Separacao
                 return;
             }
 
-            // Sim tells the caller the box was found; the "Não encontrou?" button returns Nao
-            // instead.
+            // Concluir tells the caller the box was found; the "Não encontrou?" button returns
+            // NaoLocalizado instead.
             RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             Close();
         }

@@ -89,7 +89,7 @@ namespace PelneVex.View.Separacao
 
             this.RetornoForm = SeparacaoFrmUtil.SepararItemPaleteMisto(getSeparar(), getPaleteSeparacao());
 
-            // On ERRO_SEM_ACERTO or NULO the form stays open so the operator can scan again; any
+            // On Erro or Nenhum the form stays open so the operator can scan again; any
             // other result closes it and goes back to the caller.
             if (this.RetornoForm.Tipo != TipoRetornoColetor.Erro &&
                 this.RetornoForm.Tipo != TipoRetornoColetor.Nenhum)
@@ -114,7 +114,7 @@ namespace PelneVex.View.Separacao
 
         private void btnEncerrarSeparacaoPL_Click(object sender, EventArgs e)
         {
-            // When the pallet is closed, returning ENCERRADO ends the caller's item loop.
+            // When the pallet is closed, returning Encerrar ends the caller's item loop.
             if (SeparacaoFrmUtil.EncerrarPaleteSeparacao(getPaleteSeparacao(), getSeparar().Separacao))
             {
                 this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;

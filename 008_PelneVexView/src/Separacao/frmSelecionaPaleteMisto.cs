@@ -108,9 +108,8 @@ namespace PelneVex.View.Separacao
 
             long? cdUltimaCelulaSepararBipada = null;
 
-            // Fetches batches until an item gives a result other than CANCELADO or PULADO, or
-            // until nothing is left. If every item in a batch is skipped, the same items can come
-            // back in the next fetch.
+            // Fetches batches until an item gives a result other than Concluir (picked) or
+            // NaoLocalizado (not found), or until nothing is left.
             while (true)
             {
                 lstSeparacao = BusinessSeparar.GetListSeparar(getSeparacao(), cdSetor,
@@ -138,8 +137,8 @@ namespace PelneVex.View.Separacao
                     cdSetor = sep.CdSetor;
 
                     // When the item is in the cell just handled, it is picked directly without
-                    // asking for the location again. The cell is only recorded after a CANCELADO
-                    // or PULADO result, because any other result leaves the loop first.
+                    // asking for the location again. The cell is only recorded after a Concluir
+                    // or NaoLocalizado result, because any other result leaves the loop first.
                     if (cdUltimaCelulaSepararBipada.HasValue)
                     {
                         if (cdUltimaCelulaSepararBipada.Value == sep.CdCelula)
@@ -158,7 +157,7 @@ namespace PelneVex.View.Separacao
 
                     
 
-                    if (retornoSeparacao.Tipo != TipoRetornoColetor.Cancelar &&
+                    if (retornoSeparacao.Tipo != TipoRetornoColetor.Concluir &&
                         retornoSeparacao.Tipo != TipoRetornoColetor.NaoLocalizado)
                     {
                         break;
@@ -166,9 +165,9 @@ namespace PelneVex.View.Separacao
                     cdUltimaCelulaSepararBipada = sep.CdCelula;
                 }
 
-                // A result other than CANCELADO or PULADO ends the fetching.
+                // A result other than Concluir or NaoLocalizado ends the fetching.
                 if (retornoSeparacao != null &&
-                    retornoSeparacao.Tipo != TipoRetornoColetor.Cancelar &&
+                    retornoSeparacao.Tipo != TipoRetornoColetor.Concluir &&
                     retornoSeparacao.Tipo != TipoRetornoColetor.NaoLocalizado)
                 {
                     break;

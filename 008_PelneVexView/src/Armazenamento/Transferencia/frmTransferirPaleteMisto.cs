@@ -64,7 +64,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
                 var retForm = PelneVex.Controller.MWMS.ShowFrm.TransferenciaPaleteMistoOpcoes(transfPaleteMisto);
 
-                // This form stays open only when the options screen returns Sair, so staff can
+                // This form stays open only when the options screen returns Voltar, so staff can
                 // scan another pallet.
                 if (retForm.Tipo != TipoRetornoColetor.Voltar)
                 {

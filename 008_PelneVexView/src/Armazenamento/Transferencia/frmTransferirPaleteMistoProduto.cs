@@ -63,9 +63,9 @@ namespace PelneVex.View.Armazenamento.Transferencia
                     return;
                 }
 
-                // This screen stays open only while the product screen reports it is still open;
-                // any other result ends the flow here.
-                if (MWMS.ShowFrm.TransferenciaPaleteMistoProdutoCaptura(getTransferenciaPosicaoPaleteMisto(), posDeposito).Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum)
+                // This screen stays open only when the operator came back from the product screen
+                // (Voltar); any other result ends the flow here.
+                if (MWMS.ShowFrm.TransferenciaPaleteMistoProdutoCaptura(getTransferenciaPosicaoPaleteMisto(), posDeposito).Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Voltar)
                 {
                     this.Close();
                 }

@@ -61,9 +61,9 @@ namespace PelneVex.View.Armazenamento.Transferencia
                 }
 
                 Market.Base.Forms.Functions.Forms.RetornoFrmColetor ret = MWMS.ShowFrm.TransferenciaPaleteMistoProdutoDados(transItemPR, this.CodigoBarras, this.CodigoBarrasCaixa);
-                // Unlike the position screen, an error result also keeps this screen open so the
+                // A cancelled data screen (or an error result) keeps this screen open so the
                 // operator can scan again.
-                if (ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum &&
+                if (ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Cancelar &&
                         ret.Tipo != Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Erro)
                 {
                     this.Close();

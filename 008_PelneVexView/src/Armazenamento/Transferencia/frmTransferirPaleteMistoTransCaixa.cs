@@ -46,9 +46,9 @@ namespace PelneVex.View.Armazenamento.Transferencia
                 // carries the TipoProcesso.
                 var vRetForm = MWMS.ShowFrm.TransferenciaPaleteMistoAddCaixaConfirmar(GetTransferenciaPosicaoPaleteMisto(), vCelula);
 
-                // The form closes unless confirmation returns Erro, so the user can scan another
-                // cell after an error.
-                if (vRetForm.Tipo != TipoRetornoColetor.Erro)
+                // The form closes unless the operator came back from the confirmation (Voltar), so
+                // the user can scan another cell after an error.
+                if (vRetForm.Tipo != TipoRetornoColetor.Voltar)
                 {
                     this.Close();
                 }

@@ -1392,10 +1392,8 @@ namespace PelneVex.Controller
     /// <returns></returns>
     public RetornoFrmColetor TransferenciaPaleteMistoProdutoCaptura(TransferenciaPosicaoPaleteMisto transferenciaPosicaoPaleteMisto, PosicaoDeposito posicaoDeposito)
     {
-      // The result starts as a fresh RetornoFrmColetor and is never reassigned below: the three
-      // calls show their screens but their own return values are dropped. So the caller always
-      // gets this default object, whatever the user did on the capture screen. A Tipo other than
-      // Palete, Celula or Caixa shows nothing and also returns the default.
+      // The result is the capture screen's own; a Tipo other than Palete, Celula or Caixa shows
+      // nothing and returns the default.
       RetornoFrmColetor retorno = new RetornoFrmColetor();
 
       // The position type picks the second-level header and its query screen: a pallet gets "PL"
@@ -1404,7 +1402,7 @@ namespace PelneVex.Controller
       // runtime type of posicaoDeposito. If they disagree, the cast throws InvalidCastException.
       if (posicaoDeposito.Tipo == TipoPosicaoDeposito.Palete)
       {
-        FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
+        retorno = FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
         new ParamsCapturaNivel2Coletor<frmConsultaSaldoPalete, frmConsultaSaldoPalete>()
         {
           Nivel1Sigla = "PL",
@@ -1418,7 +1416,7 @@ namespace PelneVex.Controller
       }
       else if (posicaoDeposito.Tipo == TipoPosicaoDeposito.Celula)
       {
-        FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
+        retorno = FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
         new ParamsCapturaNivel2Coletor<frmConsultaSaldoPalete, frmConsultaCelulaItens>()
         {
           Nivel1Sigla = "PL",
@@ -1432,7 +1430,7 @@ namespace PelneVex.Controller
       }
       else if (posicaoDeposito.Tipo == TipoPosicaoDeposito.Caixa)
       {
-        FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
+        retorno = FormUtils.Collector.ShowCapturaCdBarraNivel<frmTransferirPaleteMistoProdutoCaptura>(
         new ParamsCapturaNivel2Coletor<frmConsultaSaldoPalete, frmConsultaSaldoCaixa>()
         {
           Nivel1Sigla = "PL",

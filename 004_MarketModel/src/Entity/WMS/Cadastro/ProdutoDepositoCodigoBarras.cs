@@ -51,7 +51,7 @@ namespace Market.Model.Entity.WMS.Cadastro
         /// True when the code identifies a box or package rather than a single unit; defaults to
         /// false.
         /// </summary>
-        [Market.Lib.Persistence.Database.Map.Field(Name = "is_caixa", Description = "Indica se o código de barras se refere a uma caixa/embalagem", Domain = typeof(DmBooleano), NotNull = true)]
+        [Market.Lib.Persistence.Database.Map.Field(Name = "is_caixa", Description = "Indica se o código de barras se refere a uma caixa/embalagem", Domain = typeof(DmBoolean), NotNull = true)]
         [Market.Lib.Persistence.Database.Map.FieldView(DisplayText = "É Caixa?")]
         public bool Caixa
         {

@@ -95,8 +95,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
                         return false;    
                         
                     armazenarDado.CelulaPaleteFechado = new Celula();
-                    // The cell code is read as an int from the function result.
-                    armazenarDado.CelulaPaleteFechado.Codigo = DataTableHelper.GetInt(vTable, "cd_celula");
+                    armazenarDado.CelulaPaleteFechado.Codigo = DataTableHelper.GetInt64(vTable, "cd_celula");
                     vRetorno =  armazenarDado.CelulaPaleteFechado.Load();
                 }
             return vRetorno;

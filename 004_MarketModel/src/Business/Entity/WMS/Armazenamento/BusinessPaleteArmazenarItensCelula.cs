@@ -43,9 +43,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
                 if (DataTableHelper.Vazio(vTable))
                    return null;
 
-                // The value is read as an int and widened to long, so it only holds codes that fit
-                // in an int.
-                return (long)DataTableHelper.GetInt(vTable, "cd_posicao_deposito");
+                return DataTableHelper.GetInt64(vTable, "cd_posicao_deposito");
             }
         }
 
