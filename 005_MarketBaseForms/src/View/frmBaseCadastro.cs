@@ -257,8 +257,8 @@ namespace Market.Base.Forms.View {
 
         /// <summary>
         /// Passing null asks the subclass to build a new instance through criarInstanciaDado, whose
-        /// base version returns null. Either way, bdsPrincipal is cleared and rebound to the new
-        /// object.
+        /// base version returns null. Either way, bdsPrincipal is rebound to the new object (setting
+        /// DataSource replaces the list; Clear() throws under Mono when a detail list is bound to it).
         /// </summary>
         protected void iniciaDado( IBaseDado dadoPadrao = null ) {  //permite iniciar o dado como um parâmetro pre-instaciado, ou se não, ele cria uma nova instância.
             dado = null;
@@ -267,7 +267,6 @@ namespace Market.Base.Forms.View {
             }else{
                 dado = dadoPadrao;
             }
-            bdsPrincipal.Clear();
             bdsPrincipal.DataSource = dado;
         }
         #endregion
@@ -359,6 +358,7 @@ namespace Market.Base.Forms.View {
             // If a record is found for the key, the form edits it. Otherwise the same typed key
             // starts a new insert.
             if (BaseDadoHelper.Load(bdsPrincipal.Current as IBaseDado)) {
+                bdsPrincipal.ResetBindings(false); // Mono refreshes bound boxes only on a reset
                 setEstadoCadastro(EstadoCadastro.Alterando);
             }else
                 setEstadoCadastro(EstadoCadastro.Inserindo);

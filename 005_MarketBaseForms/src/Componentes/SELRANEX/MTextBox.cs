@@ -343,8 +343,9 @@ namespace Market.Base.Forms.Componentes.SELRANEX
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // The title label is disposed together with the box, whatever the value of disposing.
-            if (selranex.LabelTitulo != null)
+            // The title label is disposed together with the box (not from the finalizer, where
+            // disposing a control crashes Mono).
+            if (disposing && selranex.LabelTitulo != null)
             {
                 selranex.LabelTitulo.Dispose();
             }

@@ -124,7 +124,7 @@ namespace Market.Model.Search.WMS.Processo
                                                qt_saldo_tr_dif
                                            from wms.vw_saldo_wms_vs_erp s
                                            where ( (qt_saldo_dif <> 0) or ( qt_saldo_tr_dif <> 0) )
-                            ) w" + (EM.GetFiltro().Trim() != string.Empty || Pesquisa.GetFiltro().Trim() != "" ? " inner join produto.tb_produto p on (p.nr_produto = w.nr_produto) " : "") +  ((Sql != "") ? " where " : "") + Sql + "order by w.nm_produto ";
+                            ) w" + (EM.GetFiltro().Trim() != string.Empty || Pesquisa.GetFiltro().Trim() != "" ? " inner join produto.tb_produto p on (p.nr_produto = w.nr_produto) " : "") +  ((Sql != "") ? " where " : "") + Sql + " order by w.nm_produto ";
 
             
         }
