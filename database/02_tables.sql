@@ -690,7 +690,7 @@ create table if not exists sistema.tb_menu (
     is_separador_acima boolean not null default false,
     is_indisponivel boolean not null default false,
     ds_link_help varchar(1000) not null,
-    is_uso_sistema boolean,
+    is_uso_sistema boolean not null default false,
     primary key (cd_menu)
 );
 

@@ -16,6 +16,11 @@ namespace Market.Base.Forms.ViewCollector
     {
         private int tentativas = 0;
 
+        /// <summary>
+        /// Set while the password box holds the stored (already hashed) password of a restart.
+        /// </summary>
+        private bool senhaReinicio = false;
+
         public frmBaseCollectorLogin()
         {
             InitializeComponent();
@@ -84,6 +89,7 @@ namespace Market.Base.Forms.ViewCollector
                 {
                     txtLogin.Text = ar.Login;
                     txtSenha.Text = Lib.Functions.Crypt.Descriptografar(ar.Senha);
+                    senhaReinicio = true;
 
                     chkLembrar.Checked = true;
 
@@ -233,7 +239,11 @@ namespace Market.Base.Forms.ViewCollector
                 return false;
             }
 
-            if (!((Usuario) UsuarioLogado.Value).SenhaIgual(txtSenha.Text))
+            // After a restart the box holds the stored hash, which is compared as it is.
+            bool senhaOk = senhaReinicio ? txtSenha.Text == ((Usuario) UsuarioLogado.Value).Senha
+                                         : ((Usuario) UsuarioLogado.Value).SenhaIgual(txtSenha.Text);
+            senhaReinicio = false;
+            if (!senhaOk)
             {
                 UsuarioLogado.Value = null;
 

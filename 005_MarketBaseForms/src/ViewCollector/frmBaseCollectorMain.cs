@@ -448,7 +448,11 @@ namespace Market.Base.Forms.ViewCollector
 
         private void lblOp_Click(object sender, EventArgs e)
         {
+            // A failed or cancelled change leaves the operator who was logged in.
+            UsuarioLogado anterior = UsuarioLogado.Value;
             criarInstanciaLogin().ShowDialog();
+            if (UsuarioLogado.Value == null)
+                UsuarioLogado.Value = anterior;
         }
 
         private void lblDeposito_Click(object sender, EventArgs e)

@@ -345,7 +345,7 @@ namespace Market.Base.Forms.Componentes.SELRANEX
         {
             // The title label is disposed together with the box (not from the finalizer, where
             // disposing a control crashes Mono).
-            if (disposing && selranex.LabelTitulo != null)
+            if (disposing && selranex != null && selranex.LabelTitulo != null)
             {
                 selranex.LabelTitulo.Dispose();
             }
