@@ -98,26 +98,42 @@ namespace Market.Base.Forms.ViewCollector
             string[] textos = { param.Opcao1, param.Opcao2, param.Opcao3 };
             RepositoryMButton.TipoBtn[] tipos = { param.TipoOpcao1, param.TipoOpcao2, param.TipoOpcao3 };
 
-            int visiveis = 0;
             for (int i = 0; i < botoes.Length; i++)
-            {
                 botoes[i].Visible = !string.IsNullOrEmpty(textos[i]);
-                if (botoes[i].Visible) visiveis++;
-            }
 
-            int top = ClientSize.Height - visiveis * (ALTURA_BOTAO + ESPACO);
             for (int i = 0; i < botoes.Length; i++)
             {
                 if (!botoes[i].Visible) continue;
                 botoes[i].SELRANEXButton.Tipo = tipos[i];
                 botoes[i].Text = textos[i];
-                botoes[i].Bounds = new Rectangle(ESPACO, top, ClientSize.Width - 2 * ESPACO, ALTURA_BOTAO);
                 botoes[i].TabIndex = i;
+            }
+            posicionarBotoes();
+            ActiveControl = btnOpcao1.Visible ? btnOpcao1 : null;
+        }
+
+        /// <summary>
+        /// Runs again once the collector base has given the window its size on Load (under Mono the
+        /// client area is still the auto-scaled one when SetParamsForm runs).
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            posicionarBotoes();
+        }
+
+        private void posicionarBotoes()
+        {
+            MButton[] botoes = { btnOpcao1, btnOpcao2, btnOpcao3 };
+            int visiveis = Array.FindAll(botoes, b => b.Visible).Length;
+            int top = ClientSize.Height - visiveis * (ALTURA_BOTAO + ESPACO);
+            foreach (MButton botao in botoes)
+            {
+                if (!botao.Visible) continue;
+                botao.Bounds = new Rectangle(ESPACO, top, ClientSize.Width - 2 * ESPACO, ALTURA_BOTAO);
                 top += ALTURA_BOTAO + ESPACO;
             }
-
             lblMensagem.Height = ClientSize.Height - visiveis * (ALTURA_BOTAO + ESPACO) - lblMensagem.Top - ESPACO;
-            ActiveControl = btnOpcao1.Visible ? btnOpcao1 : null;
         }
 
         private static Icon getIcone(TipoMsg tipo)
