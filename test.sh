@@ -28,6 +28,7 @@ for dll in tests/*/bin/Debug/*.Tests.dll; do
   xml=$(mktemp); 
   # the program is Brazilian: its date boxes expect the pt-BR culture
   LANG=pt_BR.UTF-8 timeout -k 30 1500 xvfb-run -a mono "$runner" "$dll" -xml "$xml" -noshadow -parallel none || rc=1
+  grep -q '<assembly ' "$xml" || { echo "$dll: no result (crashed or timed out)"; failed=$((failed + 1)); }
   p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   e=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0})); rm -f "$xml"
