@@ -103,13 +103,13 @@ namespace Market.Base.Forms.ViewCollector
 
             for (int i = 0; i < botoes.Length; i++)
             {
-                if (!botoes[i].Visible) continue;
+                if (string.IsNullOrEmpty(textos[i])) continue;
                 botoes[i].SELRANEXButton.Tipo = tipos[i];
                 botoes[i].Text = textos[i];
                 botoes[i].TabIndex = i;
             }
             posicionarBotoes();
-            ActiveControl = btnOpcao1.Visible ? btnOpcao1 : null;
+            ActiveControl = !string.IsNullOrEmpty(textos[0]) ? btnOpcao1 : null;
         }
 
         /// <summary>
