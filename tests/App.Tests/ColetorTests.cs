@@ -151,7 +151,7 @@ namespace PelneVex.Tests.App
             try
             {
                 string[] topo;
-                using (var dt = db.Connection.ExecuteDataTable("select nm_menu from sistema.tb_menu where tp_modulo_sistema = 5 and cd_menu_pai is null and not coalesce(is_uso_sistema, false) order by nr_ordem"))
+                using (var dt = db.Connection.ExecuteDataTable("select nm_menu from sistema.tb_menu where tp_modulo_sistema = 5 and cd_menu_pai is null and is_uso_sistema = false order by nr_ordem"))
                     topo = dt.Rows.Cast<System.Data.DataRow>().Take(5).Select((r, i) => " " + (i + 1) + " - " + r[0]).ToArray();
                 Assert.Equal(topo, Botoes(main));
 
@@ -283,6 +283,101 @@ namespace PelneVex.Tests.App
                 Assert.Contains("PelneVex.View.Armazenamento.frmArmazenar", script);
             }
             finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void P5_CadastroDeMenu_IncluiAlteraExclui_MenuPrincipalRecarrega()
+        {
+            var main = Iniciar("ADMIN", "ADMIN");
+            var abertos = new System.Collections.Generic.List<Form>();
+            try
+            {
+                // Menus are changed on the central base only.
+                DBConnection.Value.StrConnectionCenter = "Server=127.0.0.1;Port=" + TestDb.Port + ";Database=" + TestDb.Database + ";User Id=postgres;";
+                Func<Form, string> estado = f =>
+                {
+                    // Without a window manager (Xvfb) the window is never activated, and the
+                    // upkeep form prepares itself on its first activation.
+                    if (Operador.Campo<object>(f, "estadoCadastro").ToString() == "Nenhum")
+                    {
+                        abertos.Add(f);
+                        Operador.Chamar(f, "frmBaseCadastro_Activated", f, EventArgs.Empty);
+                    }
+                    return Operador.Campo<object>(f, "estadoCadastro").ToString();
+                };
+                // Gravar's own path (gravarThread), run on this thread instead of a new one.
+                Action<Form> gravar = f =>
+                {
+                    Operador.Campo<BindingSource>(f, "bdsPrincipal").ResetBindings(false);
+                    Operador.Chamar(f, "gravarThread");
+                    Assert.Equal("EmEspera", estado(f));
+                };
+
+                // Include a top-level entry (the top level holds four).
+                using (var op = new Operador(Operador.Em<Market.Base.Forms.View.Menu.frmBaseCadastroMenu>(f =>
+                       {
+                           Operador.Esperar(() => estado(f) == "EmEspera");
+                           var menu = new Menu();
+                           Operador.Chamar(f, "iniciaDado", menu);
+                           Operador.Chamar(f, "setEstadoCadastro", Market.Base.Forms.View.EstadoCadastro.Inserindo);
+                           Operador.Esperar(() => menu.ModuloSistema == ModuloSistema.WMSColetor);
+                           menu.Nome = menu.NomeReduzidoFavorito = "TESTE P5";
+                           menu.Form = "PelneVex.View.Manutencao.Cadastro.frmAbrirCadastroCelula";
+                           menu.LinkHelp = "-";
+                           menu.Ordem = 50;
+                           gravar(f);
+                           f.Close();
+                       })))
+                {
+                    Operador.Chamar(main, "cadastroMenuToolStripMenuItem_Click", main, EventArgs.Empty);
+                    Assert.Empty(op.Inesperadas);
+                }
+                Assert.Equal(" 5 - TESTE P5", Botoes(main).Last());
+                int codigo = Convert.ToInt32(db.Scalar("select cd_menu from sistema.tb_menu where nm_menu = 'TESTE P5' and tp_modulo_sistema = 5"));
+
+                // Alter: loaded by its code and renamed.
+                using (var op = new Operador(Operador.Em<Market.Base.Forms.View.Menu.frmBaseCadastroMenu>(f =>
+                       {
+                           Operador.Esperar(() => estado(f) == "EmEspera");
+                           var menu = new Menu { Codigo = codigo };
+                           Operador.Chamar(f, "iniciaDado", menu);
+                           Operador.Chamar(f, "CarregarDado");
+                           Assert.Equal("Alterando", estado(f));
+                           menu.Nome = "TESTE P5 ALTERADO";
+                           gravar(f);
+                           f.Close();
+                       })))
+                {
+                    Operador.Chamar(main, "cadastroMenuToolStripMenuItem_Click", main, EventArgs.Empty);
+                    Assert.Empty(op.Inesperadas);
+                }
+                Assert.Equal(" 5 - TESTE P5 ALTERADO", Botoes(main).Last());
+
+                // Delete: confirmed; its delete script goes to the clipboard.
+                using (var op = new Operador())
+                {
+                    op.Responder(Operador.Em<Market.Base.Forms.View.Menu.frmBaseCadastroMenu>(f =>
+                    {
+                        Operador.Esperar(() => estado(f) == "EmEspera");
+                        Operador.Chamar(f, "iniciaDado", new Menu { Codigo = codigo });
+                        Operador.Chamar(f, "CarregarDado");
+                        Assert.True((bool)Operador.Chamar(f, "Excluir", new object[] { null }));
+                        f.Close();
+                    }), op.MessageBoxSim(), op.MessageBoxSim());
+                    Operador.Chamar(main, "cadastroMenuToolStripMenuItem_Click", main, EventArgs.Empty);
+                    Assert.Empty(op.Inesperadas);
+                }
+                Assert.Equal(0L, Convert.ToInt64(db.Scalar("select count(*) from sistema.tb_menu where cd_menu = " + codigo)));
+                Assert.Contains(codigo.ToString(), Clipboard.GetText());
+                Assert.Equal(4, Botoes(main).Length);
+            }
+            finally
+            {
+                // The main window leaves the upkeep windows it opened undisposed.
+                abertos.ForEach(f => f.Dispose());
+                main.Dispose();
+                db.Connection.ExecuteNonQuery("delete from sistema.tb_menu where nm_menu like 'TESTE P5%'");
+            }
         }
     }
 }

@@ -94,10 +94,25 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
             return bds;
         }
 
+        /// <summary>
+        /// Runs the action on the top window of type T once it is ready: the window is not closing,
+        /// and the condition holds (the step before it has finished). Until then the answer waits
+        /// (an answer may be tried while the window's previous handler is still running).
+        /// </summary>
+        private static Func<Form, bool> Quando<T>(Func<T, bool> pronto, Action<T> acao) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T) || f.DialogResult != DialogResult.None || !pronto((T)f)) return false;
+                acao((T)f);
+                return true;
+            };
+        }
+
         /// <summary>On a collector list: puts the row on the one that meets the condition and presses Selecionar.</summary>
         private static Func<Form, bool> Selecionar<T, TLinha>(Func<TLinha, bool> linha) where T : Form
         {
-            return Operador.Em<T>(f =>
+            return Quando<T>(f => true, f =>
             {
                 var bds = Linhas(f);
                 bds.Position = bds.IndexOf(bds.Cast<TLinha>().First(linha));
@@ -106,25 +121,36 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
         }
 
         /// <summary>On a capture screen: scans the barcode (code + check digit) and presses Enter.</summary>
-        private Func<Form, bool> Bipar<T>(long posicao) where T : Form
+        private Func<Form, bool> Bipar<T>(long posicao, Func<T, bool> pronto = null) where T : Form
         {
             string barra = posicao.ToString() + db.Scalar("select nr_digito_verificador from wms.tb_posicao_deposito where cd_posicao_deposito = " + posicao);
-            return Operador.Em<T>(f =>
+            return Quando<T>(pronto ?? (f => true), f =>
             {
                 Operador.Campo<Control>(f, "txtCodBarra").Text = barra;
                 Operador.Campo<Button>(f, "btnConfirma").PerformClick();
             });
         }
 
-        private static Func<Form, bool> Clicar<T>(string botao) where T : Form
+        /// <summary>Loading screen of the destination.</summary>
+        private Func<Form, bool> Embarcar(long palete, int destino)
         {
-            return Operador.Em<T>(f => Operador.Campo<Button>(f, botao).PerformClick());
+            return Bipar<frmEmbarcarPaleteCarga>(palete, f => ((DestinoCarga)((Market.Base.Forms.Functions.Forms.ParamsFrmColetor)f.ParamsFormNivel2).Obj).Destino.Codigo == destino);
         }
 
-        /// <summary>On the load's cadastro: presses Incluir of the destinations.</summary>
-        private static Func<Form, bool> IncluirDestino()
+        private static Func<Form, bool> Clicar<T>(string botao, Func<T, bool> pronto = null) where T : Form
         {
-            return Operador.Em<frmCadastroCargaSaida>(f =>
+            return Quando<T>(pronto ?? (f => true), f => Operador.Campo<Button>(f, botao).PerformClick());
+        }
+
+        private static CargaSaida Carga(frmCadastroCargaSaida f)
+        {
+            return (CargaSaida)f.GetDado();
+        }
+
+        /// <summary>On the load's cadastro: presses Incluir of the destinations (the one before it already in).</summary>
+        private static Func<Form, bool> IncluirDestino(int jaIncluidos)
+        {
+            return Quando<frmCadastroCargaSaida>(f => Carga(f).Destinos.Count == jaIncluidos, f =>
             {
                 var detalhe = Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheDestinos");
                 // Without a window manager (xvfb-run) no window is ever activated: the operator's
@@ -160,24 +186,24 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                     op.Responder(
                         // New load: destinations A and B (from the depot's pending ones), the vehicle, saved.
                         Clicar<frmConsultaCargaSaida>("btnNova"),
-                        IncluirDestino(), DestinoPendente(DESTINO_A),
-                        IncluirDestino(), DestinoPendente(DESTINO_B),
-                        Clicar<frmCadastroCargaSaida>("btnConsultaVeiculo"),
+                        IncluirDestino(0), DestinoPendente(DESTINO_A),
+                        IncluirDestino(1), DestinoPendente(DESTINO_B),
+                        Clicar<frmCadastroCargaSaida>("btnConsultaVeiculo", f => Carga(f).Destinos.Count == 2),
                         Selecionar<frmConsultaVeiculo, Veiculo>(v => v.Codigo == 540),
-                        Clicar<frmCadastroCargaSaida>("btnGravar"),
+                        Clicar<frmCadastroCargaSaida>("btnGravar", f => !Carga(f).Veiculo.Vazio),
                         // The saved load is the list's current row: selected, its destinations open.
-                        Operador.Em<frmConsultaCargaSaida>(f =>
+                        Quando<frmConsultaCargaSaida>(f => Operador.Campo<BindingSource>(f, "bdsConsulta").Count == 1, f =>
                         {
                             nova = (CargaSaida)Operador.Campo<BindingSource>(f, "bdsConsulta").Current;
                             Operador.Campo<Button>(f, "btnSelecionar").PerformClick();
                         }),
                         // Embarcar: destination A (two pallets), then B (one pallet) follows by itself.
                         Clicar<frmConsultaCargaDestino>("btnEmbarcar"),
-                        Bipar<frmEmbarcarPaleteCarga>(5400101), op.Mensagem(),
-                        Bipar<frmEmbarcarPaleteCarga>(5400102), op.Mensagem(), op.Mensagem(),
-                        Bipar<frmEmbarcarPaleteCarga>(5400103), op.Mensagem(), op.Mensagem(),
-                        // Close the loading: confirmed, announced; the destinations screen closes.
-                        Clicar<frmConsultaCargaDestino>("btnEncerrar"), op.Mensagem(1), op.Mensagem(),
+                        Embarcar(5400101, DESTINO_A), op.Mensagem(),
+                        Embarcar(5400102, DESTINO_A), op.Mensagem(), op.Mensagem(),
+                        Embarcar(5400103, DESTINO_B), op.Mensagem(), op.Mensagem(),
+                        // Close the loading (once the list shows both loaded): confirmed, announced; the destinations screen closes.
+                        Clicar<frmConsultaCargaDestino>("btnEncerrar", f => ((CargaSaida)f.DadoMestre).Destinos.All(d => d.Embarcado)), op.Mensagem(1), op.Mensagem(),
                         Clicar<frmConsultaCargaSaida>("btnSair"));
                     AbrirMenu(main, Keys.D3);
                     Assert.Empty(op.Inesperadas);
@@ -228,7 +254,7 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                     op.Responder(
                         Selecionar<frmConsultaCargaSaida, CargaSaida>(c => c.Codigo == carga),
                         Clicar<frmConsultaCargaDestino>("btnEmbarcar"),
-                        Bipar<frmEmbarcarPaleteCarga>(5400103), op.Mensagem(),
+                        Embarcar(5400103, DESTINO_A), op.Mensagem(),
                         Clicar<frmEmbarcarPaleteCarga>("btnVoltar"),
                         Clicar<frmConsultaCargaDestino>("btnSair"),
                         Clicar<frmConsultaCargaSaida>("btnSair"));
@@ -281,21 +307,21 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                 using (var op = new Operador())
                 {
                     op.Responder(
-                        Operador.Em<frmConsultaDestinoPendente>(f =>
+                        Quando<frmConsultaDestinoPendente>(f => true, f =>
                         {
                             var bds = Linhas(f, 3);
                             destinos = bds.Cast<ConsultaDestinoPendenteRetorno>().Select(d => d.DsDestino + ":" + d.NrPaletes).ToArray();
                             bds.Position = bds.IndexOf(bds.Cast<ConsultaDestinoPendenteRetorno>().First(d => d.CdDestino == DESTINO_C));
                             Operador.Campo<Button>(f, "btnSelecionar").PerformClick();
                         }),
-                        Operador.Em<frmConsultaDestinoItensPendentes>(f =>
+                        Quando<frmConsultaDestinoItensPendentes>(f => true, f =>
                         {
                             var bds = Linhas(f, 3);
                             paletes = bds.Cast<ConsultaDestinoItensPendeteRetorno>().Select(p => p.CdPalete + ":" + p.CdSeparacao).OrderBy(p => p).ToArray();
                             bds.Position = bds.IndexOf(bds.Cast<ConsultaDestinoItensPendeteRetorno>().First(p => p.CdPalete == 5400105));
                             Operador.Campo<Button>(f, "btnSelecionar").PerformClick();
                         }),
-                        Operador.Em<frmConsultaPaleteItensSeparacao>(f =>
+                        Quando<frmConsultaPaleteItensSeparacao>(f => true, f =>
                         {
                             itens = Linhas(f, 2).Cast<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>()
                                 .Select(i => i.Nome + ":" + i.QtdUnitario + ":" + i.CdCaixa).ToArray();

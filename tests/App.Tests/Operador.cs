@@ -131,6 +131,19 @@ namespace PelneVex.Tests.App
             };
         }
 
+        /// <summary>Notes a MessageBox (the desktop screens' Msg) and presses its Yes or OK.</summary>
+        public Func<Form, bool> MessageBoxSim()
+        {
+            return f =>
+            {
+                Button sim = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "Sim", "OK" }.Contains(b.Text.Replace("&", "")));
+                if (sim == null || f is frmBaseCollector) return false;
+                Mensagens.Add(f.Text);
+                sim.PerformClick();
+                return true;
+            };
+        }
+
         /// <summary>Runs the message loop until the condition holds (5 s at most).</summary>
         public static void Esperar(Func<bool> condicao)
         {

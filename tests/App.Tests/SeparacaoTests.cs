@@ -41,7 +41,7 @@ namespace PelneVex.Tests.App
 
         // ----- helpers -----
 
-        /// <summary>Starts the main window, logs the picker in and walks the menu to an entry.</summary>
+        /// <summary>Starts the main window and logs the picker in (depot 5301).</summary>
         private static frmCollectorMain Iniciar()
         {
             var main = new frmCollectorMain();
@@ -108,35 +108,47 @@ namespace PelneVex.Tests.App
         }
 
         /// <summary>
-        /// Runs an action on the top window when it is of type T and not already closing: a
-        /// window that has just closed can still be on top until its dialog loop ends.
+        /// Runs an action on the top window when it is of type T (and, given a condition, the
+        /// window it names): a window of the same type that has just closed can still be on top
+        /// until its dialog loop ends.
         /// </summary>
-        private static Func<Form, bool> Em<T>(Action<T> acao) where T : Form
+        private static Func<Form, bool> Em<T>(Action<T> acao, Func<T, bool> quando = null) where T : Form
         {
             return f =>
             {
-                if (!(f is T) || Fechando(f)) return false;
+                if (!(f is T) || f.DialogResult != DialogResult.None || (quando != null && !quando((T)f))) return false;
                 acao((T)f);
                 return true;
             };
         }
 
-        private static bool Fechando(Form f)
-        {
-            // Mono marks a modal window being closed in its private "closing" field.
-            var closing = typeof(Form).GetField("closing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            return f.DialogResult != DialogResult.None || (closing != null && (bool)closing.GetValue(f));
-        }
-
         /// <summary>Scans a barcode on a capture window of type T (typed, then Enter).</summary>
-        private static Func<Form, bool> Bipar<T>(string cdBarra) where T : frmBaseCollectorCapturaCdBarra
+        private static Func<Form, bool> Bipar<T>(string cdBarra, Func<T, bool> quando = null) where T : frmBaseCollectorCapturaCdBarra
         {
             return Em<T>(f =>
             {
                 EsperarInicio(f);
                 Operador.Campo<Control>(f, "txtCodBarra").Text = cdBarra;
                 Operador.Chamar(f, "confirmarCaptura");
-            });
+            }, quando);
+        }
+
+        /// <summary>Scans the cell on the address window of the item in that cell.</summary>
+        private Func<Form, bool> BiparEndereco(long celula)
+        {
+            return Bipar<frmPaleteMistoEnderecoItem>(CdBarra(celula), f => Celula(f) == celula);
+        }
+
+        private static long? Celula(frmPaleteMistoEnderecoItem f)
+        {
+            return ((Market.Model.Entity.WMS.Cadastro.Celula)Operador.Chamar(f, "getCelula")).Codigo;
+        }
+
+        /// <summary>Scans the pallet on the replenishment window of that pallet.</summary>
+        private Func<Form, bool> BiparPaleteRessuprir(long palete)
+        {
+            return Bipar<frmRessuprirEndereco>(CdBarra(palete),
+                f => ((Market.Model.Entity.WMS.Ressuprimento.RessuprirPalete)Operador.Chamar(f, "getRessuprirPalete")).Palete.Codigo == palete);
         }
 
         /// <summary>Leaves a capture window with Voltar.</summary>
@@ -186,14 +198,14 @@ namespace PelneVex.Tests.App
                     op.Responder(Selecionar<frmSepararPaleteMisto>(separacao),
                                  Bipar<frmSelecionaPaleteMisto>(CdBarra(530201)),
                                  // 1: the whole box 530301 of A in cell 530101
-                                 Bipar<frmPaleteMistoEnderecoItem>(CdBarra(530101)),
+                                 BiparEndereco(530101),
                                  Bipar<frmSepararCaixa>(CdBarra(530301)),
                                  // 2: 4 of the 10 B lying in cell 530102
-                                 Bipar<frmPaleteMistoEnderecoItem>(CdBarra(530102)),
+                                 BiparEndereco(530102),
                                  Bipar<frmSepararProduto>("7895300000002"),
                                  ConfirmarQuantidade(),
                                  // 3: 5 of the 20 C in box 530302 of cell 530103: the box first
-                                 Bipar<frmPaleteMistoEnderecoItem>(CdBarra(530103)),
+                                 BiparEndereco(530103),
                                  Bipar<frmConfirmarLocalizacaoCaixa>(CdBarra(530302)),
                                  Bipar<frmSepararProduto>("7895300000003"),
                                  ConfirmarQuantidade(),
@@ -224,22 +236,16 @@ namespace PelneVex.Tests.App
             Logar();
             using (var op = new Operador())
             {
-                long? proximaCelula = null;
                 op.Responder(Bipar<frmSelecionaPaleteMisto>(CdBarra(530206)),
-                             Bipar<frmPaleteMistoEnderecoItem>(CdBarra(530104)),
+                             BiparEndereco(530104),
                              Em<frmSepararProduto>(f => { EsperarInicio(f); Operador.Campo<Button>(f, "btnNaoEncontrou").PerformClick(); }),
                              op.Mensagem(1),
                              // The loop goes on to the same product, reserved again in 530105.
-                             Em<frmPaleteMistoEnderecoItem>(f =>
-                             {
-                                 proximaCelula = ((Market.Model.Entity.WMS.Cadastro.Celula)Operador.Chamar(f, "getCelula")).Codigo;
-                                 Operador.Chamar(f, "voltar");
-                             }),
+                             Em<frmPaleteMistoEnderecoItem>(f => Operador.Chamar(f, "voltar"), f => Celula(f) == 530105),
                              Voltar<frmSelecionaPaleteMisto>());
                 PelneVex.Controller.MWMS.ShowFrm.SepararPaleteMisto(CarregarSeparacao(separacao));
                 SemJanelasPendentes(op);
                 Assert.Equal(new[] { "Confirma que não foi possível encontrar o produto solicitado?" }, op.Mensagens);
-                Assert.Equal(530105L, proximaCelula);
             }
 
             Assert.NotNull(db.Scalar("select dh_suspeito from wms.tb_saldo_deposito where cd_posicao_deposito = 530104"));
@@ -318,8 +324,8 @@ namespace PelneVex.Tests.App
             {
                 using (var op = new Operador())
                 {
-                    op.Responder(Bipar<frmRessuprirEndereco>(CdBarra(530203)), op.Mensagem(1),
-                                 Bipar<frmRessuprirEndereco>(CdBarra(530204)),
+                    op.Responder(BiparPaleteRessuprir(530203), op.Mensagem(1),
+                                 BiparPaleteRessuprir(530204),
                                  Bipar<frmRessuprirTransferir>(CdBarra(530109)), op.Mensagem(1),
                                  op.Mensagem());
                     Menu(main, "Armazenamento");
@@ -350,7 +356,7 @@ namespace PelneVex.Tests.App
             {
                 using (var op = new Operador())
                 {
-                    op.Responder(Bipar<frmRessuprirEndereco>(CdBarra(530207)),
+                    op.Responder(BiparPaleteRessuprir(530207),
                                  // a cell other than the destination is refused, then the database refuses the full one
                                  Bipar<frmRessuprirTransferir>(CdBarra(530109)), op.Mensagem(),
                                  Bipar<frmRessuprirTransferir>(CdBarra(530111)), op.Mensagem(1), op.Mensagem(),

@@ -12,6 +12,7 @@ using Market.Base.Forms.View.Acesso;
 using Market.Base.Forms.View.Grid;
 using Market.Base.Forms.View.Menu;
 using Market.Base.Forms.View.Persistence;
+using Market.Base.Forms.View.UserControls.Detalhe;
 using Market.Base.Forms.View.UserControls.Grid;
 using Market.Lib.Forms.Functions.Printer;
 using Market.Lib.Persistence.Database.Engine;
@@ -103,8 +104,7 @@ namespace PelneVex.Tests.Library
             var usuario = new Usuario { Nome = "TLIB USUÁRIO", Login = "TLIBUSU1", Senha = MD5Utils.GerarMD5("TLIBUSU1#SENHA#MD5").ToUpper(), Sistema = false };
             usuario.Loja = Lookup<LookupCdLoja>(1);
             // Each detail row points at its header, as the detail screens set it (ObjCabecalho).
-            var grupo = new UsuarioGrupoSistema { Usuario = usuario, Grupo = Lookup<LookupGrupoSistema>(801) };
-            usuario.Grupos = new List<UsuarioGrupoSistema> { grupo };
+            // No group yet: the group is added below through the group tab's own screen.
             var dep1 = new UsuarioDeposito { Usuario = usuario, Deposito = Lookup<LookupDeposito>(1) };
             var dep801 = new UsuarioDeposito { Usuario = usuario, Deposito = Lookup<LookupDeposito>(801) };
             usuario.Depositos = new List<UsuarioDeposito> { dep1, dep801 };
@@ -120,7 +120,6 @@ namespace PelneVex.Tests.Library
                 Abrir(frm, EstadoCadastro.Inserindo);
                 Gravar(frm, r);
                 int cd = Convert.ToInt32(db.Scalar("select cd_usuario from sistema.tb_sys_usuario where ds_login = 'TLIBUSU1'"));
-                Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd + " and cd_grupo = 801"));
                 Assert.Equal(2L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
                 Assert.Equal(1L, db.Contar("select 1 from wms.tb_usuario_area_armazenamento where cd_usuario = " + cd + " and cd_area_armazenamento = 801"));
 
@@ -132,11 +131,30 @@ namespace PelneVex.Tests.Library
                 var carregado = (Usuario)frm.GetDado();
                 Assert.Equal("TLIB USUÁRIO", carregado.Nome);
                 Assert.Equal(2, carregado.Depositos.Count);
+
+                // The group tab's Novo opens frmCadastroUsuarioGrupoSistema, which saves the row
+                // at once; its grid then shows the row (the user had no group: a null list).
+                var ucGrupos = Respostas.Campo<ucDetalheCadastro>(frm, "ucDetalheCadastroGrupos");
+                r.Em<frmCadastroUsuarioGrupoSistema>(det => IncluirDetalhe(det, d => ((UsuarioGrupoSistema)d).Grupo = Lookup<LookupGrupoSistema>(801)));
+                Respostas.Chamar(ucGrupos, "inserir");
+                Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd + " and cd_grupo = 801"));
+                Assert.Equal(801, ((UsuarioGrupoSistema)Assert.Single(ucGrupos.bdsDetalhe.Cast<object>())).Grupo.Codigo);
+
                 carregado.Nome = "TLIB USUÁRIO ALTERADO";
                 carregado.Depositos.RemoveAll(d => d.Deposito.Codigo == 801);
                 Gravar(frm, r);
                 Assert.Equal("TLIB USUÁRIO ALTERADO", db.Scalar("select nm_usuario from sistema.tb_sys_usuario where cd_usuario = " + cd));
                 Assert.Equal(1L, db.Contar("select 1 from wms.tb_usuario_deposito where cd_usuario = " + cd));
+
+                // Reloaded: the group and the one depot left.
+                frm = Nova(new frmCadastroUsuario());
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoAlteracao(new Usuario { Codigo = cd });
+                Abrir(frm, EstadoCadastro.Alterando);
+                carregado = (Usuario)frm.GetDado();
+                Assert.Equal(801, Assert.Single(carregado.Grupos).Grupo.Codigo);
+                Assert.Equal(1, Assert.Single(carregado.Depositos).Deposito.Codigo);
+                frm.btnCancelar.PerformClick();
 
                 // The new user logs in the way the logins do (004 Usuario.SenhaIgual).
                 var logado = new UsuarioLogado { Login = "TLIBUSU1", Sistema = false };
@@ -171,11 +189,45 @@ namespace PelneVex.Tests.Library
                 Assert.False(consultar.Checked);
                 consultar.Checked = true;
                 Assert.Equal(1L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd + " and cd_menu = 801 and tp_permissao = 3"));
+
+                // The users tab's Novo opens frmCadastroGrupoSistemaUsuario, which saves the member.
+                var ucUsuarios = Respostas.Campo<ucDetalheCadastro>(frm, "ucDetalheCadastroUsuarios");
+                r.Em<frmCadastroGrupoSistemaUsuario>(det => IncluirDetalhe(det, d => ((GrupoSistemaUsuario)d).Usuario = Lookup<LookupUsuario>(1)));
+                Respostas.Chamar(ucUsuarios, "inserir");
+                Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_grupo = " + cd + " and cd_usuario = 1"));
+                Assert.Single(ucUsuarios.bdsDetalhe.Cast<object>());
+                frm.Close();
+
+                // Reloaded: the member and the checked permission; unchecking removes it.
+                frm = Nova(new frmCadastroGrupoSistema());
+                frm.CarregarMenuFormPadrao();
+                frm.SetDadoAlteracao(new GrupoSistema { Codigo = cd });
+                Abrir(frm, EstadoCadastro.Alterando);
+                Assert.Equal(1, Assert.Single(((GrupoSistema)frm.GetDado()).Usuarios).CdUsuario);
+                arvore = Respostas.Campo<TreeView>(Respostas.Campo<object>(frm, "ucPermissaoSistema"), "mTreeView");
+                Respostas.Esperar(() => Nos(arvore.Nodes).Any(n => n.Tag is MenuResumoPermissao m && m.CodigoMenuPai == 801), "árvore recarregada");
+                consultar = Nos(arvore.Nodes).Single(n => n.Tag is MenuResumoPermissao m && m.CodigoMenuPai == 801 && m.Permissao == PermissaoMenu.Consultar);
+                Assert.True(consultar.Checked);
                 consultar.Checked = false;
                 Assert.Equal(0L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd));
                 frm.Close();
                 Assert.Empty(r.Mensagens);
             }
+        }
+
+        /// <summary>
+        /// A detail screen opened by a detail tab's Novo (modal): stands in for the first activation,
+        /// fills the row, saves it and closes with Cancelar, as the user does.
+        /// </summary>
+        private static void IncluirDetalhe(frmBaseCadastro det, Action<IBaseDado> preencher)
+        {
+            Respostas.Chamar(det, "OnActivated", EventArgs.Empty);
+            Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(det, "estadoCadastro") == EstadoCadastro.Inserindo, det.GetType().Name + " em inclusão");
+            preencher(det.GetDado());
+            det.btnGravar.PerformClick();
+            Respostas.Esperar(() => det.ExistemAlteracoes, det.GetType().Name + " gravar");
+            Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(det, "estadoCadastro") == EstadoCadastro.Inserindo, det.GetType().Name + " pronta para outra");
+            det.btnCancelar.PerformClick();
         }
 
         private static IEnumerable<TreeNode> Nos(TreeNodeCollection nos)
@@ -378,7 +430,9 @@ namespace PelneVex.Tests.Library
                 Assert.True(BaseDadoHelper.Insert(Encerramento(1, 2026)) > 0);
                 Exception ex = Record.Exception(() => BaseDadoHelper.Insert(Encerramento(3, 2026)));
                 Assert.NotNull(ex);
-                Assert.Contains("Próximo mês de encerramento das movimentações deve ser 2 do ano de 2026", ex.ToString());
+                // The business layer keeps the trigger's own message in Detail.
+                string texto = ex.ToString() + " " + (ex as Market.Lib.MBaseException)?.Detail;
+                Assert.True(texto.Contains("Próximo mês de encerramento das movimentações deve ser 2 do ano de 2026"), texto);
                 Assert.True(BaseDadoHelper.Insert(Encerramento(2, 2026)) > 0);
                 Assert.Equal(2L, db.Contar("select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1 and nr_ano = 2026"));
 

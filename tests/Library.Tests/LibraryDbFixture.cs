@@ -20,7 +20,8 @@ namespace PelneVex.Tests.Library
     public class LibraryDbFixture : IDisposable
     {
         private const string LIMPAR = @"
-delete from sistema.tb_usuario_grupo where cd_grupo between 800 and 899 or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' );
+delete from sistema.tb_usuario_grupo where cd_grupo between 800 and 899 or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' )
+                                        or cd_grupo in ( select cd_grupo from sistema.tb_grupo where nm_grupo like 'TLIB%' );
 delete from wms.tb_usuario_deposito where cd_deposito between 800 and 899 or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' );
 delete from wms.tb_usuario_area_armazenamento where cd_deposito between 800 and 899;
 delete from sistema.tb_sys_usuario where ds_login like 'TLIB%';

@@ -134,6 +134,22 @@ namespace Market.Model.Lookup
             }
         }
 
+        /// <summary>
+        /// Lookups do mesmo tipo são iguais quando têm a mesma chave: é assim que o mecanismo de persistência (003)
+        /// casa os itens de um detalhe com os do banco e acha os campos alterados.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            BaseLookup outro = obj as BaseLookup;
+            return outro != null && outro.GetType() == GetType() && Equals(GetValueID(), outro.GetValueID());
+        }
+
+        public override int GetHashCode()
+        {
+            object id = GetValueID();
+            return GetType().GetHashCode() ^ (id != null ? id.GetHashCode() : 0);
+        }
+
         public object GetValueID()
         {
             Field pk = getFieldPK();

@@ -367,6 +367,7 @@ namespace Market.Base.Forms.ViewCollector
         {
             // When dadoPadrao is null, the instance comes from criarInstanciaDado, which returns
             // null in this class. Subclasses have to override it, otherwise dado stays null.
+            if (dado != null) dado.PropertyChanged -= dado_PropertyChanged;
             dado = null;
             if (dadoPadrao == null)
             {
@@ -378,6 +379,21 @@ namespace Market.Base.Forms.ViewCollector
             }
 
             bdsPrincipal.DataSource = dado;
+            if (dado != null) dado.PropertyChanged += dado_PropertyChanged;
+        }
+
+        private bool relendoDado;
+
+        /// <summary>
+        /// Mono's BindingSource refreshes the bound boxes only on ResetBindings, not on the item's
+        /// PropertyChanged: a value set from another (Qtd.UN from Qtd.CX) shows only after this.
+        /// </summary>
+        private void dado_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (relendoDado || InvokeRequired) return;
+            relendoDado = true;
+            try { bdsPrincipal.ResetBindings(false); }
+            finally { relendoDado = false; }
         }
 
         #endregion

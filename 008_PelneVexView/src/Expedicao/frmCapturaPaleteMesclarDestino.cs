@@ -62,7 +62,7 @@ namespace PelneVex.View.Expedicao
                 // On a false result the screen stays open without a message.
                 if (BusinessCargaSaida.MesclarPaletesExpedicao(getPaleteOrigem(), paleteDestino, (Usuario)UsuarioLogado.Value))
                 {
-                    // Finalizado tells the origin screen the merge is done so it closes as well.
+                    // Concluir tells the origin screen the merge is done so it closes as well.
                     RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
                     MsgC.Informa("CONCLUÍDO", "Todos os itens do palete " + getPaleteOrigem().Descricao +
                                         " foram transferidos para o palete " + paleteDestino.Descricao + "!");

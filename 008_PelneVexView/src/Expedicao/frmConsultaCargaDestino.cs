@@ -107,10 +107,10 @@ namespace PelneVex.View.Expedicao
                     // Any value other than true counts as still to load, so destinations already
                     // loaded are skipped.
                     if (obj.Embarcado == true) continue;
-                    // The next destination opens only when the pallet screen returns
-                    // EncerrarProcesso; any other result ends the whole run. For destinations A
-                    // (loaded), B and C, A is skipped and B opens, and C opens only if B ends with
-                    // EncerrarProcesso.
+                    // The next destination opens only when the pallet screen returns Concluir
+                    // (it loaded a pallet and was not left with Voltar); any other result ends the
+                    // whole run. For destinations A (loaded), B and C, A is skipped and B opens,
+                    // and C opens only if B ends with Concluir.
                     if (MWMS.ShowFrm.EmbarcarPaleteCarga(getCarga(), obj).Tipo != Forms.TipoRetornoColetor.Concluir) return;
                 }
             }

@@ -76,7 +76,7 @@ namespace PelneVex.View.Expedicao
                 MsgC.Erro("ERRO", ex.Message);
             }
 
-            // RetornoForm is only set to ok when Persist returns more than zero.
+            // RetornoForm is only set to Concluir when Persist returns more than zero.
             if (this.RetornoForm.Tipo == TipoRetornoColetor.Concluir)
             {
                 // Once nothing is pending for this destination in the load's store, the screen

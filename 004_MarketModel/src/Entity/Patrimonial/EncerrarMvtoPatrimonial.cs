@@ -263,11 +263,7 @@ namespace Market.Model.Entity.Patrimonial
 				// When no month has been closed yet, any month is accepted as the first closing.
 				if (obj != null)
 				{
-					// The date string is parsed with the current culture, so this only yields the
-					// first day of the month under a day-first culture such as pt-BR; under a
-					// month-first culture the month and day swap, and months after 12 fail to
-					// parse.
-					DateTime dtMes = Convert.ToDateTime("01/" + obj.Mes.ToString("00") + "/" + obj.Ano.ToString());
+					DateTime dtMes = new DateTime(obj.Ano, obj.Mes, 1);
 					// AddMonths rolls the year over, so a last closing of 12/2023 requires the
 					// next closing to be 1/2024.
 					dtMes = dtMes.AddMonths(1);

@@ -104,6 +104,13 @@ namespace PelneVex.View.Manutencao.Cadastro
 
                     if (!achouItem)
                     {
+                        // A cell read with no areas holds a null list (003 DatabaseLoader.LoadDetails): the list is made
+                        // here and the areas grid bound to it again.
+                        if (getCelula().AreasArmazenamento == null)
+                        {
+                            getCelula().AreasArmazenamento = new List<CelulaAreaArmazenamento>();
+                            bdsPrincipal.ResetBindings(false);
+                        }
                         ucDetalheAreas.AdicionarDetalhe(cAreaArmazenamento);
                     }
 

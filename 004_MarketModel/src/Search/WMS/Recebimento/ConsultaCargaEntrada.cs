@@ -73,9 +73,9 @@ namespace Market.Model.Search.WMS.Recebimento {
             // here the same way until it gets a case.
             switch((TipoConsultaSituacaoCargaEntrada)Situacao.Item) {
                 case TipoConsultaSituacaoCargaEntrada.SomenteEmConferencia:
-                    // Both open and in-progress conferences count as "in conference"; a finalized
-                    // one does not.
-                    sqlFiltro = sqlFiltro + " and (tp_situacao in (  " + ((int)TipoSituacaoCarga.Nenhum) + " , " + ((int)TipoSituacaoCarga.EmProcessoED) + ") ) ";
+                    // Open, in-progress and recount conferences count as "in conference" (the
+                    // list opens the recount screen for the last); a finalized one does not.
+                    sqlFiltro = sqlFiltro + " and (tp_situacao in (  " + ((int)TipoSituacaoCarga.Nenhum) + " , " + ((int)TipoSituacaoCarga.EmProcessoED) + " , " + ((int)TipoSituacaoCarga.Recontagem) + ") ) ";
                     break;
                 case TipoConsultaSituacaoCargaEntrada.SomentePendenteEnderecamento:
                     // Addressing is pending only after the conference is finalized and the load is

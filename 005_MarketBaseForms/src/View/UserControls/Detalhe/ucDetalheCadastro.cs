@@ -107,6 +107,14 @@ namespace Market.Base.Forms.View.UserControls.Detalhe {
 			this.atributoDetalhe = atributoDetalhe;
 			this.TypeFrmCadastroDetalhe = typeFrmCadastroDetalhe;
 
+			// A header without rows loads a null list; the child source needs a List<T> to bind (Mono).
+			IBaseDado cabecalho = bdsCabecalho.Current as IBaseDado;
+			if (cabecalho != null && Market.Lib.Functions.Reflection.GetMemberValue(cabecalho, atributoDetalhe) == null) {
+				bool modificado = cabecalho.Modified;
+				Market.Lib.Functions.Reflection.SetMemberValue(cabecalho, atributoDetalhe, new List<T>());
+				cabecalho.Modified = modificado;
+			}
+
 			// The child source takes the atributoDetalhe list of the header's current item and
 			// follows it when the header position changes.
 			this.bdsDetalhe.DataMember = atributoDetalhe;
@@ -185,6 +193,7 @@ namespace Market.Base.Forms.View.UserControls.Detalhe {
 					// result; a dialog without changes is just disposed.
 					if (frmBaseCadastroDet.ExistemAlteracoes) {
 						getObjCabecalho().LoadDetails(atributoDetalhe);
+						this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
 						this.FocarGridConsulta();
 						this.notify_AfterInsertDetail(frmBaseCadastroDet.GetDado());
 					}
@@ -216,6 +225,7 @@ namespace Market.Base.Forms.View.UserControls.Detalhe {
 					frmBaseCadastroDet.ShowDialog();
 					if (frmBaseCadastroDet.ExistemAlteracoes) {
 						getObjCabecalho().LoadDetails(atributoDetalhe);
+						this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
 						this.FocarGridConsulta();
 						this.notify_AfterUpdateDetail(frmBaseCadastroDet.GetDado());
 					}

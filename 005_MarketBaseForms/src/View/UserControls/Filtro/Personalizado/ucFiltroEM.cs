@@ -118,7 +118,7 @@ namespace Market.Base.Forms.View.UserControls.Filtro.Personalizado
         /// </summary>
         private void carregarEM(bool depto = false, bool secao = false, bool grupo = false, bool subgrupo = false)
         {
-            foreach (EMReduzida e in BusinessEMReduzida.GetEMsReduzida(depto,secao,grupo,subgrupo,Controller.DBConnection.Value.DefaultConnection))
+            foreach (EMReduzida e in BusinessEMReduzida.GetEMsReduzida(depto,secao,grupo,subgrupo,Controller.DBConnection.Value.DefaultConnection) ?? new List<EMReduzida>())
             {
                 listEM.Add(e);
             }
