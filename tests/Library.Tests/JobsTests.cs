@@ -132,11 +132,10 @@ namespace PelneVex.Tests.Library
                 Assert.Equal("TLIB USUÁRIO", carregado.Nome);
                 Assert.Equal(2, carregado.Depositos.Count);
 
-                // The group tab's Novo opens frmCadastroUsuarioGrupoSistema, which saves the row
-                // at once; its grid then shows the row (the user had no group: a null list).
+                // The group tab's detail screen (frmCadastroUsuarioGrupoSistema) saves the row at
+                // once and hands it to the tab's grid (the user had no group: a null list).
                 var ucGrupos = Respostas.Campo<ucDetalheCadastro>(frm, "ucDetalheCadastroGrupos");
-                r.Em<frmCadastroUsuarioGrupoSistema>(det => IncluirDetalhe(det, d => ((UsuarioGrupoSistema)d).Grupo = Lookup<LookupGrupoSistema>(801)));
-                Respostas.Chamar(ucGrupos, "inserir");
+                IncluirDetalhe(ucGrupos, new frmCadastroUsuarioGrupoSistema(), d => ((UsuarioGrupoSistema)d).Grupo = Lookup<LookupGrupoSistema>(801), r);
                 Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_usuario = " + cd + " and cd_grupo = 801"));
                 Assert.Equal(801, ((UsuarioGrupoSistema)Assert.Single(ucGrupos.bdsDetalhe.Cast<object>())).Grupo.Codigo);
 
@@ -190,10 +189,9 @@ namespace PelneVex.Tests.Library
                 consultar.Checked = true;
                 Assert.Equal(1L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd + " and cd_menu = 801 and tp_permissao = 3"));
 
-                // The users tab's Novo opens frmCadastroGrupoSistemaUsuario, which saves the member.
+                // The users tab's detail screen (frmCadastroGrupoSistemaUsuario) saves the member.
                 var ucUsuarios = Respostas.Campo<ucDetalheCadastro>(frm, "ucDetalheCadastroUsuarios");
-                r.Em<frmCadastroGrupoSistemaUsuario>(det => IncluirDetalhe(det, d => ((GrupoSistemaUsuario)d).Usuario = Lookup<LookupUsuario>(1)));
-                Respostas.Chamar(ucUsuarios, "inserir");
+                IncluirDetalhe(ucUsuarios, new frmCadastroGrupoSistemaUsuario(), d => ((GrupoSistemaUsuario)d).Usuario = Lookup<LookupUsuario>(1), r);
                 Assert.Equal(1L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_grupo = " + cd + " and cd_usuario = 1"));
                 Assert.Single(ucUsuarios.bdsDetalhe.Cast<object>());
                 frm.Close();
@@ -216,17 +214,27 @@ namespace PelneVex.Tests.Library
         }
 
         /// <summary>
-        /// A detail screen opened by a detail tab's Novo (modal): stands in for the first activation,
-        /// fills the row, saves it and closes with Cancelar, as the user does.
+        /// A detail tab's Novo, as ucDetalheCadastro.inserir does it but shown modeless: the detail
+        /// screen gets the tab's source and header, saves the filled row and is cancelled.
         /// </summary>
-        private static void IncluirDetalhe(frmBaseCadastro det, Action<IBaseDado> preencher)
+        private void IncluirDetalhe(ucDetalheCadastro uc, frmBaseCadastro det, Action<IBaseDado> preencher, Respostas r)
         {
+            Nova(det);
+            det.FormularioDetalhe = true;
+            det.DetalheBindingSource = uc.bdsDetalhe;
+            det.ObjCabecalho = (IBaseDado)Respostas.Chamar(uc, "getObjCabecalho");
+            det.CarregarMenuFormPadrao();
+            det.Show();
             Respostas.Chamar(det, "OnActivated", EventArgs.Empty);
             Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(det, "estadoCadastro") == EstadoCadastro.Inserindo, det.GetType().Name + " em inclusão");
-            preencher(det.GetDado());
+            // The header is set on the new row just after (tmrAposPrepInclusao).
+            Respostas.Esperar(() => !Respostas.Campo<System.Windows.Forms.Timer>(det, "tmrAposPrepInclusao").Enabled, det.GetType().Name + " cabeçalho");
+            BindingSource bds = Respostas.Campo<BindingSource>(det, "bdsPrincipal");
+            preencher((IBaseDado)bds.Current);
+            bds.ResetBindings(false);
             det.btnGravar.PerformClick();
-            Respostas.Esperar(() => det.ExistemAlteracoes, det.GetType().Name + " gravar");
-            Respostas.Esperar(() => Respostas.Campo<EstadoCadastro>(det, "estadoCadastro") == EstadoCadastro.Inserindo, det.GetType().Name + " pronta para outra");
+            Respostas.Esperar(() => det.ExistemAlteracoes || r.Mensagens.Count > 0, det.GetType().Name + " gravar");
+            Assert.True(r.Mensagens.Count == 0, string.Join(" | ", r.Mensagens));
             det.btnCancelar.PerformClick();
         }
 
