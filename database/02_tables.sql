@@ -666,7 +666,7 @@ create table if not exists sistema.tb_grupo (
 );
 
 create table if not exists sistema.tb_grupo_permissao (
-    cd_grupo integer not null,
+    cd_grupo integer not null references sistema.tb_grupo on delete cascade,
     cd_menu integer not null,
     tp_permissao integer not null,
     dh_inc timestamp default current_timestamp,
@@ -784,7 +784,7 @@ create table if not exists sistema.tb_sys_usuario (
 
 create table if not exists sistema.tb_usuario_grupo (
     cd_usuario integer not null,
-    cd_grupo integer not null,
+    cd_grupo integer not null references sistema.tb_grupo on delete cascade,
     dh_inc timestamp default current_timestamp,
     cd_usuario_gravacao integer,
     dh_alt timestamp,
