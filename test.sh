@@ -24,14 +24,31 @@ fi
 dotnet build PelneVex.slnx -c Debug -v q -nologo || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net481/xunit.console.exe)
 passed=0; failed=0; rc=0
+# Each test class runs in its own process, so that one that hangs (a window left waiting) costs only
+# its own tests.
+classes() {  # the test classes (namespace.class) declared in a test project's sources
+  python3 - "$1" <<'PY'
+import re, sys, glob
+for f in sorted(glob.glob(sys.argv[1] + "/*.cs")):
+    src = open(f, encoding="utf-8-sig").read()
+    ns = re.search(r"^namespace\s+([\w.]+)", src, re.M)
+    for m in re.finditer(r"^\s*public\s+(?:sealed\s+)?class\s+(\w+)", src, re.M):
+        nxt = re.search(r"^\s*public\s+(?:sealed\s+)?class\s", src[m.end():], re.M)
+        body = src[m.end():m.end() + nxt.start()] if nxt else src[m.end():]
+        if re.search(r"\[(Fact|Theory)\b", body):
+            print((ns.group(1) + "." if ns else "") + m.group(1))
+PY
+}
 for dll in tests/*/bin/Debug/*.Tests.dll; do
-  xml=$(mktemp); 
-  # the program is Brazilian: its date boxes expect the pt-BR culture
-  LANG=pt_BR.UTF-8 timeout -k 30 1500 xvfb-run -a mono "$runner" "$dll" -xml "$xml" -noshadow -parallel none || rc=1
-  grep -q '<assembly ' "$xml" || { echo "$dll: no result (crashed or timed out)"; failed=$((failed + 1)); }
-  p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
-  e=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
-  passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0})); rm -f "$xml"
+  for cls in $(classes "$(dirname "$dll")/../.."); do
+    xml=$(mktemp)
+    # the program is Brazilian: its date boxes expect the pt-BR culture
+    LANG=pt_BR.UTF-8 timeout -k 30 600 xvfb-run -a mono "$runner" "$dll" -class "$cls" -xml "$xml" -noshadow -parallel none || rc=1
+    grep -q '<assembly ' "$xml" || { echo "$cls: no result (crashed or timed out)"; failed=$((failed + 1)); }
+    p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+    e=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+    passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0} + ${e:-0})); rm -f "$xml"
+  done
 done
 echo "$passed passed, $failed failed"
 [ $rc -eq 0 ] && [ $failed -eq 0 ] && [ $passed -gt 0 ]
