@@ -128,6 +128,21 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
             foreach (Binding b in c.DataBindings) b.WriteValue();
         }
 
+        /// <summary>
+        /// Runs an action on the top window of type T, once no window closed before it is still on its
+        /// way out (the program carries on under the window only when that one has returned).
+        /// </summary>
+        private static Func<Form, bool> Em<T>(Action<T> acao) where T : Form
+        {
+            return f =>
+            {
+                if (!(f is T) || Application.OpenForms.Cast<Form>().Any(o => o != f && o.Modal && !o.Visible && !o.IsDisposed))
+                    return false;
+                acao((T)f);
+                return true;
+            };
+        }
+
         private static void Clicar(Form f, string botao)
         {
             Operador.Campo<Button>(f, botao).PerformClick();
@@ -135,7 +150,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
 
         private static Func<Form, bool> Clicar<T>(string botao) where T : Form
         {
-            return Operador.Em<T>(f => Clicar(f, botao));
+            return Em<T>(f => Clicar(f, botao));
         }
 
         /// <summary>The rows of a collector list, once they are in (the list fills on a timer).</summary>
@@ -149,7 +164,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
         /// <summary>On a collector list: puts the row on the one that meets the condition and presses Selecionar.</summary>
         private static Func<Form, bool> Selecionar<T, TLinha>(Func<TLinha, bool> linha) where T : Form
         {
-            return Operador.Em<T>(f =>
+            return Em<T>(f =>
             {
                 var bds = Operador.Campo<BindingSource>(f, "bdsConsulta");
                 Operador.Esperar(() => bds.Cast<object>().OfType<TLinha>().Any(linha));
@@ -161,7 +176,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
         /// <summary>On a product count (or ERP item) screen: types the quantity in the field and presses Gravar.</summary>
         private static Func<Form, bool> Contar<T>(string campo, string quantidade) where T : Form
         {
-            return Operador.Em<T>(f =>
+            return Em<T>(f =>
             {
                 Pronto(f);
                 Digitar(f, campo, quantidade);
@@ -187,23 +202,23 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 {
                     op.Responder(
                         // The pallet cell, not in any count: a new inventory is confirmed.
-                        Operador.Em<frmInventarioCelulaCaptura>(f => Escanear(f, Barra(1100003))), op.Mensagem(1),
-                        Operador.Em<frmInventarioCelulaCapturaPalete>(f => Escanear(f, Barra(1100101))),
+                        Em<frmInventarioCelulaCaptura>(f => Escanear(f, Barra(1100003))), op.Mensagem(1),
+                        Em<frmInventarioCelulaCapturaPalete>(f => Escanear(f, Barra(1100101))),
                         // On the pallet: 3 boxes of 1101 (its box DUN).
-                        Operador.Em<frmInventarioCelula>(f => Escanear(f, "17890000011012")),
+                        Em<frmInventarioCelula>(f => Escanear(f, "17890000011012")),
                         Contar<frmInventarioCelulaContarProduto>("qtEmbalagemMTextBox", "3"),
                         // "Montar caixa": the box on the pallet, 12 units of 1102; back from the box count,
                         // the box capture stays open for the next box, and is left by the operator.
                         Clicar<frmInventarioCelula>("btnMontarCaixa"),
-                        Operador.Em<frmInventarioCelulaCapturaCaixa>(f => Escanear(f, Barra(1100201))),
-                        Operador.Em<frmInventarioCelula>(f => Escanear(f, "7890000011022")),
+                        Em<frmInventarioCelulaCapturaCaixa>(f => Escanear(f, Barra(1100201))),
+                        Em<frmInventarioCelula>(f => Escanear(f, "7890000011022")),
                         Contar<frmInventarioCelulaContarProduto>("qtUnitarioMTextBox", "12"),
                         Clicar<frmInventarioCelula>("btnVoltar"),
                         Clicar<frmInventarioCelulaCapturaCaixa>("btnVoltar"),
                         // The counts (header IV): the cell, its items; the box count is deleted.
-                        Operador.Em<frmInventarioCelula>(f => Operador.Chamar(f, "executarConsultaNivel1")),
+                        Em<frmInventarioCelula>(f => Operador.Chamar(f, "executarConsultaNivel1")),
                         Selecionar<frmConsultaInventarioItens, InventarioWMSCelula>(c => c.CdCelula == 1100003),
-                        Operador.Em<frmConsultaInventarioCelulaItens>(f =>
+                        Em<frmConsultaInventarioCelulaItens>(f =>
                         {
                             var bds = Operador.Campo<BindingSource>(f, "bdsConsulta");
                             var itens = Linhas<RetornoConsultaInventarioCelulaItens>(f, 2);
@@ -219,7 +234,6 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                         Clicar<frmInventarioCelula>("btnEncerrar"), op.Mensagem(1),
                         Clicar<frmInventarioCelulaCaptura>("btnVoltar"));
                     AbrirMenu(main, Keys.D1);
-                    Console.WriteLine("DBGH11 " + string.Join("|", op.Inesperadas) + " pend " + op.Pendentes + " msgs " + string.Join("|", op.Mensagens));
                     Assert.Empty(op.Inesperadas);
                     Assert.Equal(0, op.Pendentes);
                     Assert.Equal(new[] { "Esta célula não está em nenhum inventário. Criar um novo inventário?",
@@ -246,12 +260,12 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 {
                     // The shelf cell: 24 units, then 6 more added, then 10 replacing the count.
                     op.Responder(
-                        Operador.Em<frmInventarioCelulaCaptura>(f => Escanear(f, Barra(1100001))), op.Mensagem(1),
-                        Operador.Em<frmInventarioCelula>(f => Escanear(f, "7890000011015")),
+                        Em<frmInventarioCelulaCaptura>(f => Escanear(f, Barra(1100001))), op.Mensagem(1),
+                        Em<frmInventarioCelula>(f => Escanear(f, "7890000011015")),
                         Contar<frmInventarioCelulaContarProduto>("qtUnitarioMTextBox", "24"),
-                        Operador.Em<frmInventarioCelula>(f => Escanear(f, "7890000011015")),
+                        Em<frmInventarioCelula>(f => Escanear(f, "7890000011015")),
                         Contar<frmInventarioCelulaContarProduto>("qtUnitarioMTextBox", "6"), op.Mensagem(2),
-                        Operador.Em<frmInventarioCelula>(f =>
+                        Em<frmInventarioCelula>(f =>
                         {
                             Assert.Equal(30m, Numero("select qt_unitario from wms.tb_inventario_celula_contado where cd_celula = 1100001 and nr_produto = 1101"));
                             Escanear(f, "7890000011015");
@@ -279,7 +293,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
         /// <summary>On the cell screen: types street, column and level, the side, and presses Gravar (Novo).</summary>
         private static Func<Form, bool> Novo(string rua, string coluna, string nivel, bool direita)
         {
-            return Operador.Em<frmAbrirCadastroCelula>(f =>
+            return Em<frmAbrirCadastroCelula>(f =>
             {
                 Operador.Campo<Control>(f, "txtRua").Text = rua;
                 Operador.Campo<Control>(f, "txtColuna").Text = coluna;
@@ -300,7 +314,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                     op.Responder(
                         // A new address (street 13, left side): the cell is made from the depot's base cell.
                         Novo("13", "1", "1", false),
-                        Operador.Em<frmCadastroCelula>(f =>
+                        Em<frmCadastroCelula>(f =>
                         {
                             Pronto(f);
                             Assert.Equal("S-SETOR SECO", Operador.Campo<Control>(f, "dsSetorMTextBox").Text);
@@ -311,10 +325,16 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                             incluir.PerformClick();
                         }),
                         Selecionar<frmConsultaAreaArmazenamento, AreaArmazenamento>(a => a.Codigo == 1101),
-                        Operador.Em<frmCadastroCelula>(f => { var c = (Celula)Operador.Campo<BindingSource>(f, "bdsPrincipal").Current; Console.WriteLine("DBGH11 cel " + c.Codigo + " areas " + (c.AreasArmazenamento == null ? "null" : c.AreasArmazenamento.Count.ToString()) + " bds " + Operador.Campo<BindingSource>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "bdsDetalhe").Count); Clicar(f, "btnGravar"); }),
+                        // Gravar, once the chosen area is in the list (the Incluir click ends after the list closes).
+                        f =>
+                        {
+                            if (!(f is frmCadastroCelula)) return false;
+                            if (Operador.Campo<BindingSource>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "bdsDetalhe").Count != 1) return false;
+                            Clicar(f, "btnGravar");
+                            return true;
+                        },
                         Clicar<frmAbrirCadastroCelula>("btnVoltar"));
                     AbrirMenu(main, Keys.D2, Keys.D1);
-                    Console.WriteLine("DBGH11 " + string.Join("|", op.Inesperadas) + " pend " + op.Pendentes + " msgs " + string.Join("|", op.Mensagens));
                     Assert.Empty(op.Inesperadas);
                     Assert.Equal(0, op.Pendentes);
                     Assert.Empty(op.Mensagens);
@@ -338,7 +358,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                     // Street 11, right side, column 4, level 1 is cell 1100004 (area 1100).
                     op.Responder(
                         Novo("11", "4", "1", true),
-                        Operador.Em<frmCadastroCelula>(f =>
+                        Em<frmCadastroCelula>(f =>
                         {
                             Pronto(f);
                             Assert.Equal(Barra(1100004), Operador.Campo<Control>(f, "codigoBarraMTextBox").Text);
@@ -366,7 +386,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 string alteradas = null;
                 using (var op = new Operador())
                 {
-                    Func<long, Func<Form, bool>> bipar = cel => Operador.Em<frmAlterarRotaCelula>(f =>
+                    Func<long, Func<Form, bool>> bipar = cel => Em<frmAlterarRotaCelula>(f =>
                     {
                         Ativar(f);
                         Operador.Esperar(() => Operador.Campo<Label>(f, "lblConteudoNivel1").Text == "DEPÓSITO MANUTENÇÃO");
@@ -379,7 +399,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                         bipar(1100006), bipar(1100007), op.Mensagem(),
                         // From 1100007, 1100005 goes after it: the route is numbered again.
                         bipar(1100007), bipar(1100005),
-                        Operador.Em<frmAlterarRotaCelula>(f =>
+                        Em<frmAlterarRotaCelula>(f =>
                         {
                             alteradas = Operador.Campo<Label>(f, "labelAlterados").Text;
                             Clicar(f, "btnVoltar");
@@ -409,12 +429,12 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 {
                     op.Responder(
                         Selecionar<frmConsultaMvtoERPPendente, MvtoERP>(m => m.Codigo == 1100),
-                        Operador.Em<frmCadastroMvtoERPCapturaEndereco>(f => Escanear(f, Barra(1100001))),
-                        Operador.Em<frmCadastroMvtoERPCapturaProduto>(f => Escanear(f, "7890000011015")),
+                        Em<frmCadastroMvtoERPCapturaEndereco>(f => Escanear(f, Barra(1100001))),
+                        Em<frmCadastroMvtoERPCapturaProduto>(f => Escanear(f, "7890000011015")),
                         Contar<frmCadastroMvtoERPItem>("qtUnitarioMTextBox", "5"),
                         // The movement's items (header MV).
-                        Operador.Em<frmCadastroMvtoERPCapturaProduto>(f => Operador.Chamar(f, "executarConsultaNivel1")),
-                        Operador.Em<frmConsultaMvtoERPItens>(f =>
+                        Em<frmCadastroMvtoERPCapturaProduto>(f => Operador.Chamar(f, "executarConsultaNivel1")),
+                        Em<frmConsultaMvtoERPItens>(f =>
                         {
                             itens = Linhas<ConsultaMvtoERPItensRetorno>(f).Select(i => i.CdBarras + ":" + i.QtUnitario).ToArray();
                             Clicar(f, "btnSair");
@@ -448,25 +468,25 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 using (var op = new Operador())
                 {
                     op.Responder(
-                        Operador.Em<frmInformacaoPaleteCaixa>(f => Escanear(f, Barra(1100101))),
-                        Operador.Em<frmInformacaoPalete>(f =>
+                        Em<frmInformacaoPaleteCaixa>(f => Escanear(f, Barra(1100101))),
+                        Em<frmInformacaoPalete>(f =>
                         {
                             palete = rotulos(f).Concat(new[] { Operador.Campo<Label>(f, "lblTipo").Text }).ToArray();
                             Clicar(f, "btnItens");
                         }),
-                        Operador.Em<frmConsultaSaldoPalete>(f =>
+                        Em<frmConsultaSaldoPalete>(f =>
                         {
                             itensPalete = Linhas<ConsultaSaldoPaleteRetorno>(f, 2).Select(i => i.Nome + ":" + i.QtdUnitario + ":" + i.CdCaixa).OrderBy(s => s).ToArray();
                             Clicar(f, "btnSair");
                         }),
                         Clicar<frmInformacaoPalete>("btnVoltar"),
-                        Operador.Em<frmInformacaoPaleteCaixa>(f => Escanear(f, Barra(1100201))),
-                        Operador.Em<frmInformacaoCaixa>(f =>
+                        Em<frmInformacaoPaleteCaixa>(f => Escanear(f, Barra(1100201))),
+                        Em<frmInformacaoCaixa>(f =>
                         {
                             caixa = rotulos(f);
                             Clicar(f, "btnItens");
                         }),
-                        Operador.Em<frmConsultaSaldoCaixa>(f =>
+                        Em<frmConsultaSaldoCaixa>(f =>
                         {
                             itensCaixa = Linhas<ConsultaSaldoCaixaRetorno>(f).Select(i => i.Nome + ":" + i.QtdUnitario).ToArray();
                             Clicar(f, "btnSair");

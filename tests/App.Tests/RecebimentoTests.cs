@@ -7,6 +7,7 @@ using Market.Model.Entity.Sistema.Acesso;
 using PelneVex.View;
 using PelneVex.View.Recebimento.ConferenciaCega;
 using PelneVex.View.Recebimento.Enderecamento;
+using PelneVex.View.Recebimento.Crossdocking;
 using CargaEntrada = Market.Model.Entity.WMS.Recebimento.CargaEntrada;
 using Xunit;
 
@@ -30,8 +31,8 @@ namespace PelneVex.Tests.App
 
         // ----- the operator's hands -----
 
-        /// <summary>Starts the program as RECEB and opens the Recebimento submenu.</summary>
-        private static frmCollectorMain Iniciar()
+        /// <summary>Starts the program as RECEB and opens the Recebimento submenu (or the submenus given).</summary>
+        private static frmCollectorMain Iniciar(params Keys[] submenus)
         {
             var main = new frmCollectorMain();
             using (var op = new Operador(Operador.Login("RECEB", "RECEB")))
@@ -41,7 +42,7 @@ namespace PelneVex.Tests.App
                 Assert.Empty(op.Inesperadas);
             }
             Assert.Equal(700, UsuarioLogado.Value.Deposito.Codigo.Value);
-            Tecla(main, Keys.D1);
+            foreach (Keys k in submenus.Length == 0 ? new[] { Keys.D1 } : submenus) Tecla(main, k);
             return main;
         }
 
@@ -79,14 +80,27 @@ namespace PelneVex.Tests.App
         private static void Pronto(Form f)
         {
             Ativar(f);
-            Operador.Esperar(() => Operador.Campo<object>(f, "estadoCadastro").ToString() != "Nenhum"
-                                   && !Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled
-                                   && !Operador.Campo<Timer>(f, "tmrAposPrepAlteracao").Enabled);
+            try
+            {
+                Operador.Esperar(() => Operador.Campo<object>(f, "estadoCadastro").ToString() != "Nenhum"
+                                       && !Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled
+                                       && !Operador.Campo<Timer>(f, "tmrAposPrepAlteracao").Enabled);
+            }
+            catch (TimeoutException)
+            {
+                Console.WriteLine("DBG Pronto " + f.GetType().Name + " estado=" + Operador.Campo<object>(f, "estadoCadastro") + " inc=" + Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled);
+                throw;
+            }
         }
 
-        private static void Clicar(Form f, string botao)
+        private static void Clicar(Control f, string botao)
         {
-            Operador.Campo<Button>(f, botao).PerformClick();
+            Button b = Operador.Campo<Button>(f, botao);
+            // The operator first opens the tab holding the button.
+            for (Control c = b; c != null; c = c.Parent)
+                if (c is TabPage && c.Parent is TabControl) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            b.PerformClick();
         }
 
         /// <summary>Moves a collector list to the row whose object passes the test (the list fills after it opens).</summary>
@@ -108,7 +122,7 @@ namespace PelneVex.Tests.App
 
         private static T[] Linhas<T>(Form f)
         {
-            Application.DoEvents();
+            Operador.Esperar(() => !Operador.Campo<Timer>(f, "tmrIniciaConsulta").Enabled);
             return Operador.Campo<BindingSource>(f, "bdsConsulta").Cast<object>().OfType<T>().ToArray();
         }
 
@@ -122,7 +136,8 @@ namespace PelneVex.Tests.App
 
         private decimal Numero(string sql)
         {
-            return Convert.ToDecimal(db.Scalar(sql) ?? 0m);
+            object valor = db.Scalar(sql);
+            return valor == null || valor is DBNull ? 0m : Convert.ToDecimal(valor);
         }
 
         // ----- J1: blind conference -----
@@ -319,7 +334,8 @@ namespace PelneVex.Tests.App
                         op.Mensagem(1),
                         Operador.Em<frmConsultaCargaPendenteEnderecamento>(f =>
                         {
-                            Operador.Esperar(() => Operador.Campo<BindingSource>(f, "bdsConsulta").Count == 0 && !Operador.Campo<Timer>(f, "tmrIniciaConsulta").Enabled);
+                            Operador.Esperar(() => !Operador.Campo<Timer>(f, "tmrIniciaConsulta").Enabled);
+                            Assert.DoesNotContain(702, Linhas<CargaEntrada>(f).Select(c => c.Codigo));
                             Clicar(f, "btnSair");
                         }));
                     Tecla(main, Keys.D2);
@@ -331,6 +347,196 @@ namespace PelneVex.Tests.App
                 Assert.Equal(7000201L, Convert.ToInt64(db.Scalar("select cd_posicao_deposito_superior from wms.tb_caixa where cd_posicao_deposito = 7000301")));
                 Assert.Equal(2m, Numero("select tp_situacao from wms.tb_palete where cd_posicao_deposito = 7000201"));
                 Assert.Equal(true, db.Scalar("select is_enderecada from wms.tb_carga where cd_carga = 702"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void J2_ProdutoControladoPorCaixa_VaiParaUmaCaixaComValidade()
+        {
+            string validade = null;
+            string aviso = null;
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        Operador.Em<frmConsultaCargaPendenteEnderecamento>(f => Selecionar<CargaEntrada>(f, c => c.Codigo == 702)),
+                        Operador.Em<frmEnderecarCapturaPalete>(f => Escanear(f, "70002027")),
+                        // FEIJAO keeps its expiry per box: scanned on the pallet, it asks for a box of the depot.
+                        Operador.Em<frmEnderecarCapturaProduto>(f => Escanear(f, "7890000070024")),
+                        Operador.Em<frmEnderecarCapturaCaixa>(f =>
+                        {
+                            var txt = Operador.Campo<RichTextBox>(f, "txtAviso");
+                            aviso = txt.Visible ? string.Join(" ", txt.Lines) : null;
+                            Escanear(f, "70003024");
+                        }),
+                        // The expiry offered is the earliest counted in the load; the units go in the box.
+                        Operador.Em<frmEnderecarProduto>(f =>
+                        {
+                            Pronto(f);
+                            validade = Operador.Campo<Control>(f, "dtValidadeMTextBoxDate").Text;
+                            Digitar(f, "qtEmbalagemMTextBox", "1");
+                            Clicar(f, "btnGravar");
+                        }),
+                        Voltar<frmEnderecarCapturaProduto>(),
+                        Voltar<frmEnderecarCapturaPalete>(),
+                        Operador.Em<frmConsultaCargaPendenteEnderecamento>(f => Clicar(f, "btnSair")));
+                    Tecla(main, Keys.D2);
+                    Concluido(op);
+                    Assert.Empty(op.Mensagens);
+                }
+                Assert.Equal("AVISO Produto 7002 deve estar dentro de uma 'caixa do depósito' para o controle de seu vencimento.", aviso);
+                Assert.Equal(10m, Saldo(7000302, 7002));
+                Assert.Equal(0m, Saldo(7000202, 7002));
+                Assert.Equal(DateTime.Today.AddDays(200).ToString("dd/MM/yyyy"), validade);
+                Assert.Equal(DateTime.Today.AddDays(200), Convert.ToDateTime(db.Scalar("select dt_validade from wms.tb_saldo_deposito where cd_posicao_deposito = 7000302")));
+                Assert.Equal(7000202L, Convert.ToInt64(db.Scalar("select cd_posicao_deposito_superior from wms.tb_caixa where cd_posicao_deposito = 7000302")));
+            }
+            finally { main.Dispose(); }
+        }
+
+        // ----- J3: my addressed pallets -----
+
+        [Fact]
+        public void J3_MeusEnderecados_ListaItensDoPaleteEExclui()
+        {
+            // RECEB has addressed 12 ARROZ of load 702 on pallet 7000203.
+            db.Connection.ExecuteNonQuery("update wms.tb_palete set tp_situacao = 1, cd_carga = 702, cd_usuario_deposito = 700 where cd_posicao_deposito = 7000203;" +
+                                          "select wms.fn_set_enderecamento_produto( 700, 7001, 7000203, null, null, 12, 700, false );");
+            decimal[] itens = null;
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        Operador.Em<frmConsultaEnderecados>(f => Selecionar<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f, p => p.CdPalete == 7000203)),
+                        Operador.Em<frmConsultaPaleteItensEnderecamento>(f =>
+                        {
+                            Linha<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f, i => i.CdProdutoDeposito == 7001);
+                            itens = Linhas<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f).Select(i => i.QtdUnitario).ToArray();
+                            Clicar(f, "btnSair");
+                        }),
+                        Operador.Em<frmConsultaEnderecados>(f =>
+                        {
+                            Linha<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f, p => p.CdPalete == 7000203);
+                            Clicar(f, "btnExcluir");
+                        }),
+                        op.Mensagem(1),
+                        Operador.Em<frmConsultaEnderecados>(f =>
+                        {
+                            Assert.DoesNotContain(7000203L, Linhas<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f).Select(p => p.CdPalete));
+                            Clicar(f, "btnSair");
+                        }));
+                    Tecla(main, Keys.D3);
+                    Concluido(op);
+                }
+                Assert.Equal(new[] { 12m }, itens);
+                Assert.Equal(0m, Saldo(7000203, 7001));
+                Assert.Equal(0m, Numero("select tp_situacao from wms.tb_palete where cd_posicao_deposito = 7000203"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        // ----- J4: cross-docking -----
+
+        [Fact]
+        public void J4_CrossDocking_DestinoPaleteProduto_TodosDirecionados()
+        {
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        Operador.Em<frmConsultaCargaPendenteCrossDocking>(f => Selecionar<CargaEntrada>(f, c => c.Codigo == 703)),
+                        Operador.Em<frmConsultaDestinoCargaPendenteCrossDocking>(f => Selecionar<Market.Model.Entity.WMS.Cadastro.Destino>(f, d => d.Codigo == 71)),
+                        Operador.Em<frmCrossDockingCapturaPalete>(f => { Ativar(f); Escanear(f, "70002034"); }),
+                        Operador.Em<frmCrossDockingCapturaProduto>(f => { Ativar(f); Escanear(f, "7890000070048"); }),
+                        // Store 71 asks 20 OLEO: one box of 20.
+                        Operador.Em<frmCadastroCrossDockingProduto>(f =>
+                        {
+                            Pronto(f);
+                            Digitar(f, "qtEmbalagemMTextBox", "1");
+                            Clicar(f, "btnGravar");
+                        }),
+                        op.Mensagem(1),
+                        Operador.Em<frmConsultaDestinoCargaPendenteCrossDocking>(f => Clicar(f, "btnSair")),
+                        Operador.Em<frmConsultaCargaPendenteCrossDocking>(f =>
+                        {
+                            Assert.DoesNotContain(703, Linhas<CargaEntrada>(f).Select(c => c.Codigo));
+                            Clicar(f, "btnSair");
+                        }));
+                    Tecla(main, Keys.D4);
+                    Concluido(op);
+                    Assert.Equal(new[] { "Todos os itens foram direcionados para a expedição." }, op.Mensagens);
+                }
+                Assert.Equal(20m, Numero("select qt_unitario from wms.tb_carga_crossdocking where cd_carga = 703 and cd_base_destino = 71 and nr_produto = 7004 and cd_palete = 7000203"));
+                Assert.Equal(20m, Saldo(7000203, 7004));
+                Assert.Equal(5m, Numero("select tp_situacao from wms.tb_palete where cd_posicao_deposito = 7000203"));
+                Assert.Equal(2m, Numero("select tp_situacao_crossdocking from wms.tb_carga where cd_carga = 703"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        // ----- J16: product in the depot -----
+
+        /// <summary>Picks, on the collector list named, the row whose property has the value.</summary>
+        private static Func<Form, bool> Escolher(string lista, string propriedade, object valor)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != lista) return false;
+                Selecionar<object>(f, o => Equals(Convert.ToString(o.GetType().GetProperty(propriedade).GetValue(o)), Convert.ToString(valor)));
+                return true;
+            };
+        }
+
+        [Fact]
+        public void J16_CadastroProdutoDeposito_SetorArmazenamentoUnidadeAreaECodigoDeBarras()
+        {
+            var main = Iniciar(Keys.D4, Keys.D2);
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // ACUCAR is not yet set up in depot 700.
+                        Operador.Em<PelneVex.View.WMS.Cadastro.frmAbrirCadastroProdutoDeposito>(f => Escanear(f, "7890000070031")),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
+                        {
+                            Pronto(f);
+                            Clicar(f, "btnConsSetor");
+                            Clicar(f, "btnConsArmto");
+                            Clicar(f, "btnConsTE");
+                            Clicar(Operador.Campo<Control>(f, "ucDetalheAreas"), "btnIncluir");
+                            Clicar(Operador.Campo<Control>(f, "ucCollectorDetalheCdBarras"), "btnIncluir");
+                            Clicar(f, "btnGravar");
+                        }),
+                        Escolher("frmConsultaSetor", "Codigo", 700),
+                        Escolher("frmConsultaTipoArmazenamento", "Codigo", 701),
+                        Escolher("frmConsultaUnidadeCompra", "Sigla", "CX"),
+                        Escolher("frmConsultaAreaArmazenamento", "Codigo", 701),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmInformeCodigoBarras>(f =>
+                        {
+                            Digitar(f, "codigoBarrasMTextBox", "17890000070038");
+                            Operador.Campo<CheckBox>(f, "caixaMCheckBox").Checked = true;
+                            Clicar(f, "btnConfirmar");
+                        }));
+                    Tecla(main, Keys.D2);
+                    Concluido(op);
+                    Assert.Empty(op.Mensagens);
+                }
+                using (var dt = db.Connection.ExecuteDataTable("select cd_setor, cd_tipo_armazenamento from wms.tb_produto_deposito where cd_deposito = 700 and nr_produto = 7003"))
+                {
+                    Assert.Equal(1, dt.Rows.Count);
+                    Assert.Equal(700, Convert.ToInt32(dt.Rows[0][0]));
+                    Assert.Equal(701, Convert.ToInt32(dt.Rows[0][1]));
+                }
+                Assert.Equal(701m, Numero("select cd_area_armazenamento from wms.tb_produto_area_armazenamento where cd_deposito = 700 and nr_produto = 7003"));
+                Assert.Equal("S", db.Scalar("select is_caixa from produto.tb_produto_codbarra where cd_codbarra = '17890000070038' and cd_produto = 7003"));
             }
             finally { main.Dispose(); }
         }

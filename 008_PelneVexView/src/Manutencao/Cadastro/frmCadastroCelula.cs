@@ -109,7 +109,8 @@ namespace PelneVex.View.Manutencao.Cadastro
                         if (getCelula().AreasArmazenamento == null)
                         {
                             getCelula().AreasArmazenamento = new List<CelulaAreaArmazenamento>();
-                            bdsPrincipal.ResetBindings(false);
+                            ucDetalheAreas.bdsDetalhe.DataMember = string.Empty;
+                            ucDetalheAreas.bdsDetalhe.DataMember = "AreasArmazenamento";
                         }
                         ucDetalheAreas.AdicionarDetalhe(cAreaArmazenamento);
                     }

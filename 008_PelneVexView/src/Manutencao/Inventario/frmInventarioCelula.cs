@@ -53,7 +53,7 @@ namespace PelneVex.View.Manutencao.Inventario
         {
             base.depoisDeIniciarFormulario();
 
-            // A position type other than ENDERECAMENTO or KIT leaves the designer defaults, with
+            // A position type other than Palete or Caixa leaves the designer defaults, with
             // the panel and both labels hidden.
             if (this.getPosicaoDeposito().Tipo == TipoPosicaoDeposito.Palete)
             {
@@ -70,7 +70,7 @@ namespace PelneVex.View.Manutencao.Inventario
                 this.lblDsPL.Visible = true;
                 this.lblDsPL.Text = "CX:";
                 this.lblPL.Text = this.getPosicaoDeposito().Codigo.ToString();
-                // In a KIT position the code shown is the box itself, so building another box is
+                // In a box position the code shown is the box itself, so building another box is
                 // not offered.
                 this.btnMontarCaixa.Visible = false;
             }
@@ -94,7 +94,7 @@ namespace PelneVex.View.Manutencao.Inventario
                         // otherwise the cell itself.
                         Market.Model.Entity.WMS.Processo.Inventario.InventarioWMSCelulaContado icc = Market.Model.Business.Entity.WMS.Processo.Inventario.BusinessInventarioWMSCelulaContado.CreateInventarioWMSCelulaContado(inventarioCelula, this.getPosicaoDeposito().Codigo.Value,
                             this.getPalete() == null ? ((PosicaoDeposito)this.getCelula()).Codigo : ((PosicaoDeposito)this.getPalete()).Codigo, prod.CdProdutoDeposito.Value);
-                        // Only ENCERRADO from the product screen closes this one; any other result
+                        // Only Encerrar from the product screen closes this one; any other result
                         // keeps scanning open.
                         RetornoFrmColetor ret = MWMS.ShowFrm.InventariarProduto(icc, CodigoBarras, CodigoBarrasCaixa);
                         if (ret.Tipo == TipoRetornoColetor.Encerrar)

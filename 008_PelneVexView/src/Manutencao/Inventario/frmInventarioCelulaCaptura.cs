@@ -5,9 +5,9 @@
  * confirms, and opens either pallet capture or cell counting depending on the cell's storage type.
  * The pallet and box screens read that count from ParamsForm.Nivel1Obj and the cell from
  * ParamsFormNivel2.Nivel2Obj, check each scanned item the same way and hand it to
- * InventariarPaleteCelula. They report back through RetornoForm.Tipo: ValidarPalete passes
- * straight through, Retornar keeps the screen open for another scan, and any other result becomes
- * ProximoPallete.
+ * InventariarPaleteCelula. They report back through RetornoForm.Tipo: Encerrar passes
+ * straight through, Voltar keeps the screen open for another scan, and any other result becomes
+ * Concluir (next pallet).
  */
 using System;
 using System.ComponentModel;
@@ -247,21 +247,21 @@ namespace PelneVex.View.Manutencao.Inventario {
             RetornoFrmColetor retorno = MWMS.ShowFrm.InventariarPaleteCelula(getInventarioWMS(), getCelula(), getPalete(), obj);
             if (retorno.Tipo == TipoRetornoColetor.Voltar)
             {
-                // Retornar leaves this screen open, so the operator can scan another box without
+                // Voltar leaves this screen open, so the operator can scan another box without
                 // going back a level.
                 return;
             }
             if (retorno.Tipo == TipoRetornoColetor.Encerrar)
             {
-                // ValidarPalete is passed unchanged to the caller, the same signal that closing
+                // Encerrar is passed unchanged to the caller, the same signal that closing
                 // the count sends.
                 RetornoForm.Tipo = retorno.Tipo;
                 this.Close();
                 return;
             }
 
-            // Every result other than Retornar or ValidarPalete closes the screen with
-            // ProximoPallete.
+            // Every result other than Voltar or Encerrar closes the screen with
+            // Concluir.
             RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             this.Close();
         }
@@ -285,7 +285,7 @@ namespace PelneVex.View.Manutencao.Inventario {
         protected override void depoisDeConsultarNivel1(RetornoFrmColetor retornoConsulta) {
             // This runs after a level-1 query and checks again with false, so nothing is created.
             // If the cell no longer has a count for this user, the screen closes with
-            // ValidarPalete, just as after closing the count.
+            // Encerrar, just as after closing the count.
             if (BusinessInventarioWMS.GetInventarioWMS_Celula(getCelula().Codigo.Value, false, UsuarioLogado.Value.Codigo.Value) == null) {
                 RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();
@@ -455,7 +455,7 @@ namespace PelneVex.View.Manutencao.Inventario {
                 this.Close();
                 return;
             }
-            // Results other than Retornar and ValidarPalete ask the caller for the next pallet.
+            // Results other than Voltar and Encerrar ask the caller for the next pallet.
             RetornoForm.Tipo = TipoRetornoColetor.Concluir;
             this.Close();
         }
@@ -476,7 +476,7 @@ namespace PelneVex.View.Manutencao.Inventario {
         }
         
         protected override void depoisDeConsultarNivel1(RetornoFrmColetor retornoConsulta) {
-            // Closes the screen with ValidarPalete once the cell has no count left for this user.
+            // Closes the screen with Encerrar once the cell has no count left for this user.
             if (BusinessInventarioWMS.GetInventarioWMS_Celula(getCelula().Codigo.Value, false, UsuarioLogado.Value.Codigo.Value) == null) {
                 RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 this.Close();

@@ -96,7 +96,7 @@ namespace PelneVex.View.Manutencao.Inventario {
 
         protected override void depoisDeConsultarCadastro(RetornoFrmColetor retornoConsulta) {
             // The cell's inventory is looked up again after each query. If it no longer exists for
-            // the logged-in user, the screen returns CancelarJanela and closes.
+            // the logged-in user, the screen returns Encerrar and closes.
             InventarioWMS invCelula = BusinessInventarioWMS.GetInventarioWMS_Celula(getItem().InventarioWMSCelula.Celula.Codigo.Value, false, UsuarioLogado.Value.Codigo.Value);
             if(invCelula == null) {
                 RetornoForm.Tipo = TipoRetornoColetor.Encerrar;

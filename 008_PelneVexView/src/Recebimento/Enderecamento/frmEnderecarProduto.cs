@@ -373,7 +373,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.tEMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.tEMTextBox.SELRANEX.SomenteLeitura = true;
 			this.tEMTextBox.SELRANEX.SomenteNumeros = false;
-			this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.tEMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.tEMTextBox.SELRANEX.Titulo = "TE";
 			this.tEMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -524,7 +524,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.dtValidadeMTextBoxDate.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.dtValidadeMTextBoxDate.SELRANEX.SomenteLeitura = false;
 			this.dtValidadeMTextBoxDate.SELRANEX.SomenteNumeros = false;
-			this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.dtValidadeMTextBoxDate.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.dtValidadeMTextBoxDate.SELRANEX.Titulo = "Dt.Validade";
 			this.dtValidadeMTextBoxDate.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -573,7 +573,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.loteFornecedorMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.loteFornecedorMTextBox.SELRANEX.SomenteLeitura = false;
 			this.loteFornecedorMTextBox.SELRANEX.SomenteNumeros = false;
-			this.loteFornecedorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.loteFornecedorMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.loteFornecedorMTextBox.SELRANEX.Titulo = "Lote";
 			this.loteFornecedorMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -658,7 +658,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.nomeMTextBox.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.nomeMTextBox.SELRANEX.SomenteLeitura = true;
 			this.nomeMTextBox.SELRANEX.SomenteNumeros = false;
-			this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.nomeMTextBox.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.nomeMTextBox.SELRANEX.Titulo = "";
 			this.nomeMTextBox.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -722,7 +722,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.txtNmSetor.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.txtNmSetor.SELRANEX.SomenteLeitura = true;
 			this.txtNmSetor.SELRANEX.SomenteNumeros = false;
-			this.txtNmSetor.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.txtNmSetor.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.txtNmSetor.SELRANEX.Titulo = "Setor";
 			this.txtNmSetor.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
@@ -772,7 +772,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 			this.txtNomeArmazenamento.SELRANEX.ProximoControleFocoAutomatico = null;
 			this.txtNomeArmazenamento.SELRANEX.SomenteLeitura = true;
 			this.txtNomeArmazenamento.SELRANEX.SomenteNumeros = false;
-			this.txtNomeArmazenamento.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Decimal;
+			this.txtNomeArmazenamento.SELRANEX.Tipo = Market.Base.Forms.Componentes.SELRANEX.Repository.MRepository.TipoDado.Texto;
 			this.txtNomeArmazenamento.SELRANEX.Titulo = "Arm.";
 			this.txtNomeArmazenamento.SELRANEX.ValorMaximo = new decimal(new int[] {
             0,
