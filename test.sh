@@ -15,6 +15,8 @@ if [ -z "${PELNEVEX_TEST_PORT:-}" ]; then
   su postgres -c "$PGBIN/pg_ctl -D $pgdir/data -o '-p $PELNEVEX_TEST_PORT -c listen_addresses=127.0.0.1 -k $pgdir' -l $pgdir/log -w start" >/dev/null || exit 1
   trap 'su postgres -c "$PGBIN/pg_ctl -D $pgdir/data -m immediate stop" >/dev/null 2>&1; rm -rf "$pgdir"' EXIT
 fi
+# the program's settings files (DBConfig.xml, …) go to a folder of this run, not the user's
+export XDG_DATA_HOME=$(mktemp -d /tmp/pelnevex-data.XXXXXX)
 export PELNEVEX_TEST_DB=pelnevex_test PGOPTIONS="-c client_min_messages=warning"
 psql="psql -h 127.0.0.1 -p $PELNEVEX_TEST_PORT -U postgres -v ON_ERROR_STOP=1 -q"
 $psql -d postgres -c "drop database if exists $PELNEVEX_TEST_DB" -c "create database $PELNEVEX_TEST_DB" || exit 1
