@@ -18,15 +18,22 @@ namespace PelneVex.Tests.App
     /// way the operator runs them, on recebimento_test_data.sql (operator RECEB, depot 700).
     /// </summary>
     [Collection("AppDb")]
-    public class RecebimentoTests
+    public class RecebimentoTests : IDisposable
     {
         private readonly AppDbFixture db;
+        private readonly string dados = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "recebimento_test_data.sql"));
 
         public RecebimentoTests(AppDbFixture db)
         {
             this.db = db;
-            db.Connection.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "recebimento_test_data.sql")));
+            db.Connection.ExecuteNonQuery(dados);
             UsuarioLogado.Value = null;
+        }
+
+        /// <summary>Removes the test's rows (the first part of the data file), so other tests never see them.</summary>
+        public void Dispose()
+        {
+            db.Connection.ExecuteNonQuery(dados.Substring(0, dados.IndexOf("-- Store 70")));
         }
 
         // ----- the operator's hands -----
@@ -80,17 +87,9 @@ namespace PelneVex.Tests.App
         private static void Pronto(Form f)
         {
             Ativar(f);
-            try
-            {
-                Operador.Esperar(() => Operador.Campo<object>(f, "estadoCadastro").ToString() != "Nenhum"
-                                       && !Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled
-                                       && !Operador.Campo<Timer>(f, "tmrAposPrepAlteracao").Enabled);
-            }
-            catch (TimeoutException)
-            {
-                Console.WriteLine("DBG Pronto " + f.GetType().Name + " estado=" + Operador.Campo<object>(f, "estadoCadastro") + " inc=" + Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled);
-                throw;
-            }
+            Operador.Esperar(() => Operador.Campo<object>(f, "estadoCadastro").ToString() != "Nenhum"
+                                   && !Operador.Campo<Timer>(f, "tmrAposPrepInclusao").Enabled
+                                   && !Operador.Campo<Timer>(f, "tmrAposPrepAlteracao").Enabled);
         }
 
         private static void Clicar(Control f, string botao)

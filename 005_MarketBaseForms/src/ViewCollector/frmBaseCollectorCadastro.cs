@@ -385,12 +385,14 @@ namespace Market.Base.Forms.ViewCollector
         private bool relendoDado;
 
         /// <summary>
-        /// Mono's BindingSource refreshes the bound boxes only on ResetBindings, not on the item's
-        /// PropertyChanged: a value set from another (Qtd.UN from Qtd.CX) shows only after this.
+        /// Screens whose boxes show values set from another (Qtd.UN from Qtd.CX) turn this on: Mono's
+        /// BindingSource refreshes the bound boxes only on ResetBindings, not on the item's PropertyChanged.
         /// </summary>
+        protected bool relerAoAlterarDado;
+
         private void dado_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (relendoDado || InvokeRequired) return;
+            if (!relerAoAlterarDado || relendoDado || InvokeRequired) return;
             relendoDado = true;
             try { bdsPrincipal.ResetBindings(false); }
             finally { relendoDado = false; }

@@ -14,6 +14,7 @@ namespace PelneVex.View.Recebimento.ConferenciaCega
         public frmConferenciaCegaCadastroProduto()
         {
             InitializeComponent();
+            relerAoAlterarDado = true; // Qtd.UN follows Qtd.CX on screen
         }
 
         protected override Market.Model.Entity.IBaseDado criarInstanciaDado()

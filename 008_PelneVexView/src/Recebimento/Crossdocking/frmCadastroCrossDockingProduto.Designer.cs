@@ -24,6 +24,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
         public frmCadastroCrossDockingProduto()
         {
             InitializeComponent();
+            relerAoAlterarDado = true; // Qtd.UN follows Qtd.CX on screen
         }
 
         protected override void Dispose(bool disposing)

@@ -27,6 +27,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 		public frmEnderecarProduto()
 		{
 			this.InitializeComponent();
+			relerAoAlterarDado = true; // Qtd.UN follows Qtd.CX on screen
 		}
 
 		/// <summary>

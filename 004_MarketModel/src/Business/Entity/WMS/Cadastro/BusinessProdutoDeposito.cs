@@ -122,6 +122,8 @@ namespace Market.Model.Business.Entity.WMS.Cadastro
             produtoDeposito.Produto.SetLookup(produtoDeposito.CdProdutoDeposito);
 
             LoadCdBarras(produtoDeposito);
+            // A product new to the depot has no areas yet; the screen adds them to this list.
+            produtoDeposito.AreasArmazenamento = new System.Collections.Generic.List<ProdutoDepositoAreaArmazenamento>();
 
             return produtoDeposito;
         }
