@@ -19,6 +19,7 @@ using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Log;
 using Market.Lib.Persistence.XML;
+using Market.Model.Business.Entity.Sistema.Acesso;
 using Market.Model.Entity;
 using Market.Model.Entity.Patrimonial;
 using Market.Model.Entity.Sistema;
@@ -166,7 +167,7 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
-        public void D2_Grupo_incluido_e_permissao_marcada_na_arvore()
+        public void D2_Grupo_incluido_com_permissao_e_membro_e_excluido()
         {
             using (var r = new Respostas())
             {
@@ -208,8 +209,13 @@ namespace PelneVex.Tests.Library
                 Assert.True(consultar.Checked);
                 consultar.Checked = false;
                 Assert.Equal(0L, db.Contar("select 1 from sistema.tb_grupo_permissao where cd_grupo = " + cd));
+
+                // Excluir, confirmed: the group goes with its member.
+                Respostas.Campo<Button>(frm, "btnExcluir").PerformClick();
+                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_grupo where cd_grupo = " + cd));
+                Assert.Equal(0L, db.Contar("select 1 from sistema.tb_usuario_grupo where cd_grupo = " + cd));
                 frm.Close();
-                Assert.Empty(r.Mensagens);
+                Assert.Equal("Excluir o registro Grupo?", Assert.Single(r.Mensagens));
             }
         }
 
@@ -451,6 +457,33 @@ namespace PelneVex.Tests.Library
             {
                 Thread.CurrentThread.CurrentCulture = cultura;
             }
+        }
+
+        [Fact]
+        public void D10_Inicio_do_WMS_da_loja_cria_seus_depositos_uma_vez()
+        {
+            // Store 801 (library_test_data.sql) has no depot yet: pending start, WMS not active.
+            Assert.True(BusinessUsuarioLogado.PendenteIniciarSistemaWMS(801));
+            Assert.False(BusinessUsuarioLogado.WMSLojaAtivo(801));
+            Assert.Contains(BusinessUsuarioLogado.LojasDepositoPendenteIniciarWMS(), l => l.Numero == 801);
+
+            Usuario admin = new Usuario { Codigo = 1 };
+            Assert.True(BusinessUsuarioLogado.IniciarSistemaWMS(admin, 801));
+            Assert.False(BusinessUsuarioLogado.PendenteIniciarSistemaWMS(801));
+            Assert.True(BusinessUsuarioLogado.WMSLojaAtivo(801));
+            // Its depot and its exchange/damage depot, both open to the user.
+            Assert.Equal(new[] { false, true }, db.Connection.ExecuteDataTable(
+                "select d.is_troca_avaria from wms.tb_deposito d join wms.tb_usuario_deposito u on u.cd_deposito = d.cd_deposito and u.cd_usuario = 1 " +
+                "where d.nr_loja = 801 order by d.is_troca_avaria").Rows.Cast<System.Data.DataRow>().Select(l => (bool)l[0]));
+
+            Exception ex = Record.Exception(() => BusinessUsuarioLogado.IniciarSistemaWMS(admin, 801));
+            Assert.True(ex != null && (ex.ToString() + " " + (ex as Market.Lib.MBaseException)?.Detail).Contains("já foi iniciado"), ex?.ToString());
+            Assert.Equal(2L, db.Contar("select 1 from wms.tb_deposito where nr_loja = 801"));
+
+            // Activating a store marks it active without starting it.
+            Assert.True(BusinessUsuarioLogado.AtivarWMSLoja(802));
+            Assert.True(BusinessUsuarioLogado.WMSLojaAtivo(802));
+            Assert.True(BusinessUsuarioLogado.PendenteIniciarSistemaWMS(802));
         }
 
         private static EncerrarMvtoPatrimonial Encerramento(int mes, int ano)

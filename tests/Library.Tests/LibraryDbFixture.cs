@@ -22,7 +22,7 @@ namespace PelneVex.Tests.Library
         private const string LIMPAR = @"
 delete from sistema.tb_usuario_grupo where cd_grupo between 800 and 899 or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' )
                                         or cd_grupo in ( select cd_grupo from sistema.tb_grupo where nm_grupo like 'TLIB%' );
-delete from wms.tb_usuario_deposito where cd_deposito between 800 and 899 or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' );
+delete from wms.tb_usuario_deposito where cd_deposito between 800 and 899 or cd_deposito in ( select cd_deposito from wms.tb_deposito where nr_loja between 800 and 899 ) or cd_usuario in ( select cd_usuario from sistema.tb_sys_usuario where ds_login like 'TLIB%' );
 delete from wms.tb_usuario_area_armazenamento where cd_deposito between 800 and 899;
 delete from sistema.tb_sys_usuario where ds_login like 'TLIB%';
 delete from sistema.tb_grupo_permissao where cd_grupo between 800 and 899 or cd_grupo in ( select cd_grupo from sistema.tb_grupo where nm_grupo like 'TLIB%' );
@@ -37,7 +37,8 @@ delete from wms.tb_celula where cd_posicao_deposito between 800 and 899;
 delete from wms.tb_inventario where cd_inventario between 800 and 899;
 delete from wms.tb_area_armazenamento where cd_area_armazenamento between 800 and 899;
 delete from wms.tb_setor where cd_setor between 800 and 899;
-delete from wms.tb_deposito where cd_deposito between 800 and 899;
+delete from wms.tb_deposito where cd_deposito between 800 and 899 or nr_loja between 800 and 899;
+delete from cadastro.tb_loja where cd_loja between 800 and 899;
 delete from produto.tb_depto where cd_depto between 800 and 899;";
 
         public PostgreConnection Connection { get; }

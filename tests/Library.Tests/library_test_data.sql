@@ -33,3 +33,7 @@ values ( 801, 801, 801, 0, 0 );
 insert into wms.tb_celula ( cd_posicao_deposito, tp_posicao_deposito, tp_situacao, cd_deposito, nr_rua, tp_lado, nr_nivel, nr_coluna,
                             cd_setor, cd_tipo_armazenamento, tp_classificacao_giro )
 values ( 801, 0, 0, 801, 99, 'A', 1, 1, 801, 801, 0 );
+
+-- Two stores without depots, for the WMS start-up rules (wms.fn_ini_sistema_wms & co.).
+insert into cadastro.tb_loja ( cd_loja, nr_loja, nm_loja, ds_sigla, tp_loja )
+values ( 801, 801, 'TLIB LOJA 801', 'T81', 'F' ), ( 802, 802, 'TLIB LOJA 802', 'T82', 'F' );
