@@ -33,10 +33,10 @@ delete from produto.tb_produto_codbarra where cd_produto between 8501 and 8509;
 delete from produto.tb_produto where cd_produto between 8501 and 8509;
 delete from wms.tb_deposito_tipo_armazenamento where cd_deposito = 850;
 delete from wms.tb_tipo_armazenamento where cd_tipo_armazenamento in ( 850, 851 );
-delete from wms.tb_setor where cd_setor = 850;
+delete from wms.tb_setor where cd_setor in ( 850, 851 );
 delete from wms.tb_usuario_deposito where cd_usuario = 850 or cd_deposito = 850;
 delete from sistema.tb_sys_usuario where cd_usuario = 850;
-delete from wms.tb_deposito where cd_deposito = 850;";
+delete from wms.tb_deposito where cd_deposito in ( 850, 851 );";
 
         private const string ARROZ = "7890000085011", CAFE = "7890000085042";
 
@@ -435,6 +435,35 @@ delete from wms.tb_deposito where cd_deposito = 850;";
                 Assert.Equal("8500106:0:- 8500202:3:8500009", Posicoes("8500106, 8500202"));
                 Assert.Equal("8500202:8504:10", Saldos("8500202"));
                 Assert.Equal("0:1", Texto("select tp_transferencia || ':' || tp_situacao from wms.tb_transferencia_posicao where cd_deposito = 850 and cd_transferencia_posicao <> 850"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void J7_PaleteMistoParaTrocas_CaixaArmazenadaNoDepositoDeTrocas()
+        {
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        Bipar<frmTransferirPaleteMistoPTrocas>(8500106), op.Mensagem(1),
+                        Clicar<frmTransferirPaleteMistoOpcoes>("btnAddCaixa"),
+                        Bipar<frmTransferirPaleteMistoAddCaixa>(8500202), op.Mensagem(1), op.Mensagem(),
+                        // The destination: the shelf of the store's exchange depot 851.
+                        Clicar<frmTransferirPaleteMistoOpcoes>("btnTransCaixa"),
+                        Bipar<frmTransferirPaleteMistoTransCaixa>(8500010),
+                        Bipar<frmTransferirPaleteMistoTransCaixaConfirmar>(8500202), op.Mensagem(1), op.Mensagem(),
+                        Clicar<frmTransferirPaleteMistoOpcoes>("btnVoltar"),
+                        Clicar<frmTransferirPaleteMistoPTrocas>("btnVoltar"));
+                    Executar(main, op, Keys.D2, Keys.D3, Keys.D3);
+                    Assert.Equal("Caixa 8500202 foi armazenada em 86.D.01.01.", op.Mensagens.Last());
+                }
+                // The box and its stock now belong to the exchange depot.
+                Assert.Equal("851:3:8500010 851:8504:10", Texto("select c.cd_deposito || ':' || c.tp_situacao || ':' || c.cd_posicao_deposito_superior || ' ' || s.cd_deposito || ':' || s.nr_produto || ':' || s.qt_unitario::numeric(10,0) " +
+                                                                "from wms.tb_caixa c inner join wms.tb_saldo_deposito s on ( s.cd_posicao_deposito = c.cd_posicao_deposito ) where c.cd_posicao_deposito = 8500202"));
+                Assert.Equal("1:1", Texto("select tp_transferencia || ':' || tp_situacao from wms.tb_transferencia_posicao where cd_deposito = 850 and cd_transferencia_posicao <> 850"));
             }
             finally { main.Dispose(); }
         }

@@ -9,6 +9,10 @@
 insert into wms.tb_deposito ( cd_deposito, nm_deposito, nr_loja, is_troca_avaria )
 values ( 850, 'DEPÓSITO ARMAZENAMENTO', 1, false );
 
+-- The store's exchange/damage depot (J7 "para trocas" destination), with one shelf 8500010.
+insert into wms.tb_deposito ( cd_deposito, nm_deposito, nr_loja, is_troca_avaria )
+values ( 851, 'DEPÓSITO TROCAS ARMAZ', 1, true );
+
 insert into sistema.tb_sys_usuario ( cd_usuario, nm_usuario, ds_login, ds_senha, cd_loja, is_sistema )
 values ( 850, 'OPERADOR ARMAZENAMENTO', 'ARMAZ', upper( md5( 'ARMAZ#ARMAZ#MD5' ) ), 1, false );
 
@@ -16,7 +20,8 @@ insert into wms.tb_usuario_deposito ( cd_usuario, cd_deposito, dh_ultimo_login )
 values ( 850, 850, current_timestamp );
 
 insert into wms.tb_setor ( cd_setor, nm_setor, sg_setor, cd_deposito )
-values ( 850, 'SETOR ARMAZENAMENTO', 'A', 850 );
+values ( 850, 'SETOR ARMAZENAMENTO', 'A', 850 ),
+       ( 851, 'SETOR TROCAS ARMAZ', 'T', 851 );
 
 -- Storage types: pallet rack (goods kept on pallets) and shelf (goods kept in the cell).
 insert into wms.tb_tipo_armazenamento ( cd_tipo_armazenamento, nm_tipo_armazenamento, is_palete, is_caixa,
@@ -56,7 +61,8 @@ values ( 850, 8501, 1, 850, 0, 0, 851 ),
 --   8500004 pallet cell with no pallet, reserved for the box of the mixed pallet 8500102;
 --   8500005 pallet cell holding the stored pallet 8500103;        8500006 pallet cell, free (J6 destination);
 --   8500007 shelf keeping 8501, reserved for the loose 8501 of the mixed pallet;
---   8500008 shelf keeping 8504 and the box 8500202 (J7 origin);   8500009 shelf, empty (J7 destination).
+--   8500008 shelf keeping 8504 and the box 8500202 (J7 origin);   8500009 shelf, empty (J7 destination);
+--   8500010 shelf of the exchange depot 851 (street 86), empty (J7 "para trocas" destination).
 insert into wms.tb_celula ( cd_posicao_deposito, tp_posicao_deposito, tp_situacao, cd_deposito, nr_rua, tp_lado, nr_nivel, nr_coluna,
                             cd_setor, cd_tipo_armazenamento, tp_classificacao_giro, nr_ordem_rota, nr_maximo_paletes, is_cheia )
 values ( 8500001, 0, 0, 850, 85, 'D', 1, 1, 850, 850, 0, 1, 1, false ),
@@ -66,7 +72,8 @@ values ( 8500001, 0, 0, 850, 85, 'D', 1, 1, 850, 850, 0, 1, 1, false ),
        ( 8500006, 0, 0, 850, 85, 'D', 1, 6, 850, 850, 0, 6, 1, false ),
        ( 8500007, 0, 0, 850, 85, 'D', 1, 7, 850, 851, 0, 7, 0, false ),
        ( 8500008, 0, 0, 850, 85, 'D', 1, 8, 850, 851, 0, 8, 0, false ),
-       ( 8500009, 0, 0, 850, 85, 'D', 1, 9, 850, 851, 0, 9, 0, false );
+       ( 8500009, 0, 0, 850, 85, 'D', 1, 9, 850, 851, 0, 9, 0, false ),
+       ( 8500010, 0, 0, 851, 86, 'D', 1, 1, 851, 851, 0, 1, 0, false );
 
 -- Pallets: 8500101 closed and 8500102 mixed, received and waiting to be stored (2); 8500103 stored (3) in 8500005;
 -- 8500104-8500106 empty and free (0); 8500107 still in addressing (1), not received; 8500108 in the open transfer 850 (8).

@@ -334,9 +334,26 @@ namespace PelneVex.Tests.Library
             var frm = Nova(new frmSQLLog());
             frm.Show();
             Application.DoEvents();
-            Assert.True(BaseDadoHelper.Load(new Usuario { Codigo = 1 }));
             var log = Respostas.Campo<RichTextBox>(frm, "rtbLog");
+            // Enough statements for the box to scroll.
+            for (int i = 0; i < 30; i++)
+                Assert.True(BaseDadoHelper.Load(new Usuario { Codigo = 1 }));
             Assert.Contains("tb_sys_usuario", log.Text);
+
+            // The generic search runs its SQL on a worker thread of its own.
+            using (var r = new Respostas())
+            {
+                var consulta = Nova(new frmBaseConsulta());
+                consulta.IniciaConsulta(new ConsultaGrupoSistema());
+                consulta.CarregarMenuFormPadrao();
+                consulta.Show();
+                var uc = Respostas.Campo<ucConsulta>(consulta, "ucConsulta");
+                bool consultou = false;
+                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
+                Respostas.Campo<Button>(consulta, "btnConsultar").PerformClick();
+                Respostas.Esperar(() => consultou && log.Text.Contains("tb_grupo"), "a consulta no log");
+                consulta.Close();
+            }
             frm.Close();
             Application.DoEvents();
             Assert.False(LogManager.Enabled);

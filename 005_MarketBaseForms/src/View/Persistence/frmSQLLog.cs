@@ -99,9 +99,16 @@ namespace Market.Base.Forms.View.Persistence
         /// </summary>
         public void Log(string sql)
         {
+            // The engine logs on the thread that runs the SQL (the searches run on a worker of
+            // their own): the box is written on its own thread.
+            if (this.richText.InvokeRequired)
+            {
+                this.richText.BeginInvoke(new Action<string>(Log), sql);
+                return;
+            }
             // Appends rather than replaces, then moves the caret to the end and scrolls so the
             // latest SQL stays in view.
-            this.richText.Text += sql;
+            this.richText.AppendText(sql);
             this.richText.SelectionStart = richText.Text.Length;
             this.richText.ScrollToCaret();
         }
