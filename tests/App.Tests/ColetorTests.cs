@@ -190,7 +190,8 @@ namespace PelneVex.Tests.App
         [Fact]
         public void P2_Menu_CadaFormularioDoMenuExiste()
         {
-            using (var dt = db.Connection.ExecuteDataTable("select ds_form from sistema.tb_menu where tp_modulo_sistema = 5 and trim(coalesce(ds_form, '')) <> '' and cd_menu < 900"))
+            // The entries the menu shows (is_uso_sistema marks the rows the desktop screens register for themselves).
+            using (var dt = db.Connection.ExecuteDataTable("select ds_form from sistema.tb_menu where tp_modulo_sistema = 5 and trim(coalesce(ds_form, '')) <> '' and not is_uso_sistema and cd_menu < 900"))
             {
                 var faltando = dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0])
                     .Where(nome => Reflection.GetType<frmBaseCollector>(nome) == null).ToArray();

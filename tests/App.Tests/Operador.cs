@@ -20,6 +20,9 @@ namespace PelneVex.Tests.App
         private Form esperando;
         private DateTime desde;
         private bool postada;
+        // Windows whose answer is still running (waiting under a window it opened): as for the
+        // operator, such a window takes no other answer before its own has returned.
+        private readonly HashSet<Form> ocupadas = new HashSet<Form>();
 
         public List<string> Mensagens { get; } = new List<string>();
         public List<string> Inesperadas { get; } = new List<string>();
@@ -45,7 +48,7 @@ namespace PelneVex.Tests.App
                 topo.BeginInvoke((Action)topo.Close);
                 return;
             }
-            if (respostas.Count == 0) return;
+            if (respostas.Count == 0 || ocupadas.Contains(topo)) return;
 
             // Removed before it runs, and run from the window's message queue rather than inside
             // this tick: the answer may open another window (Mono fires no tick of a timer while
@@ -56,6 +59,7 @@ namespace PelneVex.Tests.App
             topo.BeginInvoke((Action)(() =>
             {
                 postada = false;
+                ocupadas.Add(topo);
                 try
                 {
                     if (resposta(topo)) esperando = null;
@@ -66,6 +70,7 @@ namespace PelneVex.Tests.App
                     Inesperadas.Add(topo.GetType().Name + ": " + e.Message);
                     topo.Close();
                 }
+                finally { ocupadas.Remove(topo); }
             }));
         }
 
