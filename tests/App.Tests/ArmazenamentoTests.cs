@@ -477,6 +477,7 @@ delete from wms.tb_deposito where cd_deposito in ( 850, 851 );";
             try
             {
                 string[] pendentes = null, itens = null;
+                object tipo = null;
                 using (var op = new Operador())
                 {
                     op.Responder(
@@ -486,6 +487,9 @@ delete from wms.tb_deposito where cd_deposito in ( 850, 851 );";
                             Operador.Esperar(() => bds.Count > 0);
                             var linhas = bds.Cast<ConsultaTransferenciaPosicaoPaletePendenteRetorno>().ToList();
                             pendentes = linhas.Select(l => l.CodigoBarra + ":" + l.CdTransferenciaPosicao).ToArray();
+                            // The type column shows the type's text (its EnumAttribute).
+                            var grid = Operador.Campo<DataGridView>(f, "gridConsulta");
+                            tipo = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "Tipo").FormattedValue;
                             Operador.Chamar(f, "selecionar", linhas.First(l => l.Codigo == 8500108));
                         }),
                         Operador.Em<frmConsultaSaldoPalete>(f =>
@@ -499,6 +503,7 @@ delete from wms.tb_deposito where cd_deposito in ( 850, 851 );";
                     Executar(main, op, Keys.D2, Keys.D4);
                 }
                 Assert.Equal(new[] { "85001084:850" }, pendentes);
+                Assert.Equal("P/outro endereço", tipo);
                 Assert.Equal(new[] { "8504:5" }, itens);
             }
             finally { main.Dispose(); }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Market.Lib.Persistence.Database.Engine;
+using Market.Lib.Persistence.Database.Map;
 
 namespace Market.Base.Forms.Componentes.SELRANEXGrid
 {
@@ -29,6 +30,20 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
         {
             get { return AlternatingRowsDefaultCellStyle.BackColor == COR_ZEBRA; }
             set { AlternatingRowsDefaultCellStyle.BackColor = value ? COR_ZEBRA : Color.Empty; }
+        }
+
+        /// <summary>
+        /// Colunas de enumeração (ConsultaUtil marca com um ColumnInfo do tipo Enum) mostram o texto
+        /// do EnumAttribute do valor, depois dos tratadores do evento.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.ColumnIndex >= 0 && e.Value is Enum valor && (Columns[e.ColumnIndex].Tag as ColumnInfo)?.TypeValue == ColumnInfo.TypeValueColumn.Enum)
+            {
+                e.Value = valor.GetDisplayText();
+                e.FormattingApplied = true;
+            }
         }
 
         /// <summary>
