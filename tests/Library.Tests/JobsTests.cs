@@ -22,11 +22,14 @@ using Market.Lib.Persistence.XML;
 using Market.Model.Business.Entity.Sistema.Acesso;
 using Market.Model.Entity;
 using Market.Model.Entity.Patrimonial;
+using Market.Model.Entity.Patrimonial.Bem;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
 using Market.Model.Lookup;
 using Market.Model.Lookup.Cadastro.Loja;
 using Market.Model.Lookup.Contabilidade.Cadastro;
+using Market.Model.Lookup.Fiscal.Cadastro;
+using Market.Model.Lookup.Patrimonial;
 using Market.Model.Lookup.Sistema.Acesso;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Report;
@@ -501,6 +504,35 @@ namespace PelneVex.Tests.Library
             Assert.True(BusinessUsuarioLogado.AtivarWMSLoja(802));
             Assert.True(BusinessUsuarioLogado.WMSLojaAtivo(802));
             Assert.True(BusinessUsuarioLogado.PendenteIniciarSistemaWMS(802));
+        }
+
+        [Fact]
+        public void D10_Bem_recebe_o_codigo_do_seu_produto_ativo_imobilizado()
+        {
+            var bem = new Bem { Nome = "TLIB TORNO", Tipo = TipoBem.Bem, Classificacao = ClassificacaoBem.BemIndividual, Funcao = "TLIB",
+                                TaxaDepreciacaoFiscal = 10m, TaxaDepreciacaoSocietaria = 10m };
+            // Department, then section, group and subgroup by their numbers within it, as typed on a screen.
+            bem.Depto.SetLookup(801);
+            bem.Secao.SetLookup(1);
+            bem.Grupo.SetLookup(1);
+            bem.SubGrupo.SetLookup(1);
+            Assert.Equal(801, bem.SubGrupo.Codigo);
+            bem.FiguraNCM = Lookup<LookupFiguraNCM>(801);
+            bem.PlanoContaPatrimonial = Lookup<LookupPlanoContaPatrimonial>(801);
+            bem.CentroCusto = Lookup<LookupCentroCusto>(801);
+
+            Assert.True(BaseDadoHelper.Insert(bem) > 0);
+            // The asset's code is the number of the fixed-asset product made for it.
+            Assert.Equal("TLIB TORNO:801:N", db.Scalar("select nm_produto || ':' || cd_depto_subgrupo || ':' || is_excluido from produto.tb_produto where nr_produto = " + bem.Codigo));
+            Assert.Equal(1L, db.Contar("select 1 from patrimonial.tb_bem where cd_bem = " + bem.Codigo));
+
+            bem.Nome = "TLIB TORNO CNC";
+            Assert.True(BaseDadoHelper.Update(bem) > 0);
+            Assert.Equal("TLIB TORNO CNC", db.Scalar("select nm_produto_reduzido from produto.tb_produto where nr_produto = " + bem.Codigo));
+
+            // Deleted: the product stays, excluded and isolated.
+            Assert.True(BaseDadoHelper.Delete(bem) > 0);
+            Assert.Equal("S:S", db.Scalar("select is_excluido || ':' || is_isolado from produto.tb_produto where nr_produto = " + bem.Codigo));
         }
 
         private static EncerrarMvtoPatrimonial Encerramento(int mes, int ano)

@@ -39,6 +39,14 @@ delete from wms.tb_area_armazenamento where cd_area_armazenamento between 800 an
 delete from wms.tb_setor where cd_setor between 800 and 899;
 delete from wms.tb_deposito where cd_deposito between 800 and 899 or nr_loja between 800 and 899;
 delete from cadastro.tb_loja where cd_loja between 800 and 899;
+delete from patrimonial.tb_bem where nm_bem like 'TLIB%';
+delete from produto.tb_produto where nm_produto like 'TLIB%';
+delete from contabilidade.tb_centro_custo where cd_centro_custo between 800 and 899;
+delete from patrimonial.tb_plano_conta_patrimonial where cd_plano_conta_patrimonial between 800 and 899;
+delete from produto.tb_ncm_figura_mva where cd_ncm_figura_mva between 800 and 899;
+delete from produto.tb_depto_subgrupo where cd_depto between 800 and 899;
+delete from produto.tb_depto_grupo where cd_depto between 800 and 899;
+delete from produto.tb_depto_secao where cd_depto between 800 and 899;
 delete from produto.tb_depto where cd_depto between 800 and 899;";
 
         public PostgreConnection Connection { get; }

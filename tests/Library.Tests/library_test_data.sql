@@ -37,3 +37,12 @@ values ( 801, 0, 0, 801, 99, 'A', 1, 1, 801, 801, 0 );
 -- Two stores without depots, for the WMS start-up rules (wms.fn_ini_sistema_wms & co.).
 insert into cadastro.tb_loja ( cd_loja, nr_loja, nm_loja, ds_sigla, tp_loja )
 values ( 801, 801, 'TLIB LOJA 801', 'T81', 'F' ), ( 802, 802, 'TLIB LOJA 802', 'T82', 'F' );
+
+-- The merchandise structure 801 › 1 › 1 › 1, an NCM figure, an asset account and a cost centre, for an asset (patrimonial.tb_bem).
+insert into produto.tb_depto_secao ( cd_depto, cd_depto_secao, nr_depto_secao, nm_depto_secao ) values ( 801, 801, 1, 'TLIB SEÇÃO' );
+insert into produto.tb_depto_grupo ( cd_depto_secao, cd_depto_grupo, nr_depto_grupo, nm_depto_grupo, cd_depto ) values ( 801, 801, 1, 'TLIB GRUPO', 801 );
+insert into produto.tb_depto_subgrupo ( cd_depto_grupo, cd_depto_subgrupo, nr_depto_subgrupo, nm_depto_subgrupo, cd_depto, cd_depto_secao )
+values ( 801, 801, 1, 'TLIB SUBGRUPO', 801, 801 );
+insert into produto.tb_ncm_figura_mva ( cd_ncm_figura_mva, nr_ncm, ds_ncm_figura_mva ) values ( 801, '84713012', 'TLIB FIGURA' );
+insert into patrimonial.tb_plano_conta_patrimonial ( cd_plano_conta_patrimonial, ds_plano_conta_patrimonial ) values ( 801, 'TLIB MÁQUINAS' );
+insert into contabilidade.tb_centro_custo ( cd_centro_custo, nm_centro_custo, cd_depto ) values ( 801, 'TLIB CENTRO', 801 );
