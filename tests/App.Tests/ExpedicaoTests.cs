@@ -195,6 +195,8 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                         Quando<frmConsultaCargaSaida>(f => Operador.Campo<BindingSource>(f, "bdsConsulta").Count == 1, f =>
                         {
                             nova = (CargaSaida)Operador.Campo<BindingSource>(f, "bdsConsulta").Current;
+                            // The list was empty: its row shows the new load.
+                            Assert.Equal(nova.Codigo.ToString(), Operador.Campo<DataGridView>(f, "gridConsulta").Rows[0].Cells[0].FormattedValue);
                             Operador.Campo<Button>(f, "btnSelecionar").PerformClick();
                         }),
                         // Embarcar: destination A (two pallets), then B (one pallet) follows by itself.

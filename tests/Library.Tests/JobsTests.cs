@@ -535,6 +535,55 @@ namespace PelneVex.Tests.Library
             Assert.Equal("S:S", db.Scalar("select is_excluido || ':' || is_isolado from produto.tb_produto where nr_produto = " + bem.Codigo));
         }
 
+        [Fact]
+        public void D10_Encerramento_patrimonial_grava_depreciacoes_e_creditos_do_bem_e_a_exclusao_os_remove()
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            try
+            {
+                // Store 803's asset under control 801 and its March 2025 sales (library_test_data.sql). The
+                // month-sequence check looks at the last closing of any store, so EmTeste skips it here.
+                var encerramento = new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025, Observacao = "TLIB", EmTeste = true };
+                Assert.True(BaseDadoHelper.Insert(encerramento) > 0);
+
+                const string doBem = " where cd_bem_controle = 801 and nr_mes = 3 and nr_ano = 2025";
+                // Fiscal: base 12000 - 960 ICMS credit - 240 residual, 12% a year, a whole month of 31 days;
+                // corporate: base 12000 - 960, 20% a year, from the 11th: 20 of 31 days.
+                Assert.Equal(new[] { 10800m, 108m, 10692m, 11040m, 118.709677m, 10921.290323m },
+                             Valores("select vl_bc, vl_depreciacao, vl_depreciacao_restante from patrimonial.tb_bem_depreciacao" + doBem + " order by tp_depreciacao"));
+                // ICMS instalment 1 of 48 on 960, 750 of 1000 sales taxed: fator round(1/48, 8) * 0.75, the exempt
+                // 0.25 share not creditable.
+                Assert.Equal(new[] { 1m, 0.015625m, 0.00520833m, 15m, 4.9999968m, 940.0000032m },
+                             Valores("select nr_parcela, pr_fator, pr_fator_isento, vl_credito_icms_apropriar, vl_nao_creditavel, vl_credito_icms_restante from patrimonial.tb_bem_credito_icms" + doBem));
+                // PIS 1.65% and COFINS 7.6% of the month's fiscal depreciation.
+                Assert.Equal(new[] { 108m, 1.78m, 8.21m },
+                             Valores("select vl_depreciacao, vl_pis, vl_cofins from patrimonial.tb_bem_credito_pis_cofins" + doBem));
+                // The closing keeps the month's totals.
+                Assert.Equal(new[] { 750m, 250m, 48m, 0.75m, 0.25m, 108m, 118.709677m, 960m, 960m, 15m, 1.78m, 8.21m, 0m },
+                             Valores("select vl_saida_tributada, vl_saida_isenta, nr_fracao_mensal, pr_coeficiente, pr_coeficiente_isento, vl_depreciacao_fiscal, " +
+                                     "vl_depreciacao_societaria, vl_credito_icms, vl_saldo_acumulado_bc_credito, vl_credito_icms_apropriar, vl_credito_pis, " +
+                                     "vl_credito_cofins, vl_baixa_bem from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 803 and nr_mes = 3 and nr_ano = 2025"));
+
+                // Deleting the closing removes what it stored for the month.
+                Assert.True(BaseDadoHelper.Delete(new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025 }) > 0);
+                Assert.Equal(0L, db.Contar("select 1 from patrimonial.tb_bem_depreciacao" + doBem + " union all select 1 from patrimonial.tb_bem_credito_icms" + doBem +
+                                           " union all select 1 from patrimonial.tb_bem_credito_pis_cofins" + doBem +
+                                           " union all select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 803"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        /// <summary>Every value of the rows the query returns, in order, as decimals.</summary>
+        private decimal[] Valores(string sql)
+        {
+            using (var dt = db.Connection.ExecuteDataTable(sql))
+                return dt.Rows.Cast<System.Data.DataRow>().SelectMany(l => l.ItemArray).Select(Convert.ToDecimal).ToArray();
+        }
+
         private static EncerrarMvtoPatrimonial Encerramento(int mes, int ano)
         {
             return new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(1), Mes = mes, Ano = ano, Observacao = "TLIB" };

@@ -46,3 +46,25 @@ values ( 801, 801, 1, 'TLIB SUBGRUPO', 801, 801 );
 insert into produto.tb_ncm_figura_mva ( cd_ncm_figura_mva, nr_ncm, ds_ncm_figura_mva ) values ( 801, '84713012', 'TLIB FIGURA' );
 insert into patrimonial.tb_plano_conta_patrimonial ( cd_plano_conta_patrimonial, ds_plano_conta_patrimonial ) values ( 801, 'TLIB MÁQUINAS' );
 insert into contabilidade.tb_centro_custo ( cd_centro_custo, nm_centro_custo, cd_depto ) values ( 801, 'TLIB CENTRO', 801 );
+
+-- Store 803 with one asset under control and its March 2025 sales (750 taxed, 250 exempt), for the patrimonial month
+-- closing (004 EncerrarMvtoPatrimonial): bought on 10/02/2025 for 12000 with 960 of ICMS credit and no ST; fiscal
+-- depreciation 12% a year from 10/02/2025 with 240 residual, corporate 20% a year from 11/03/2025 with no residual;
+-- PIS/COFINS credit on the depreciation charges (tp_calculo_base_credito 0).
+insert into cadastro.tb_loja ( cd_loja, nr_loja, nm_loja, ds_sigla, tp_loja )
+values ( 803, 803, 'TLIB LOJA 803', 'T83', 'F' );
+insert into patrimonial.tb_bem ( cd_bem, nm_bem, cd_depto, cd_depto_secao, cd_depto_grupo, cd_depto_subgrupo, cd_ncm_figura_mva,
+                                 cd_plano_conta_patrimonial, cd_centro_custo, tp_bem, tp_classificacao, ds_funcao,
+                                 is_deprecia, pr_taxa_depreciacao_fiscal, is_deprecia_soc, pr_taxa_depreciacao_soc,
+                                 tp_calculo_base_credito, nr_meses_periodo_calculo, nr_cst_pis_cofins )
+values ( 899, 'TLIB EMPILHADEIRA', 801, 801, 801, 801, 801, 801, 801, 0, 0, 'TLIB', true, 12, true, 20, 0, 12, '50' );
+insert into patrimonial.tb_bem_controle ( cd_bem_controle, cd_bem, cd_entrada, nr_loja, cd_plano_conta_patrimonial, cd_centro_custo,
+                                          tp_bem, tp_classificacao, ds_funcao, dt_aquisicao, vl_aquisicao, pr_cred_icms, vl_cred_icms,
+                                          vl_st, vl_cred_icms_frete, vl_icms_diferencial_aliquota,
+                                          is_deprecia, dt_inicio_depreciacao, vl_residual_fiscal, pr_taxa_depreciacao_fiscal,
+                                          is_deprecia_soc, dt_inicio_depreciacao_soc, vl_residual_soc, pr_taxa_depreciacao_soc,
+                                          tp_calculo_base_credito, nr_meses_periodo_calculo, nr_cst_pis_cofins )
+values ( 801, 899, 0, 803, 801, 801, 0, 0, 'TLIB', '2025-02-10', 12000, 8, 960, 0, 0, 0,
+         true, '2025-02-10', 240, 12, true, '2025-03-11', 0, 20, 0, 12, '50' );
+insert into venda.tb_venda ( nr_loja, dt_venda, tp_tributacao, vl_venda )
+values ( 803, '2025-03-05', 0, 750 ), ( 803, '2025-03-05', 1, 250 );

@@ -233,6 +233,13 @@ namespace Market.Base.Forms.ViewCollector
             // The return value is cleared each time a new query loads its first page.
             RetornoForm.Limpar();
 
+            // An empty first page leaves the list without an item type: Mono's grid then never binds
+            // the columns built below, and a row added later (Nova) shows blank.
+            if (bdsConsulta.Count == 0)
+            {
+                bdsConsulta.DataSource = objConsulta.GetTypeItem();
+            }
+
             var controleColuna = new DataDictionary();
             controleColuna.Add(objConsulta.GetTypeItem());
 
