@@ -256,20 +256,30 @@ namespace PelneVex.Tests.Library
             }
         }
 
+        /// <summary>
+        /// The generic search screen on a query: Consultar pressed, until the search has run and the
+        /// condition holds.
+        /// </summary>
+        private frmBaseConsulta Consultar(IBaseConsultaObj consulta, Respostas r, Func<bool> condicao)
+        {
+            var frm = Nova(new frmBaseConsulta());
+            frm.IniciaConsulta(consulta);
+            frm.CarregarMenuFormPadrao();
+            frm.Show();
+            bool consultou = false;
+            Respostas.Campo<ucConsulta>(frm, "ucConsulta").SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
+            Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+            Respostas.Esperar(() => consultou && condicao(), consulta.GetType().Name + " (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
+            return frm;
+        }
+
         [Fact]
         public void D3_Consulta_generica_mostra_os_usuarios()
         {
             using (var r = new Respostas())
             {
-                var frm = Nova(new frmBaseConsulta());
-                frm.IniciaConsulta(new ConsultaUsuario());
-                frm.CarregarMenuFormPadrao();
-                frm.Show();
+                var frm = Consultar(new ConsultaUsuario(), r, () => true);
                 var uc = Respostas.Campo<ucConsulta>(frm, "ucConsulta");
-                bool consultou = false;
-                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
-                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
-                Respostas.Esperar(() => consultou, "consulta de usuários (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
                 var linhas = Respostas.Campo<BindingSource>(uc, "bdsConsulta").List.Cast<Usuario>().ToList();
                 Assert.Contains(linhas, u => u.Login == "ADMIN");
                 Assert.Equal(linhas.Count, uc.GetTotalLinhas());
@@ -283,15 +293,8 @@ namespace PelneVex.Tests.Library
         {
             using (var r = new Respostas())
             {
-                var frm = Nova(new frmBaseConsulta());
-                frm.IniciaConsulta(new ConsultaUsuario());
-                frm.CarregarMenuFormPadrao();
-                frm.Show();
+                var frm = Consultar(new ConsultaUsuario(), r, () => true);
                 var uc = Respostas.Campo<ucConsulta>(frm, "ucConsulta");
-                bool consultou = false;
-                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
-                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
-                Respostas.Esperar(() => consultou, "consulta de usuários");
                 int colunas = Respostas.Campo<DataGridView>(uc, "gridConsulta").Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
 
                 // "Novo padrão": the user names the layout and saves it.
@@ -345,18 +348,7 @@ namespace PelneVex.Tests.Library
 
             // The generic search runs its SQL on a worker thread of its own.
             using (var r = new Respostas())
-            {
-                var consulta = Nova(new frmBaseConsulta());
-                consulta.IniciaConsulta(new ConsultaGrupoSistema());
-                consulta.CarregarMenuFormPadrao();
-                consulta.Show();
-                var uc = Respostas.Campo<ucConsulta>(consulta, "ucConsulta");
-                bool consultou = false;
-                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
-                Respostas.Campo<Button>(consulta, "btnConsultar").PerformClick();
-                Respostas.Esperar(() => consultou && log.Text.Contains("tb_grupo"), "a consulta no log");
-                consulta.Close();
-            }
+                Consultar(new ConsultaGrupoSistema(), r, () => log.Text.Contains("tb_grupo")).Close();
             frm.Close();
             Application.DoEvents();
             Assert.False(LogManager.Enabled);
