@@ -924,19 +924,16 @@ as $$
     where cd_transferencia_posicao = p_cd_transferencia_posicao;
 $$;
 
--- Called by 004 BusinessTransferenciaPosicaoPalete.GetTransferenciaPosicaoPalete (frmTransferirPaleteFechado*): the open
--- transfer of a closed pallet, or a new one. The pallet must be stored (3 Depositado); it leaves its cell and goes to
--- 8 Transferência (listed by J8 until placed). A pallet already in an open transfer of the same type gets that one back.
-create or replace function wms.fn_get_transferencia_palete_fechado ( p_cd_palete bigint,
-                                                                     p_tp_transferencia smallint,
-                                                                     p_cd_usuario integer )
+-- Locks a pallet for a transfer of the given type: its open transfer of that type (null when it has none open); refused
+-- when the pallet does not exist or is in an open transfer of another type.
+create or replace function wms.fn_aux_get_transferencia_aberta_palete ( p_cd_palete bigint,
+                                                                        p_tp_transferencia smallint )
 returns integer
 language plpgsql
 as $$
 declare
     v_palete wms.tb_palete%rowtype;
     v_transferencia wms.tb_transferencia_posicao%rowtype;
-    v_cd_celula bigint;
 begin
     select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
     if not found then
@@ -952,6 +949,31 @@ begin
             return v_transferencia.cd_transferencia_posicao;
         end if;
     end if;
+
+    return null;
+end;
+$$;
+
+-- Called by 004 BusinessTransferenciaPosicaoPalete.GetTransferenciaPosicaoPalete (frmTransferirPaleteFechado*): the open
+-- transfer of a closed pallet, or a new one. The pallet must be stored (3 Depositado); it leaves its cell and goes to
+-- 8 Transferência (listed by J8 until placed). A pallet already in an open transfer of the same type gets that one back.
+create or replace function wms.fn_get_transferencia_palete_fechado ( p_cd_palete bigint,
+                                                                     p_tp_transferencia smallint,
+                                                                     p_cd_usuario integer )
+returns integer
+language plpgsql
+as $$
+declare
+    v_palete wms.tb_palete%rowtype;
+    v_cd_transferencia integer;
+    v_transferencia wms.tb_transferencia_posicao%rowtype;
+    v_cd_celula bigint;
+begin
+    v_cd_transferencia := wms.fn_aux_get_transferencia_aberta_palete( p_cd_palete, p_tp_transferencia );
+    if v_cd_transferencia is not null then
+        return v_cd_transferencia;
+    end if;
+    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete;
 
     if v_palete.tp_situacao <> 3 then
         raise exception '[#MSG] O palete % não está depositado (situação: %): somente paletes armazenados podem ser transferidos.',
@@ -1026,22 +1048,14 @@ language plpgsql
 as $$
 declare
     v_palete wms.tb_palete%rowtype;
+    v_cd_transferencia integer;
     v_transferencia wms.tb_transferencia_posicao%rowtype;
 begin
-    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
-    if not found then
-        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
+    v_cd_transferencia := wms.fn_aux_get_transferencia_aberta_palete( p_cd_palete, p_tp_transferencia );
+    if v_cd_transferencia is not null then
+        return v_cd_transferencia;
     end if;
-
-    if v_palete.cd_transferencia_posicao is not null then
-        select * into v_transferencia from wms.tb_transferencia_posicao where cd_transferencia_posicao = v_palete.cd_transferencia_posicao;
-        if v_transferencia.tp_situacao = 0 then
-            if v_transferencia.tp_transferencia <> p_tp_transferencia then
-                raise exception '[#MSG] O palete % já está na transferência % de outro tipo.', p_cd_palete, v_transferencia.cd_transferencia_posicao;
-            end if;
-            return v_transferencia.cd_transferencia_posicao;
-        end if;
-    end if;
+    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete;
 
     if v_palete.tp_situacao <> 0
        or exists ( select 1 from wms.tb_saldo_deposito where cd_posicao_deposito = p_cd_palete )
