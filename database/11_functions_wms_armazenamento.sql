@@ -299,6 +299,26 @@ begin
 end;
 $$;
 
+-- Pallet, locked; raises when it does not exist or is not released for storage (2 Armazenagem).
+create or replace function wms.fn_aux_get_palete_armazenar ( p_cd_palete bigint )
+returns wms.tb_palete
+language plpgsql
+as $$
+declare
+    v_palete wms.tb_palete;
+begin
+    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
+    if not found then
+        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
+    end if;
+    if v_palete.tp_situacao <> 2 then
+        raise exception '[#MSG] O palete % não está liberado para o armazenamento (situação: %).',
+            p_cd_palete, wms.fn_aux_ds_situacao_posicao( v_palete.tp_situacao );
+    end if;
+    return v_palete;
+end;
+$$;
+
 -- Cell, locked; raises when it does not exist or cannot take goods (frozen or deactivated).
 create or replace function wms.fn_aux_get_celula_armazenar ( p_cd_celula bigint )
 returns wms.tb_celula
@@ -539,14 +559,7 @@ declare
     v_item record;
     v_cd_celula bigint;
 begin
-    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
-    if not found then
-        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
-    end if;
-    if v_palete.tp_situacao <> 2 then
-        raise exception '[#MSG] O palete % não está liberado para o armazenamento (situação: %).',
-            p_cd_palete, wms.fn_aux_ds_situacao_posicao( v_palete.tp_situacao );
-    end if;
+    v_palete := wms.fn_aux_get_palete_armazenar( p_cd_palete );
 
     v_celula := wms.fn_aux_get_celula_armazenar( p_cd_celula );
     if v_celula.cd_deposito <> v_palete.cd_deposito then
@@ -668,14 +681,7 @@ declare
     v_saldo wms.tb_saldo_deposito%rowtype;
     v_cd_destino bigint;
 begin
-    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
-    if not found then
-        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
-    end if;
-    if v_palete.tp_situacao <> 2 then
-        raise exception '[#MSG] O palete % não está liberado para o armazenamento (situação: %).',
-            p_cd_palete, wms.fn_aux_ds_situacao_posicao( v_palete.tp_situacao );
-    end if;
+    v_palete := wms.fn_aux_get_palete_armazenar( p_cd_palete );
 
     v_celula := wms.fn_aux_get_celula_armazenar( p_cd_celula );
 
@@ -735,14 +741,7 @@ declare
     v_celula wms.tb_celula;
     v_cd_destino bigint;
 begin
-    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
-    if not found then
-        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
-    end if;
-    if v_palete.tp_situacao <> 2 then
-        raise exception '[#MSG] O palete % não está liberado para o armazenamento (situação: %).',
-            p_cd_palete, wms.fn_aux_ds_situacao_posicao( v_palete.tp_situacao );
-    end if;
+    v_palete := wms.fn_aux_get_palete_armazenar( p_cd_palete );
 
     v_celula := wms.fn_aux_get_celula_armazenar( p_cd_celula );
 
@@ -818,14 +817,7 @@ declare
     v_palete wms.tb_palete%rowtype;
     v_celula wms.tb_celula;
 begin
-    select * into v_palete from wms.tb_palete where cd_posicao_deposito = p_cd_palete for update;
-    if not found then
-        raise exception '[#MSG] Palete % não encontrado.', p_cd_palete;
-    end if;
-    if v_palete.tp_situacao <> 2 then
-        raise exception '[#MSG] O palete % não está liberado para o armazenamento (situação: %).',
-            p_cd_palete, wms.fn_aux_ds_situacao_posicao( v_palete.tp_situacao );
-    end if;
+    v_palete := wms.fn_aux_get_palete_armazenar( p_cd_palete );
     if p_cd_celula_nova = p_cd_celula_atual then
         raise exception '[#MSG] O novo local deve ser diferente.';
     end if;
