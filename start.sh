@@ -2,8 +2,8 @@
 # Starts the PelneVex collector: makes sure PostgreSQL answers on 127.0.0.1 ($PGPORT, default 5432;
 # when nothing answers there it starts its own cluster in $PELNEVEX_PGDATA, trusting local connections)
 # and holds the database $PELNEVEX_DB (default "pelnevex") loaded from database/, writes the program's
-# DBConfig settings file when there is none, builds, and runs the program under Mono (on $DISPLAY, or
-# under xvfb-run when there is no display).
+# DBConfig settings file when there is none, builds, points the central-base setting at that database,
+# and runs the program under Mono (on $DISPLAY, or under xvfb-run when there is no display).
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all PGOPTIONS="-c client_min_messages=warning"
@@ -34,5 +34,8 @@ XML
 fi
 dotnet build 008_PelneVexView/PelneVex.csproj -v q -nologo || exit 1
 exe=008_PelneVexView/bin/Debug/PelneVex.exe
+# the central base (menus and their script) is the database started here, unless PELNEVEX_CENTER names another
+center=${PELNEVEX_CENTER:-Server=127.0.0.1;Port=$port;Database=$db;User Id=postgres;}
+sed -i "s|<value>Server=.*</value>|<value>$center</value>|" "$exe.config"
 export LANG=pt_BR.UTF-8   # the program is Brazilian: its date boxes expect the pt-BR culture
 if [ -n "${DISPLAY:-}" ]; then exec mono "$exe"; else exec xvfb-run -a -s "-screen 0 1024x768x24" mono "$exe"; fi

@@ -13,6 +13,7 @@ using Market.Base.Forms.Controller;
 using Market.Base.Forms.Model.Entity;
 using Market.Base.Forms.View;
 using Market.Base.Forms.View.Acesso;
+using Market.Lib.Forms.Functions;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.XML;
@@ -30,6 +31,9 @@ namespace Market.Desktop.Exemplo
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Uma exceção não tratada num evento de tela vira a mensagem de erro (sob o Mono, sem isso,
+            // todas as janelas somem).
+            Application.ThreadException += (sender, e) => Msg.Erro(e.Exception);
 
             IniciarConexao();
             if (DBConnection.DBServer.Trim() == string.Empty)

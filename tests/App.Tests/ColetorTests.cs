@@ -263,15 +263,53 @@ namespace PelneVex.Tests.App
         // ----- P5: menu upkeep and menu script -----
 
         [Fact]
+        public void P5_ScriptForaDaBaseCentral_MensagemDoErroEOProgramaSegue()
+        {
+            // The program as it starts (Program.Main), on a base that is not the central one (the default
+            // StrConnectionCenter setting, read once a process): "Obter script dos menus" throws the
+            // code's own refusal.
+            if (DBConnection.Value != null)
+                DBConnection.Value.StrConnectionCenter = "Server=127.0.0.1;Port=5432;Database=central;User Id=postgres;";
+            int passo = 0;
+            bool seguiu = false;
+            DateTime inicio = DateTime.Now;
+            var acoes = new Timer { Interval = 100 };
+            acoes.Tick += (s, e) =>
+            {
+                Form main = Application.OpenForms.OfType<frmCollectorMain>().FirstOrDefault(f => f.Visible);
+                if ((DateTime.Now - inicio).TotalSeconds > 30) { acoes.Stop(); Application.ExitThread(); }
+                if (main == null || UsuarioLogado.Value == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible)) return;
+                if (passo++ == 0)
+                {
+                    // A click on the entry; what its event leaves uncaught goes, as from any window
+                    // message, to the application's thread-exception handler.
+                    try { Operador.Campo<ToolStripMenuItem>(main, "obterScriptDosMenusToolStripMenuItem").PerformClick(); }
+                    catch (Exception erro) { Application.OnThreadException(erro); }
+                }
+                else
+                {
+                    acoes.Stop();
+                    seguiu = true;
+                    main.Close();
+                }
+            };
+            using (var op = new Operador(Operador.Login("ADMIN", "ADMIN")))
+            {
+                op.Responder(op.Mensagem());
+                acoes.Start();
+                typeof(frmCollectorMain).Assembly.EntryPoint.Invoke(null, null);
+                Assert.Empty(op.Inesperadas);
+                Assert.Contains("só pode ser gerado na base central", Assert.Single(op.Mensagens));
+            }
+            Assert.True(seguiu);
+        }
+
+        [Fact]
         public void P5_ScriptDosMenus_SoNaBaseCentral_CopiaParaAreaDeTransferencia()
         {
             var main = Iniciar("ADMIN", "ADMIN");
             try
             {
-                // The default central base (the StrConnectionCenter setting) is not this one.
-                var erro = Assert.ThrowsAny<Exception>(() => Operador.Chamar(main, "obterScriptMenu"));
-                Assert.Contains("base central", erro.Message);
-
                 DBConnection.Value.StrConnectionCenter = "Server=127.0.0.1;Port=" + TestDb.Port + ";Database=" + TestDb.Database + ";User Id=postgres;";
                 using (var op = new Operador())
                 {

@@ -375,6 +375,41 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
             finally { main.Dispose(); }
         }
 
+        [Fact]
+        public void J15_SemEnderecoOuSemSetor_TerminaEmMensagem()
+        {
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // Gravar with the street empty.
+                        Novo("", "1", "1", false), op.Mensagem(),
+                        Novo("11", "4", "1", true),
+                        Em<frmCadastroCelula>(f =>
+                        {
+                            Pronto(f);
+                            // The sector cleared, then Áreas › Incluir.
+                            Clicar(f, "btnLimparSetor");
+                            Operador.Campo<TabControl>(f, "tabControlCentral").SelectedTab = Operador.Campo<TabPage>(f, "tabPageAreas");
+                            var incluir = Operador.Campo<Button>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "btnIncluir");
+                            Operador.Esperar(() => incluir.Visible);
+                            incluir.PerformClick();
+                        }),
+                        op.Mensagem(),
+                        Clicar<frmCadastroCelula>("btnCancelar"), op.Mensagem(),
+                        Clicar<frmAbrirCadastroCelula>("btnVoltar"));
+                    AbrirMenu(main, Keys.D2, Keys.D1);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                    Assert.Equal(new[] { "Informe a rua, a coluna e o nível da célula.", "Informe o setor da célula antes das áreas." }, op.Mensagens.Take(2));
+                }
+                Assert.Equal(7L, Convert.ToInt64(db.Scalar("select count(*) from wms.tb_celula where cd_deposito = 1100")));
+            }
+            finally { main.Dispose(); }
+        }
+
         // ----- J17: cell route -----
 
         [Fact]

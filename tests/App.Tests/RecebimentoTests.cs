@@ -539,5 +539,31 @@ namespace PelneVex.Tests.App
             }
             finally { main.Dispose(); }
         }
+
+        [Fact]
+        public void J16_ProdutoNovoSemSetorNemArmazenamento_GravarRecusado()
+        {
+            var main = Iniciar(Keys.D4, Keys.D2);
+            try
+            {
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        Operador.Em<PelneVex.View.WMS.Cadastro.frmAbrirCadastroProdutoDeposito>(f => Escanear(f, "7890000070031")),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
+                        {
+                            Pronto(f);
+                            Clicar(f, "btnGravar");
+                        }),
+                        op.Mensagem(),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f => Clicar(f, "btnCancelar")));
+                    Tecla(main, Keys.D2);
+                    Concluido(op);
+                    Assert.Equal("Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro.", op.Mensagens[0]);
+                }
+                Assert.Equal(0m, Numero("select count(*) from wms.tb_produto_deposito where cd_deposito = 700 and nr_produto = 7003"));
+            }
+            finally { main.Dispose(); }
+        }
     }
 }

@@ -54,10 +54,17 @@ namespace PelneVex.View.Manutencao.Cadastro
             LadoRuaDeposito lado = LadoRuaDeposito.Direito;
             if (rdbEsquerda.Checked)
                 lado = LadoRuaDeposito.Esquerdo;
+            // An empty or out-of-range aisle, column or level ends in a message.
+            short rua, coluna, nivel;
+            if (!short.TryParse(txtRua.Text, out rua) || !short.TryParse(txtColuna.Text, out coluna) || !short.TryParse(txtNivel.Text, out nivel))
+            {
+                MsgC.Informa("ATENÇÃO", "Informe a rua, a coluna e o nível da célula.");
+                txtRua.Focus();
+                return;
+            }
             // Existing cells take priority: if a cell already sits at this aisle, column, level
             // and side in the user's depot, it is opened instead of inserting a duplicate.
-            // Convert.ToInt16 throws on empty or out-of-range text, and nothing here catches it.
-            Celula cel = BusinessCelula.GetCelulaEndereco(UsuarioLogado.Value.Deposito.Codigo.Value, Convert.ToInt16(txtRua.Text), Convert.ToInt16(txtColuna.Text), Convert.ToInt16(txtNivel.Text), lado);
+            Celula cel = BusinessCelula.GetCelulaEndereco(UsuarioLogado.Value.Deposito.Codigo.Value, rua, coluna, nivel, lado);
             if (cel != null)
             {
                 MWMS.ShowFrm.CadastroCelula(cel);
@@ -76,9 +83,9 @@ namespace PelneVex.View.Manutencao.Cadastro
             // Clearing the code makes the template insert as a new row; without it the template
             // cell itself would be targeted.
             cel.Codigo = null;
-            cel.Rua = Convert.ToInt16(txtRua.Text);
-            cel.Coluna = Convert.ToInt16(txtColuna.Text);
-            cel.Nivel = Convert.ToInt16(txtNivel.Text);
+            cel.Rua = rua;
+            cel.Coluna = coluna;
+            cel.Nivel = nivel;
             cel.Lado = lado;
             
             try

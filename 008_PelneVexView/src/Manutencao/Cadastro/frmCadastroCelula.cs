@@ -68,8 +68,12 @@ namespace PelneVex.View.Manutencao.Cadastro
         
         private void ucDetalheAreas_SELRANEX_InserindoDetalhe(object sender, CollectorDetailEventArgs e)
         {
-            // Setor.Value is read without a null check, so after btnLimparSetor clears the sector
-            // this call fails before the area lookup opens.
+            // The areas are those of the cell's sector: with the sector cleared there is none to list.
+            if (getCelula().Setor == null)
+            {
+                MsgC.Informa("ATENÇÃO", "Informe o setor da célula antes das áreas.");
+                return;
+            }
             RetornoFrmColetor retorno = ShowFrm.ConsultaAreaArmazenamento(getCelula().Setor.Value);
 
             if (retorno.Tipo == TipoRetornoColetor.Selecionar)

@@ -116,11 +116,9 @@ namespace PelneVex.View.Manutencao.Cadastro
 
             if (retorno)
             {
-                // Saving is refused while the storage type code is 99, even when the base
-                // validation passes. An explicit storage type must be chosen first. If the user
-                // clears the type, TipoArmazenamento is null and this line would throw before
-                // reaching the check.
-                if (this.getProdutoDeposito().TipoArmazenamento.Codigo == 99)
+                // Saving is refused while the storage type is empty or its code is 99, even when
+                // the base validation passes. An explicit storage type must be chosen first.
+                if (this.getProdutoDeposito().TipoArmazenamento == null || this.getProdutoDeposito().TipoArmazenamento.Codigo == 99)
                 {
                     retorno = false;
                     MsgC.Alerta("CADASTRO", "Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro.");

@@ -29,7 +29,7 @@ namespace PelneVex.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=5432;Database=desenvolvimento;User Id=postgres;Password=<password>;")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=5432;Database=pelnevex;User Id=postgres;")]
         public string StrConnectionCenter {
             get {
                 return ((string)(this["StrConnectionCenter"]));
