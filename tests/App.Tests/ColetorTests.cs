@@ -207,9 +207,12 @@ namespace PelneVex.Tests.App
             var main = Iniciar("ADMIN", "ADMIN");
             try
             {
+                // The main window active, as the window manager leaves it: the labels follow the new
+                // operator once the login window has closed and the main window is active again.
+                Operador.Chamar(main, "OnActivated", EventArgs.Empty);
                 using (var op = new Operador(Operador.Login("OPERADOR1", "SENHA1")))
                     Operador.Chamar(main, "lblOp_Click", main, EventArgs.Empty);
-                Operador.Chamar(main, "frmBaseCollectorMain_Activated", main, EventArgs.Empty);
+                Application.DoEvents();
                 Assert.Equal("Op.: OPERADOR U", Operador.Campo<Label>(main, "lblOp").Text);
                 Assert.Equal("Dep.: 01", Operador.Campo<Label>(main, "lblDeposito").Text);
 
@@ -221,7 +224,7 @@ namespace PelneVex.Tests.App
                     Operador.Chamar(main, "lblOp_Click", main, EventArgs.Empty);
                     Assert.Equal(new[] { "Senha incorreta!" }, op.Mensagens);
                 }
-                Operador.Chamar(main, "frmBaseCollectorMain_Activated", main, EventArgs.Empty);
+                Application.DoEvents();
                 Assert.Equal(901, UsuarioLogado.Value.Codigo.Value);
                 Assert.Equal("Op.: OPERADOR U", Operador.Campo<Label>(main, "lblOp").Text);
             }

@@ -401,9 +401,10 @@ namespace PelneVex.Tests.App
         [Fact]
         public void J3_MeusEnderecados_ListaItensDoPaleteEExclui()
         {
-            // RECEB has addressed 12 ARROZ of load 702 on pallet 7000203.
+            // RECEB has addressed the 12 ARROZ of load 702 on pallet 7000203: 7, and 5 of lot L2.
             db.Connection.ExecuteNonQuery("update wms.tb_palete set tp_situacao = 1, cd_carga = 702, cd_usuario_deposito = 700 where cd_posicao_deposito = 7000203;" +
-                                          "select wms.fn_set_enderecamento_produto( 700, 7001, 7000203, null, null, 12, 700, false );");
+                                          "select wms.fn_set_enderecamento_produto( 700, 7001, 7000203, null, null, 7, 700, false );" +
+                                          "select wms.fn_set_enderecamento_produto( 700, 7001, 7000203, current_date + 100, 'L2', 5, 700, false );");
             decimal[] itens = null;
             var main = Iniciar();
             try
@@ -414,13 +415,16 @@ namespace PelneVex.Tests.App
                         Operador.Em<frmConsultaEnderecados>(f => Selecionar<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f, p => p.CdPalete == 7000203)),
                         Operador.Em<frmConsultaPaleteItensEnderecamento>(f =>
                         {
-                            Linha<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f, i => i.CdProdutoDeposito == 7001);
-                            itens = Linhas<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f).Select(i => i.QtdUnitario).ToArray();
-                            Clicar(f, "btnSair");
+                            Linha<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f, i => i.QtdUnitario == 5);
+                            itens = Linhas<Market.Model.Search.WMS.Saldo.ConsultaSaldoPaleteRetorno>(f).Select(i => i.QtdUnitario).OrderBy(q => q).ToArray();
+                            Clicar(f, "btnExcluir");
                         }),
+                        op.Mensagem(1),
+                        Operador.Em<frmConsultaPaleteItensEnderecamento>(f => Clicar(f, "btnSair")),
+                        // The list shows what is left on the pallet, and the pallet is deleted.
                         Operador.Em<frmConsultaEnderecados>(f =>
                         {
-                            Linha<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f, p => p.CdPalete == 7000203);
+                            Assert.Equal(7m, Linha<Market.Model.Search.WMS.Recebimento.ConsultaEnderecadosRetorno>(f, p => p.CdPalete == 7000203 && p.QtdUnidades != 12).QtdUnidades);
                             Clicar(f, "btnExcluir");
                         }),
                         op.Mensagem(1),
@@ -432,7 +436,7 @@ namespace PelneVex.Tests.App
                     Tecla(main, Keys.D3);
                     Concluido(op);
                 }
-                Assert.Equal(new[] { 12m }, itens);
+                Assert.Equal(new[] { 5m, 7m }, itens);
                 Assert.Equal(0m, Saldo(7000203, 7001));
                 Assert.Equal(0m, Numero("select tp_situacao from wms.tb_palete where cd_posicao_deposito = 7000203"));
             }

@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.SELRANEX.Interface;
@@ -56,6 +57,8 @@ namespace Market.Base.Forms.View
         /// is null, so a window with neither a menu nor being the main window saves nothing.
         /// </summary>
         private WindowState estadoForm;
+        /// <summary>Between this window's Activated and its Deactivate.</summary>
+        private bool ativa;
         private bool formularioDetalhe;
         /// <summary>
         /// Largest right edge (X plus width) seen by carregarPropriedadeDBS among header-bound
@@ -323,6 +326,7 @@ namespace Market.Base.Forms.View
 
         private void frmBase_Deactivate(object sender, EventArgs e)
         {
+            ativa = false;
             if (BtnMenuTelaAtiva != null)
             {
                 BtnMenuTelaAtiva.BackColor = SystemColors.Control;
@@ -331,6 +335,7 @@ namespace Market.Base.Forms.View
 
         private void frmBase_Activated(object sender, EventArgs e)
         {
+            ativa = true;
             if (BtnMenuTelaAtiva != null)
             {
                 BtnMenuTelaAtiva.BackColor = Color.LightBlue;
@@ -342,6 +347,13 @@ namespace Market.Base.Forms.View
             // The only place the window state is saved, so a window that never closes normally
             // keeps its previous file.
             salvarEstadoForm();
+
+            // The screen that opened this modal one is activated again when it closes. Mono drops the
+            // deactivation of that screen (it is disabled while this one is up), so it stays marked
+            // active and raises no Activated: it is raised here, once this window has returned.
+            frmBase abridor = (Owner ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.Visible)) as frmBase;
+            if (Modal && abridor != null && abridor.ativa)
+                abridor.BeginInvoke((MethodInvoker)(() => abridor.OnActivated(EventArgs.Empty)));
         }
 
         /// <summary>

@@ -58,6 +58,8 @@ namespace PelneVex.View.Recebimento.Enderecamento
             if (pl.Load())
             {
                 ShowFrm.ConsultaPaleteItensEnderecamento(pl);
+                // Items deleted there change the pallet's quantities: the list is read again.
+                reiniciarConsulta();
             }
         }
 

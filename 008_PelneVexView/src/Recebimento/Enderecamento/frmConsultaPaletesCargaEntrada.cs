@@ -45,6 +45,8 @@ namespace PelneVex.View.Recebimento.Enderecamento
             {
                 // This opens the same pallet-items screen that frmConsultaEnderecados uses.
                 ShowFrm.ConsultaPaleteItensEnderecamento(pl);
+                // Items deleted there change the pallet's quantities: the list is read again.
+                reiniciarConsulta();
             }
         }
 
