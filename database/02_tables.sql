@@ -1015,6 +1015,7 @@ create table if not exists wms.tb_saldo_deposito (
     cd_usuario_deposito integer,
     dh_suspeito timestamp,
     dh_alteracao timestamp,
+    cd_celula_reservada bigint,
     primary key (cd_posicao_deposito, nr_produto, cd_lote_deposito)
 );
 

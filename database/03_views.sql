@@ -147,22 +147,19 @@ select s.cd_deposito,
        l.nr_lote_fornecedor,
        s.qt_unitario,
        s.dh_suspeito,
-       s.cd_usuario_deposito
+       s.cd_usuario_deposito,
+       s.cd_celula_reservada
 from wms.tb_saldo_deposito s
 left join wms.tb_lote_deposito l on ( l.cd_lote_deposito = s.cd_lote_deposito );
 
--- Stock on each pallet: on the pallet itself or in a box lying on it.
+-- Stock on each pallet: on the pallet itself or in a box lying on it, each row with the cell it is reserved for.
 create or replace view wms.vw_saldo_palete as
 select s.cd_deposito,
        pa.cd_posicao_deposito as cd_palete,
        cx.cd_posicao_deposito as cd_caixa,
        s.cd_posicao_deposito,
        pa.cd_posicao_deposito_superior as cd_celula,
-       ( select c.cd_posicao_deposito
-         from wms.tb_celula c
-         where c.cd_palete_reservado = pa.cd_posicao_deposito
-         order by c.cd_posicao_deposito
-         limit 1 ) as cd_celula_reservada,
+       s.cd_celula_reservada,
        s.nr_produto,
        s.cd_lote_deposito,
        s.dt_validade,

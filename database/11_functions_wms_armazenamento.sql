@@ -7,13 +7,11 @@
 -- 2 DepositoOriginal (back to a normal depot of the store); transfer situations: 0 EmAberto, 1 Finalizado.
 --
 -- Storage reservations. Each stock row of a pallet waiting to be stored (on the pallet or in a box on it) carries the
--- cell it goes to (tb_saldo_deposito.cd_celula_reservada, added below): a closed pallet goes whole to one empty cell, the
+-- cell it goes to (tb_saldo_deposito.cd_celula_reservada, shown by wms.vw_saldo_palete, whose cells 004
+-- BusinessPaleteArmazenar.GetProximaCelulaRota follows in route order): a closed pallet goes whole to one empty cell, the
 -- products of a mixed pallet each to the cell that already keeps the product or to a free cell of its areas / sector and
--- storage type. A cell is open to one pallet at a time: tb_celula.cd_palete_reservado names it (and wms.vw_saldo_palete
--- shows it as cd_celula_reservada, which 004 BusinessPaleteArmazenar.GetProximaCelulaRota follows); when that pallet has
+-- storage type. A cell is open to one pallet at a time: tb_celula.cd_palete_reservado names it; when that pallet has
 -- nothing more for the cell, the cell passes to the next pallet waiting for it.
-
-alter table wms.tb_saldo_deposito add column if not exists cd_celula_reservada bigint;
 
 -- Stock of the pallets (on the pallet itself or in a box on it) with the cell each row is reserved for.
 create or replace view wms.vw_saldo_palete_reserva as

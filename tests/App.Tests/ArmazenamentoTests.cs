@@ -239,15 +239,16 @@ delete from wms.tb_deposito where cd_deposito in ( 850, 851 );";
                 {
                     op.Responder(
                         Bipar<frmArmazenar>(8500102),
-                        // First cell on the route: the pallet cell 8500004, with no pallet yet: an empty
+                        // First cell on the route (route 7, though its code is the higher): the shelf
+                        // 8500007, the loose product.
+                        Bipar<frmArmazenarPaleteMisto>(8500007),
+                        Escanear<frmArmazenarProduto>(ARROZ),
+                        ConfirmarProduto(),
+                        // Next cell (route 10): the pallet cell 8500004, with no pallet yet: an empty
                         // pallet is placed in it, then the box goes onto that pallet.
                         Bipar<frmArmazenarPaleteMisto>(8500004),
                         Bipar<frmInformarPaleteVazioCelula>(8500104),
                         Bipar<frmArmazenarCaixa>(8500201),
-                        // Next cell: the shelf 8500007, the loose product.
-                        Bipar<frmArmazenarPaleteMisto>(8500007),
-                        Escanear<frmArmazenarProduto>(ARROZ),
-                        ConfirmarProduto(),
                         Clicar<frmArmazenar>("btnVoltar"));
                     Executar(main, op, Keys.D2, Keys.D1);
                     Assert.Empty(op.Mensagens);

@@ -56,7 +56,7 @@ values ( 850, 8501, 1, 850, 0, 0, 851 ),
        ( 850, 8503, 1, 850, 0, 0, 850 ),
        ( 850, 8504, 1, 850, 0, 0, 851 );
 
--- Cells (street 85, right side, level 1, column = route order):
+-- Cells (street 85, right side, level 1; on the route the shelf 8500007 comes before the pallet cell 8500004):
 --   8500001 pallet cell reserved for the closed pallet 8500101;   8500002 pallet cell, free (the wrong cell);
 --   8500004 pallet cell with no pallet, reserved for the box of the mixed pallet 8500102;
 --   8500005 pallet cell holding the stored pallet 8500103;        8500006 pallet cell, free (J6 destination);
@@ -67,7 +67,7 @@ insert into wms.tb_celula ( cd_posicao_deposito, tp_posicao_deposito, tp_situaca
                             cd_setor, cd_tipo_armazenamento, tp_classificacao_giro, nr_ordem_rota, nr_maximo_paletes, is_cheia )
 values ( 8500001, 0, 0, 850, 85, 'D', 1, 1, 850, 850, 0, 1, 1, false ),
        ( 8500002, 0, 0, 850, 85, 'D', 1, 2, 850, 850, 0, 4, 1, false ),
-       ( 8500004, 0, 0, 850, 85, 'D', 1, 4, 850, 850, 0, 2, 1, false ),
+       ( 8500004, 0, 0, 850, 85, 'D', 1, 4, 850, 850, 0, 10, 1, false ),
        ( 8500005, 0, 0, 850, 85, 'D', 1, 5, 850, 850, 0, 5, 1, true ),
        ( 8500006, 0, 0, 850, 85, 'D', 1, 6, 850, 850, 0, 6, 1, false ),
        ( 8500007, 0, 0, 850, 85, 'D', 1, 7, 850, 851, 0, 7, 0, false ),
