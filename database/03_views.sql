@@ -231,23 +231,26 @@ select s.cd_separacao_solicitada,
        s.cd_base_destino,
        s.nr_loja_origem,
        i.nr_produto,
-       i.qt_solicitacao
+       i.qt_solicitacao,
+       s.dh_inc
 from wms.tb_separacao_solicitada s
 inner join wms.tb_separacao_solicitada_item i on ( i.cd_separacao_solicitada = s.cd_separacao_solicitada )
 where s.cd_separacao is null;
 
--- Cross-docking still to direct per load, destination and product: what the open requests of the destination
--- ask for the products counted in the load, less what this load already sent to it.
+-- Cross-docking still to direct per load, destination and product: what the open requests of the destination (not yet
+-- attended by a separation) ask for the products counted in the load, less what any load sent to it since the oldest of
+-- those requests was made.
 create or replace view wms.vw_carga_crossdocking as
 with pedido as (
-    select cd_base_destino, nr_produto, sum( qt_solicitacao ) as qt_solicitacao
+    select cd_base_destino, nr_produto, sum( qt_solicitacao ) as qt_solicitacao, min( dh_inc ) as dh_inc
     from wms.vw_pendente_gerar_separacao_item
     where cd_base_destino is not null
     group by cd_base_destino, nr_produto
 ), direcionado as (
-    select cd_carga, cd_base_destino, nr_produto, sum( qt_unitario ) as qt_direcionado
-    from wms.tb_carga_crossdocking
-    group by cd_carga, cd_base_destino, nr_produto
+    select d.cd_base_destino, d.nr_produto, sum( d.qt_unitario ) as qt_direcionado
+    from wms.tb_carga_crossdocking d
+    inner join pedido pe on ( pe.cd_base_destino = d.cd_base_destino and pe.nr_produto = d.nr_produto and d.dh_inc >= pe.dh_inc )
+    group by d.cd_base_destino, d.nr_produto
 )
 select c.cd_carga,
        pe.cd_base_destino,
@@ -258,7 +261,7 @@ select c.cd_carga,
 from wms.tb_carga_conferencia_item c
 inner join wms.tb_carga ca on ( ca.cd_carga = c.cd_carga )
 inner join pedido pe on ( pe.nr_produto = c.nr_produto )
-left join direcionado di on ( di.cd_carga = c.cd_carga and di.cd_base_destino = pe.cd_base_destino and di.nr_produto = c.nr_produto )
+left join direcionado di on ( di.cd_base_destino = pe.cd_base_destino and di.nr_produto = c.nr_produto )
 where pe.qt_solicitacao - coalesce( di.qt_direcionado, 0 ) > 0;
 
 -- Items of a receiving load: counted quantity, cross-docked, still to cross-dock, addressed on the load's

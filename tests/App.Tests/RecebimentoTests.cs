@@ -476,6 +476,8 @@ namespace PelneVex.Tests.App
                 Assert.Equal(20m, Saldo(7000203, 7004));
                 Assert.Equal(5m, Numero("select tp_situacao from wms.tb_palete where cd_posicao_deposito = 7000203"));
                 Assert.Equal(2m, Numero("select tp_situacao_crossdocking from wms.tb_carga where cd_carga = 703"));
+                // The request is served: the other load with OLEO has nothing left to send to store 71.
+                Assert.Equal(0m, Numero("select count(*) from wms.vw_carga_crossdocking where cd_carga = 704"));
             }
             finally { main.Dispose(); }
         }

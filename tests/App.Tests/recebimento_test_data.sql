@@ -89,29 +89,33 @@ values ( 700, 7001, 1, 700, 0, 0, 700 ),
 -- Incoming loads of store 70 (tp_carga 0), each with one invoice (movimento.tb_entrada):
 --   701 in conference: 12 ARROZ, 10 FEIJAO (J1);
 --   702 conference closed, free for addressing: counted 12 ARROZ, 20 FEIJAO (J2, J3);
---   703 conference closed with cross-docking: counted 40 OLEO, store 71 asks 20 (J4).
+--   703 conference closed with cross-docking: counted 40 OLEO, store 71 asks 20 (J4);
+--   704 the same, counted 20 OLEO: nothing left for it once 703 has served store 71's request (J4).
 insert into wms.tb_carga ( cd_carga, ds_carga, nr_loja, tp_carga, tp_situacao, tp_situacao_crossdocking )
 values ( 701, 'CARGA CONFERENCIA 701', 70, 0, 0, 0 ),
        ( 702, 'CARGA ENDERECAMENTO 702', 70, 0, 2, 0 ),
-       ( 703, 'CARGA CROSSDOCKING 703', 70, 0, 2, 1 );
+       ( 703, 'CARGA CROSSDOCKING 703', 70, 0, 2, 1 ),
+       ( 704, 'CARGA CROSSDOCKING 704', 70, 0, 2, 1 );
 
 insert into movimento.tb_entrada ( cd_entrada, cd_loja, cd_base_fornecedor, nr_nota_fiscal, dt_nota_fiscal )
 values ( 701, 70, 70, 70101, current_date ),
        ( 702, 70, 70, 70201, current_date ),
-       ( 703, 70, 70, 70301, current_date );
+       ( 703, 70, 70, 70301, current_date ),
+       ( 704, 70, 70, 70401, current_date );
 
 insert into movimento.tb_entrada_item ( cd_entrada, nr_item, cd_produto, qt_unitario )
 values ( 701, 1, 7001, 12 ), ( 701, 2, 7002, 10 ),
        ( 702, 1, 7001, 12 ), ( 702, 2, 7002, 20 ),
-       ( 703, 1, 7004, 40 );
+       ( 703, 1, 7004, 40 ), ( 704, 1, 7004, 20 );
 
-insert into wms.tb_carga_entrada ( cd_entrada, cd_carga ) values ( 701, 701 ), ( 702, 702 ), ( 703, 703 );
+insert into wms.tb_carga_entrada ( cd_entrada, cd_carga ) values ( 701, 701 ), ( 702, 702 ), ( 703, 703 ), ( 704, 704 );
 
 insert into wms.tb_carga_conferencia_item ( cd_carga, nr_produto, nm_produto, tp_embalagem, qt_palete, qt_display, tp_uc,
                                             qt_embalagem, is_derivado, qt_unitario, dt_menor_validade )
 values ( 702, 7001, 'ARROZ RECEB 5KG', 'CX', 50, 1, 1, 6, false, 12, null ),
        ( 702, 7002, 'FEIJAO RECEB 1KG', 'CX', 50, 1, 1, 10, false, 20, current_date + 200 ),
-       ( 703, 7004, 'OLEO RECEB 900ML', 'CX', 50, 1, 1, 20, false, 40, null );
+       ( 703, 7004, 'OLEO RECEB 900ML', 'CX', 50, 1, 1, 20, false, 40, null ),
+       ( 704, 7004, 'OLEO RECEB 900ML', 'CX', 50, 1, 1, 20, false, 20, null );
 
 insert into wms.tb_separacao_solicitada ( cd_separacao_solicitada, tp_origem, cd_registro, nr_loja_origem, cd_base_destino )
 values ( 701, 0, 701, 70, 71 );
