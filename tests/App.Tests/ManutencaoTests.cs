@@ -343,6 +343,10 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                                                           from wms.tb_celula c join wms.tb_celula_area_armazenamento a on ( a.cd_posicao_deposito = c.cd_posicao_deposito )
                                                           where c.cd_deposito = 1100 and c.nr_rua = 13 and c.tp_lado = 'E' and c.nr_coluna = 1 and c.nr_nivel = 1
                                                           group by c.cd_setor, c.cd_tipo_armazenamento"));
+                // Off the route, inserted now by the logged operator (not the template cell 1100007's values).
+                Assert.Equal("-:1100:True", db.Scalar(@"select coalesce( c.nr_ordem_rota::text, '-' ) || ':' || c.cd_usuario_gravacao || ':' || initcap( ( c.dh_inc > b.dh_inc )::text )
+                                                      from wms.tb_celula c, wms.tb_celula b
+                                                      where b.cd_posicao_deposito = 1100007 and c.cd_deposito = 1100 and c.nr_rua = 13"));
             }
             finally { main.Dispose(); }
         }

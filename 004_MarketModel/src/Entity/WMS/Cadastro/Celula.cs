@@ -5,6 +5,7 @@ using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Lookup.Contabilidade.Cadastro;
 using Market.Model.Lookup.Cadastro;
 using Market.Model.Lookup.Cadastro.Loja;
+using Market.Model.Entity.Sistema.Acesso;
 
 
 namespace Market.Model.Entity.WMS.Cadastro
@@ -24,7 +25,7 @@ namespace Market.Model.Entity.WMS.Cadastro
         private LookupTipoArmazenamento tipoArmazenamento;
         private List<CelulaAreaArmazenamento> areasArmazenamento;
         private ClassificacaoGiroEstoque classificacaoGiroEstoque;
-        private int rota;
+        private int? rota;
         private bool cheia;
         private DateTime? dataHoraInclusao;
         private DateTime? dataHoraAlteracao;
@@ -170,11 +171,12 @@ namespace Market.Model.Entity.WMS.Cadastro
         }
 
         /// <summary>
-        /// Shown read-only in the view, but still mapped and settable through the property.
+        /// Shown read-only in the view, but still mapped and settable through the property. Null: the cell is not on
+        /// the route (wms.fn_set_nr_rota_celula, J17, places it).
         /// </summary>
         [Field(Name = "nr_ordem_rota", Description = "Ordem da célula na rota do depósito.", Domain = typeof(DmInt))]
         [FieldView(DisplayText = "Rota", ReadOnly = true)]
-        public int Rota
+        public int? Rota
         {
             get
             {
@@ -182,7 +184,7 @@ namespace Market.Model.Entity.WMS.Cadastro
             }
             set
             {
-                SetPropertyValue<int>(ref rota, value, "Rota");
+                SetPropertyValue<int?>(ref rota, value, "Rota");
             }
         }
 
@@ -399,6 +401,20 @@ namespace Market.Model.Entity.WMS.Cadastro
             {
                 SetPropertyValue<int?>(ref codigoUsuarioAlteracao, value, "CodigoUsuarioAlteracao");
             }
+        }
+
+        /// <summary>
+        /// Before an insert (J15 makes a new cell from the depot's template cell): the audit columns are those of this
+        /// insert by the logged user, as in BaseDadoUsuarioDataHora, and the new cell is not on the route.
+        /// </summary>
+        [PersistTrigger(PersistTriggerMoment.Before, PersistTriggerEvent.Insert)]
+        public void beforeInsert()
+        {
+            DataHoraInclusao = DateTime.Now;
+            CodigoUsuarioGravacao = UsuarioLogado.Value != null ? UsuarioLogado.Value.Codigo : null;
+            DataHoraAlteracao = null;
+            CodigoUsuarioAlteracao = null;
+            Rota = null;
         }
 
 
