@@ -509,6 +509,9 @@ namespace PelneVex.Tests.App
                         Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
                         {
                             Pronto(f);
+                            // The Produto tab shows the product: name, TE, QE, QD and QP.
+                            Assert.Equal("ACUCAR RECEB 1KG|CX|12|1|50", string.Join("|", new[] { "nomeMTextBox", "txtTE", "qEMTextBox", "qDMTextBox", "qPMTextBox" }
+                                                                                     .Select(n => Operador.Campo<Control>(f, n).Text)));
                             Clicar(f, "btnConsSetor");
                             Clicar(f, "btnConsArmto");
                             Clicar(f, "btnConsTE");

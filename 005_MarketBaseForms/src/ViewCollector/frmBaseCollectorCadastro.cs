@@ -318,6 +318,11 @@ namespace Market.Base.Forms.ViewCollector
                 && (!this.DesignMode))
             {
                 carregarPropriedades();
+                // Mono attaches a box's binding only if the box has a BindingContext when it is bound or made: a box the
+                // designer binds before putting it on a tab page not shown yet stays blank. Such a box gets the form's here.
+                foreach (Control control in BaseControls())
+                    if (control.DataBindings.Count > 0 && control.DataBindings[0].BindingManagerBase == null)
+                        control.BindingContext = BindingContext;
 
                 if ((dadoAlteracao != null)
                     || (dadoInclusao != null))
