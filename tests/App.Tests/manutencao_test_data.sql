@@ -60,6 +60,8 @@ values ( 1100001, 0, 3, 1100, 11, 'D', 1, 1, 1100, 1101, 0, null, 0 ),
        ( 1100005, 0, 3, 1100, 12, 'E', 1, 1, 1100, 1101, 0, null, 0 ),
        ( 1100006, 0, 3, 1100, 12, 'E', 1, 2, 1100, 1101, 0, null, 0 ),
        ( 1100007, 0, 3, 1100, 12, 'E', 1, 3, 1100, 1101, 0, null, 0 );
+-- 1100007, the highest code, is the template of J15's new cells; it was made long ago.
+update wms.tb_celula set dh_inc = timestamp '2020-01-01 08:00' where cd_posicao_deposito = 1100007;
 
 insert into wms.tb_celula_area_armazenamento ( cd_posicao_deposito, cd_area_armazenamento )
 values ( 1100004, 1100 );
