@@ -7,6 +7,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all PGOPTIONS="-c client_min_messages=warning"
+export FONTCONFIG_FILE=$(pwd)/fonts.conf   # the screens' fonts (fonts.conf)
 port=${PGPORT:-5432}; db=${PELNEVEX_DB:-pelnevex}
 psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
 if ! pg_isready -q -h 127.0.0.1 -p "$port"; then

@@ -5,7 +5,7 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 root=$(pwd)
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE=$root/fonts.conf   # the screens' fonts (fonts.conf)
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 if [ -z "${PELNEVEX_TEST_PORT:-}" ]; then
   export PELNEVEX_TEST_PORT=54329

@@ -42,17 +42,14 @@ namespace Market.Base.Forms.ViewCollector {
         }
 
         /// <summary>
-        /// The form is pinned to the top-left corner at 239x280 (scaled with its font), the same as
-        /// its minimum size, for the collector screen.
+        /// The form is pinned to the top-left corner at 239x280, the same as its minimum size, for
+        /// the collector screen.
         /// </summary>
         private void frmBaseCollector_Load(object sender, EventArgs e) {
             if (!DesignMode) {
                 Top = 0;
                 Left = 0;
-                // The screens are designed for a 6x13 font (AutoScaleDimensions); where the font
-                // measures larger (Mono's stand-in for the designer's font) they are scaled up, and
-                // the collector screen with them.
-                Size = new Size((int)(239 * CurrentAutoScaleDimensions.Width / 6F), (int)(280 * CurrentAutoScaleDimensions.Height / 13F));
+                Size = new Size(239, 280);
             }
 
         }
