@@ -180,7 +180,7 @@ namespace Market.Base.Forms.ViewCollector
             this.lblOp.ForeColor = System.Drawing.Color.Blue;
             this.lblOp.Location = new System.Drawing.Point(126, 7);
             this.lblOp.Name = "lblOp";
-            this.lblOp.Size = new System.Drawing.Size(106, 14);
+            this.lblOp.Size = new System.Drawing.Size(113, 14);
             this.lblOp.TabIndex = 2;
             this.lblOp.Text = "Op.: XXX";
             this.lblOp.Click += new System.EventHandler(this.lblOp_Click);
