@@ -131,6 +131,8 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             {
                 coluna.Visible = Array.IndexOf(colunasAtivas, coluna.DataPropertyName) >= 0;
             }
+            // Mono fills the grid's width with the columns only when it lays the grid out again.
+            gridDetalhe.PerformLayout();
         }
     }
 }
