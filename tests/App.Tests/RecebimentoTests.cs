@@ -516,6 +516,13 @@ namespace PelneVex.Tests.App
                             // The Produto tab shows the product: name, TE, QE, QD and QP.
                             Assert.Equal("ACUCAR RECEB 1KG|CX|12|1|50", string.Join("|", new[] { "nomeMTextBox", "txtTE", "qEMTextBox", "qDMTextBox", "qPMTextBox" }
                                                                                      .Select(n => Operador.Campo<Control>(f, n).Text)));
+                            // Gravar with no sector nor storage type yet is refused.
+                            Clicar(f, "btnGravar");
+                        }),
+                        op.Mensagem(),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
+                        {
+                            Operador.Esperar(() => Operador.Campo<Button>(f, "btnGravar").Enabled);
                             Clicar(f, "btnConsSetor");
                             Clicar(f, "btnConsArmto");
                             Clicar(f, "btnConsTE");
@@ -535,7 +542,7 @@ namespace PelneVex.Tests.App
                         }));
                     Tecla(main, Keys.D2);
                     Concluido(op);
-                    Assert.Empty(op.Mensagens);
+                    Assert.Equal(new[] { "Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro." }, op.Mensagens);
                 }
                 using (var dt = db.Connection.ExecuteDataTable("select cd_setor, cd_tipo_armazenamento from wms.tb_produto_deposito where cd_deposito = 700 and nr_produto = 7003"))
                 {
@@ -545,32 +552,6 @@ namespace PelneVex.Tests.App
                 }
                 Assert.Equal(701m, Numero("select cd_area_armazenamento from wms.tb_produto_area_armazenamento where cd_deposito = 700 and nr_produto = 7003"));
                 Assert.Equal("S", db.Scalar("select is_caixa from produto.tb_produto_codbarra where cd_codbarra = '17890000070038' and cd_produto = 7003"));
-            }
-            finally { main.Dispose(); }
-        }
-
-        [Fact]
-        public void J16_ProdutoNovoSemSetorNemArmazenamento_GravarRecusado()
-        {
-            var main = Iniciar(Keys.D4, Keys.D2);
-            try
-            {
-                using (var op = new Operador())
-                {
-                    op.Responder(
-                        Operador.Em<PelneVex.View.WMS.Cadastro.frmAbrirCadastroProdutoDeposito>(f => Escanear(f, "7890000070031")),
-                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
-                        {
-                            Pronto(f);
-                            Clicar(f, "btnGravar");
-                        }),
-                        op.Mensagem(),
-                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f => Clicar(f, "btnCancelar")));
-                    Tecla(main, Keys.D2);
-                    Concluido(op);
-                    Assert.Equal("Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro.", op.Mensagens[0]);
-                }
-                Assert.Equal(0m, Numero("select count(*) from wms.tb_produto_deposito where cd_deposito = 700 and nr_produto = 7003"));
             }
             finally { main.Dispose(); }
         }
