@@ -105,6 +105,9 @@ namespace Market.Base.Forms.ViewCollector.UserControls
         /// </summary>
         public void LimparDetalhe()
         {
+            // antesDeGravar runs on the save worker thread: the grid is unbound on its own thread,
+            // so it is never painted half unbound.
+            if (InvokeRequired) { Invoke(new Action(LimparDetalhe)); return; }
             gridDetalhe.DataSource = null;
             bdsDetalhe.DataMember = string.Empty;
             bdsDetalhe.DataSource = null;
