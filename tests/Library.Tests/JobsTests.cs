@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Market.Base.Forms.Componentes.SELRANEXCheckedComboBox;
 using Market.Base.Forms.Controller;
 using Market.Base.Forms.Model.Entity;
 using Market.Base.Forms.View;
@@ -12,6 +13,7 @@ using Market.Base.Forms.View.Acesso;
 using Market.Base.Forms.View.Grid;
 using Market.Base.Forms.View.Menu;
 using Market.Base.Forms.View.Persistence;
+using Market.Base.Forms.View.UserControls.Filtro;
 using Market.Base.Forms.View.UserControls.Detalhe;
 using Market.Base.Forms.View.UserControls.Grid;
 using Market.Lib.Forms.Functions.Printer;
@@ -34,6 +36,7 @@ using Market.Model.Lookup.Sistema.Acesso;
 using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Report;
 using Market.Model.Search;
+using Market.Model.Search.Patrimonial.Bem;
 using Market.Model.Search.Sistema.Acesso;
 using Microsoft.Reporting.WinForms;
 using PrimitiveLibrary.Function;
@@ -260,17 +263,80 @@ namespace PelneVex.Tests.Library
         /// The generic search screen on a query: Consultar pressed, until the search has run and the
         /// condition holds.
         /// </summary>
-        private frmBaseConsulta Consultar(IBaseConsultaObj consulta, Respostas r, Func<bool> condicao)
+        private frmBaseConsulta Consultar(IBaseConsulta consulta, Respostas r, Func<bool> condicao)
         {
             var frm = Nova(new frmBaseConsulta());
             frm.IniciaConsulta(consulta);
             frm.CarregarMenuFormPadrao();
             frm.Show();
+            Consultar(frm, r, condicao);
+            return frm;
+        }
+
+        /// <summary>Consultar pressed on an open search screen, until the search has run and the condition holds.</summary>
+        private static void Consultar(frmBaseConsulta frm, Respostas r, Func<bool> condicao)
+        {
             bool consultou = false;
             Respostas.Campo<ucConsulta>(frm, "ucConsulta").SELRANEX_DepoisDeConsultar += (s, e) => consultou = true;
             Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
-            Respostas.Esperar(() => consultou && condicao(), consulta.GetType().Name + " (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
-            return frm;
+            Respostas.Esperar(() => consultou && condicao(), frm.Text + " (mensagens: " + string.Join(" | ", r.Mensagens) + ")");
+        }
+
+        /// <summary>The texts the grid shows in the column of the attribute, row by row.</summary>
+        private static List<string> Coluna(DataGridView grid, string nomeColuna)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(l => Convert.ToString(l.Cells[nomeColuna].FormattedValue)).ToList();
+        }
+
+        [Fact]
+        public void D3_Consulta_generica_lista_os_filtros_filtra_pelo_texto_digitado_e_mostra_o_nome_do_lookup()
+        {
+            using (var r = new Respostas())
+            {
+                var consulta = new ConsultaUsuario();
+                var frm = Consultar(consulta, r, () => true);
+                // Every filter of the search is listed; the default and required ones are checked.
+                var itens = Respostas.Campo<MCheckedComboBox>(frm, "chbFiltros").Items.Cast<CCBoxItem>().ToList();
+                Assert.Equal(consulta.GetFiltros(true).Count, itens.Count);
+                var chb = Respostas.Campo<MCheckedComboBox>(frm, "chbFiltros");
+                Assert.All(itens, i => Assert.Equal(((IBaseConsultaFiltro)i.ObjItem).Padrao || ((IBaseConsultaFiltro)i.ObjItem).Obrigatorio, chb.GetItemChecked(i)));
+
+                // The user types in the text filter and searches again: only the matching user is listed.
+                var texto = Respostas.Campo<FlowLayoutPanel>(frm, "flwFiltros").Controls.OfType<ucFiltroContem>().Single().txtPesquisa;
+                texto.Text = "ADMINISTRA";
+                texto.DataBindings["Text"].WriteValue();
+                var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                Consultar(frm, r, () => grid.Rows.Count == 1);
+                Assert.Equal(new[] { "ADMIN" }, Coluna(grid, "gridColumnLogin"));
+                // The lookup's description column shows the store's name, not its code.
+                Assert.Equal(new[] { (string)db.Scalar("select nm_loja from cadastro.tb_loja where cd_loja = 1") }, Coluna(grid, "gridColumnDsLoja"));
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D1_Consulta_de_usuarios_mostra_os_grupos_do_usuario_escolhido()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = Nova(new frmConsultaUsuario());
+                frm.CarregarMenuFormPadrao();
+                frm.Show();
+                var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                var grupos = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsultaGrupos"), "gridConsulta");
+                // The first user (ADMIN) is in no group: its groups tab starts empty.
+                Consultar(frm, r, () => grid.Rows.Count > 1 && grupos.Columns.Count > 0);
+                Assert.Equal("ADMIN", Coluna(grid, "gridColumnLogin")[0]);
+                Assert.Empty(Coluna(grupos, "gridColumnNome"));
+
+                // The user in group 801 (library_test_data.sql) is chosen: its group is listed with its name.
+                DataGridViewRow linha = grid.Rows.Cast<DataGridViewRow>().Single(l => Convert.ToString(l.Cells["gridColumnLogin"].FormattedValue) == "TLIBGRUPO");
+                grid.CurrentCell = linha.Cells["gridColumnLogin"];
+                Respostas.Esperar(() => Coluna(grupos, "gridColumnNome").Contains("TLIB GRUPO 801"), "grupos do usuário TLIBGRUPO");
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
         }
 
         [Fact]
@@ -565,6 +631,49 @@ namespace PelneVex.Tests.Library
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
+        public void D10_Consultas_de_depreciacao_e_creditos_listam_o_mes_encerrado_em_cada_tipo()
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            Assert.True(BaseDadoHelper.Insert(new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025, Observacao = "TLIB", EmTeste = true }) > 0);
+            try
+            {
+                using (var r = new Respostas())
+                {
+                    // The month's fiscal depreciation, ICMS credit and PIS credit of store 803's asset (closing test below).
+                    var consultas = new Dictionary<IBaseConsulta, decimal> { { new ConsultaDepreciacao(), 108m }, { new ConsultaBemCreditoICMS(), 15m }, { new ConsultaBemCreditoPISCOFINS(), 1.78m } };
+                    foreach (var consulta in consultas)
+                    {
+                        // The period the user types: March 2025.
+                        var periodo = (BaseConsultaFiltroPeriodo)consulta.Key.GetFiltros(true).Single(f => f.Titulo == "Período");
+                        periodo.DtInicial = new DateTime(2025, 3, 1);
+                        periodo.DtFinal = new DateTime(2025, 3, 31);
+                        var frm = Consultar(consulta.Key, r, () => true);
+                        var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                        var tipo = Respostas.Campo<FlowLayoutPanel>(frm, "flwFiltros").Controls.OfType<ucFiltroLista>().First().cbxFiltro;
+                        for (int i = 0; i < tipo.Items.Count; i++)
+                        {
+                            // Each query type of the list, chosen with the grid scrolled to its last column.
+                            if (grid.Rows.Count > 0)
+                                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible).Index];
+                            tipo.SelectedIndex = i;
+                            tipo.DataBindings["SelectedValue"].WriteValue();
+                            Assert.Equal(i, ((IBaseConsultaTipo)consulta.Key).CodigoTipoConsulta);
+                            Consultar(frm, r, () => grid.Rows.Cast<DataGridViewRow>().SelectMany(l => l.Cells.Cast<DataGridViewCell>()).Any(c => c.Value is decimal v && v == consulta.Value));
+                        }
+                        frm.Close();
+                    }
+                    Assert.Empty(r.Mensagens);
+                }
+            }
+            finally
+            {
+                BaseDadoHelper.Delete(new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025 });
                 Thread.CurrentThread.CurrentCulture = cultura;
             }
         }

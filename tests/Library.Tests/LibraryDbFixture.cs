@@ -2,10 +2,12 @@ using System;
 using System.IO;
 using Market.Base.Forms.Controller;
 using Market.Base.Forms.Model.Entity;
+using Market.Base.Forms.View.Acesso;
 using Market.Lib.Persistence.Database.SGDB.Postgre;
 using Market.Model.Entity;
 using Market.Model.Entity.Sistema;
 using Market.Model.Entity.Sistema.Acesso;
+using Market.Model.Search.Sistema.Acesso;
 using Xunit;
 
 namespace PelneVex.Tests.Library
@@ -82,6 +84,9 @@ delete from produto.tb_depto where cd_depto between 800 and 899;";
             usuario.ModuloSistema = ModuloSistema.WMSColetor;
             usuario.DesativarPermissoes = usuario.Sistema;
             UsuarioLogado.Value = usuario;
+
+            // The host's search dictionary (the example's Program.CarregarDicionarioConsultaPadrao).
+            DicionarioConsultaPadrao.Adicionar(typeof(ConsultaUsuario), typeof(frmConsultaUsuario), typeof(frmCadastroUsuario));
         }
 
         public object Scalar(string sql)

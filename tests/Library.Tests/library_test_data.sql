@@ -13,6 +13,11 @@ values ( 801, 'TLIB ÁREA 801', 801, 801, false );
 insert into sistema.tb_grupo ( cd_grupo, nm_grupo )
 values ( 801, 'TLIB GRUPO 801' );
 
+-- A user in group 801, for the user search's groups tab.
+insert into sistema.tb_sys_usuario ( cd_usuario, nm_usuario, ds_login, ds_senha, cd_loja, is_sistema )
+values ( 801, 'TLIB USUÁRIO DO GRUPO', 'TLIBGRUPO', upper( md5( 'TLIBGRUPO#SENHA#MD5' ) ), 1, false );
+insert into sistema.tb_usuario_grupo ( cd_usuario, cd_grupo ) values ( 801, 801 );
+
 -- A collector menu entry (under Cadastros, which has three) with two permission types, for the
 -- group permission tree (sistema.fn_get_menus_permissao).
 insert into sistema.tb_menu ( cd_menu, nm_menu, ds_form, cd_menu_pai, nr_ordem, nm_menu_reduzido_favorito, ds_tags_pesquisa,

@@ -31,7 +31,9 @@ namespace Market.Model.Search
         private string titulo = "Pesquisa";
         private string tituloCompleto = string.Empty;
         private string descricao = string.Empty;
-        private bool ativo = true;
+        // Off until the search screen shows the filter (ConsultaUtil.AddConsultaFiltro); counts only
+        // while UtilizaSomenteAtivos is on.
+        private bool ativo = false;
         private bool obrigatorio = false;
         /// <summary>
         /// Held as a plain object, so any component can be stored here; nothing in this class uses

@@ -306,7 +306,7 @@ namespace Market.Base.Forms.View
             // Utiliza somente ativos nos filtros padrão
             ObjConsulta.UtilizaSomenteAtivos = true;
             if (ObjConsulta is IBaseConsultaTipo) {
-                foreach (IBaseConsultaFiltro filtroTipo in ObjConsulta.GetFiltros()) {
+                foreach (IBaseConsultaFiltro filtroTipo in ObjConsulta.GetFiltros(true)) {
                     if (filtroTipo.Titulo.Equals("Tipo consulta")) {
                         //Define o tipo de criação da consulta
                         ((IBaseConsultaTipo)ObjConsulta).CodigoTipoConsulta = getCodigoTipoConsultaPadrao();
@@ -333,7 +333,7 @@ namespace Market.Base.Forms.View
 
             // Filters come out of GetFiltros in order, and each item is appended, so
             // SetItemChecked on Items.Count - 1 always refers to the item just added.
-            foreach (IBaseConsultaFiltro filtro in ObjConsulta.GetFiltros()) {
+            foreach (IBaseConsultaFiltro filtro in ObjConsulta.GetFiltros(true)) {
                 filtro.UtilizaSomenteAtivos = true;
                 //Pula o filtro do tipo consulta (caso do EmailModelo)
                 if (filtro.Titulo.Equals("Tipo consulta")) {

@@ -34,14 +34,21 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
 
         /// <summary>
         /// Colunas de enumeração (ConsultaUtil marca com um ColumnInfo do tipo Enum) mostram o texto
-        /// do EnumAttribute do valor, depois dos tratadores do evento.
+        /// do EnumAttribute do valor, e as de descrição de um lookup (LookupDescricao) a descrição dele,
+        /// depois dos tratadores do evento.
         /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            if (e.ColumnIndex >= 0 && e.Value is Enum valor && (Columns[e.ColumnIndex].Tag as ColumnInfo)?.TypeValue == ColumnInfo.TypeValueColumn.Enum)
+            ColumnInfo.TypeValueColumn? tipo = e.ColumnIndex >= 0 ? (Columns[e.ColumnIndex].Tag as ColumnInfo)?.TypeValue : null;
+            if (e.Value is Enum valor && tipo == ColumnInfo.TypeValueColumn.Enum)
             {
                 e.Value = valor.GetDisplayText();
+                e.FormattingApplied = true;
+            }
+            else if (e.Value is Market.Model.Lookup.ILookup lookup && tipo == ColumnInfo.TypeValueColumn.LookupDescricao)
+            {
+                e.Value = lookup.DsLookup;
                 e.FormattingApplied = true;
             }
         }

@@ -1416,6 +1416,11 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
                 if (objConsulta is IBaseConsultaObj)
                 {
+                    // An empty list gets the query's item type: under Mono an empty first page left
+                    // it untyped, and the rows of a later query showed blank.
+                    if (this.bdsConsulta.Count == 0)
+                        this.bdsConsulta.DataSource = getConsultaObj().GetTypeItem();
+
                     if (this.bdsConsultaThread.Count > 0)
                     {
                         // Appending rather than replacing keeps the rows already loaded when the
@@ -1508,6 +1513,13 @@ namespace Market.Base.Forms.View.UserControls.Grid
             objConsulta.CarregarDicionario();
 
             ultimoTipoConsulta = null;
+
+            // Mono keeps the first displayed column of a grid scrolled to the right after its columns
+            // are cleared, and the next binding fails (index out of range): the current cell goes back
+            // to the first column before.
+            DataGridViewColumn primeiraColuna = this.gridConsulta.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (this.gridConsulta.HorizontalScrollingOffset > 0 && primeiraColuna != null && this.gridConsulta.Rows.Count > 0)
+                this.gridConsulta.CurrentCell = this.gridConsulta.Rows[0].Cells[primeiraColuna.Index];
 
             this.gridConsulta.Columns.Clear();
 
@@ -1900,7 +1912,15 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
             MessageBox.Show("CSV exportado com sucesso!\n\nCaminho: " + fileName, "Informação", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-            System.Diagnostics.Process.Start(fileName);
+            // The file is already written: where no program opens it (Mono before 6.12 on Linux
+            // never hands a document to xdg-open), the export still ends in its success message.
+            try
+            {
+                System.Diagnostics.Process.Start(fileName);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
 
         #endregion
