@@ -143,7 +143,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
             };
         }
 
-        private static void Clicar(Form f, string botao)
+        private static void Clicar(Control f, string botao)
         {
             Operador.Campo<Button>(f, botao).PerformClick();
         }
@@ -303,6 +303,15 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
             });
         }
 
+        /// <summary>On the cell screen: the Áreas tab, then Incluir.</summary>
+        private static void IncluirArea(Form f)
+        {
+            Operador.Campo<TabControl>(f, "tabControlCentral").SelectedTab = Operador.Campo<TabPage>(f, "tabPageAreas");
+            var incluir = Operador.Campo<Button>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "btnIncluir");
+            Operador.Esperar(() => incluir.Visible);
+            incluir.PerformClick();
+        }
+
         [Fact]
         public void J15_CadastroCelula_NovoEndereco_CriaCelulaEIncluiArea()
         {
@@ -318,11 +327,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                         {
                             Pronto(f);
                             Assert.Equal("S-SETOR SECO", Operador.Campo<Control>(f, "dsSetorMTextBox").Text);
-                            // The Áreas tab, then Incluir.
-                            Operador.Campo<TabControl>(f, "tabControlCentral").SelectedTab = Operador.Campo<TabPage>(f, "tabPageAreas");
-                            var incluir = Operador.Campo<Button>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "btnIncluir");
-                            Operador.Esperar(() => incluir.Visible);
-                            incluir.PerformClick();
+                            IncluirArea(f);
                         }),
                         Selecionar<frmConsultaAreaArmazenamento, AreaArmazenamento>(a => a.Codigo == 1101),
                         // Gravar, once the chosen area is in the list (the Incluir click ends after the list closes).
@@ -359,22 +364,33 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
             {
                 using (var op = new Operador())
                 {
-                    // Street 11, right side, column 4, level 1 is cell 1100004 (area 1100).
+                    // Street 11, right side, column 4, level 1 is cell 1100004 (area 1100): area 1101 in, 1100 out.
                     op.Responder(
                         Novo("11", "4", "1", true),
                         Em<frmCadastroCelula>(f =>
                         {
                             Pronto(f);
                             Assert.Equal(Barra(1100004), Operador.Campo<Control>(f, "codigoBarraMTextBox").Text);
-                            Clicar(f, "btnCancelar");
+                            IncluirArea(f);
                         }),
+                        Selecionar<frmConsultaAreaArmazenamento, AreaArmazenamento>(a => a.Codigo == 1101),
+                        // Area 1100 selected › Excluir, and Gravar with the Áreas tab on screen.
+                        f =>
+                        {
+                            var uc = f is frmCadastroCelula ? Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas") : null;
+                            if (uc == null || uc.bdsDetalhe.Count != 2) return false;
+                            uc.bdsDetalhe.Position = 0;
+                            Clicar(uc, "btnExcluir");
+                            Clicar(f, "btnGravar");
+                            return true;
+                        },
                         Clicar<frmAbrirCadastroCelula>("btnVoltar"));
                     AbrirMenu(main, Keys.D2, Keys.D1);
                     Assert.Empty(op.Inesperadas);
                     Assert.Equal(0, op.Pendentes);
                 }
                 Assert.Equal(7L, Convert.ToInt64(db.Scalar("select count(*) from wms.tb_celula where cd_deposito = 1100")));
-                Assert.Equal(1L, Convert.ToInt64(db.Scalar("select count(*) from wms.tb_celula_area_armazenamento where cd_posicao_deposito = 1100004")));
+                Assert.Equal("1101", db.Scalar("select string_agg( cd_area_armazenamento::text, ',' ) from wms.tb_celula_area_armazenamento where cd_posicao_deposito = 1100004"));
             }
             finally { main.Dispose(); }
         }
@@ -396,10 +412,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                             Pronto(f);
                             // The sector cleared, then Áreas › Incluir.
                             Clicar(f, "btnLimparSetor");
-                            Operador.Campo<TabControl>(f, "tabControlCentral").SelectedTab = Operador.Campo<TabPage>(f, "tabPageAreas");
-                            var incluir = Operador.Campo<Button>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas"), "btnIncluir");
-                            Operador.Esperar(() => incluir.Visible);
-                            incluir.PerformClick();
+                            IncluirArea(f);
                         }),
                         op.Mensagem(),
                         Clicar<frmCadastroCelula>("btnCancelar"), op.Mensagem(),

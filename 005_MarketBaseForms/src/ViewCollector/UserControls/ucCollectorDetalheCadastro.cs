@@ -98,6 +98,7 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             bdsDetalhe.DataSource = bdsMestre;
             bdsDetalhe.DataMember = dataMember;
             gridDetalhe.DataSource = bdsDetalhe;
+            gridDetalhe.Visible = true;
         }
 
         /// <summary>
@@ -108,6 +109,9 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             // antesDeGravar runs on the save worker thread: the grid is unbound on its own thread,
             // so it is never painted half unbound.
             if (InvokeRequired) { Invoke(new Action(LimparDetalhe)); return; }
+            // Hidden until bound again: Mono keeps the first shown column index of the bound
+            // columns, and painting the grid without them fails.
+            gridDetalhe.Visible = false;
             gridDetalhe.DataSource = null;
             bdsDetalhe.DataMember = string.Empty;
             bdsDetalhe.DataSource = null;
