@@ -328,6 +328,24 @@ namespace PelneVex.Tests.App
         }
 
         [Fact]
+        public void P5_MenusDoSistema_PrimeiraAbertura_InteiraNaTela()
+        {
+            // "Menus do sistema" (the search of Cadastro menu's code field), opened on the collector
+            // window with no saved window state yet: centred on it, inside the screen's working area.
+            var main = Iniciar("ADMIN", "ADMIN");
+            try
+            {
+                var consulta = new Market.Base.Forms.View.Menu.frmBaseConsultaMenu();
+                consulta.CarregarMenuFormPadrao();
+                using (var op = new Operador(Operador.Em<Form>(f => f.Close())))
+                    consulta.ShowDialog(main);
+                Assert.True(Screen.FromControl(main).WorkingArea.Contains(consulta.Bounds), consulta.Bounds.ToString());
+                consulta.Dispose();
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
         public void P5_CadastroDeMenu_IncluiAlteraExclui_MenuPrincipalRecarrega()
         {
             var main = Iniciar("ADMIN", "ADMIN");

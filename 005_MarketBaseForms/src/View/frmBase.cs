@@ -130,6 +130,18 @@ namespace Market.Base.Forms.View
             }
         }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            // Mono centres the window on its owner here (after Load) without keeping it inside the
+            // screen's working area, as .NET does.
+            if (StartPosition == FormStartPosition.CenterParent && TopLevel)
+            {
+                Rectangle area = Screen.FromControl(this).WorkingArea;
+                Location = new Point(Math.Max(area.X, Math.Min(Left, area.Right - Width)), Math.Max(area.Y, Math.Min(Top, area.Bottom - Height)));
+            }
+        }
+
         protected IConnection getDefaultConnection()
         {
             // Returns null instead of failing when no connection holder is set. getNewConnection
