@@ -181,6 +181,7 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
             try
             {
                 CargaSaida nova = null;
+                string titulos = null;
                 using (var op = new Operador())
                 {
                     op.Responder(
@@ -190,7 +191,12 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                         IncluirDestino(1), DestinoPendente(DESTINO_B),
                         Clicar<frmCadastroCargaSaida>("btnConsultaVeiculo", f => Carga(f).Destinos.Count == 2),
                         Selecionar<frmConsultaVeiculo, Veiculo>(v => v.Codigo == 540),
-                        Clicar<frmCadastroCargaSaida>("btnGravar", f => !Carga(f).Veiculo.Vazio),
+                        Quando<frmCadastroCargaSaida>(f => !Carga(f).Veiculo.Vazio, f =>
+                        {
+                            var grade = Operador.Campo<DataGridView>(Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheDestinos"), "gridDetalhe");
+                            titulos = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                            Operador.Campo<Button>(f, "btnGravar").PerformClick();
+                        }),
                         // The saved load is the list's current row: selected, its destinations open.
                         Quando<frmConsultaCargaSaida>(f => Operador.Campo<BindingSource>(f, "bdsConsulta").Count == 1, f =>
                         {
@@ -212,6 +218,8 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
                     Assert.Equal(0, op.Pendentes);
 
                     Assert.NotNull(nova);
+                    // The destinations' columns titled with their fields' display texts.
+                    Assert.Equal("Descrição Ordem", titulos);
                     Assert.Equal(new[]
                     {
                         "Palete '5400101' embarcado na carga " + nova.Codigo + " com destino a 541 - LOJA DESTINO A!",

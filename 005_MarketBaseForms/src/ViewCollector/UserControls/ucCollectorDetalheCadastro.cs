@@ -1,9 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.ViewCollector.UserControls.Base;
+using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity;
 
 namespace Market.Base.Forms.ViewCollector.UserControls
@@ -130,6 +132,14 @@ namespace Market.Base.Forms.ViewCollector.UserControls
 
         private void gridDetalhe_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            // Titled with the field's display text (FieldView), as the program's other grids.
+            PropertyDescriptorCollection propriedades = bdsDetalhe.GetItemProperties(null);
+            foreach (DataGridViewColumn coluna in gridDetalhe.Columns)
+            {
+                PropertyDescriptor propriedade = propriedades.Find(coluna.DataPropertyName, false);
+                FieldView view = propriedade != null ? propriedade.Attributes[typeof(FieldView)] as FieldView : null;
+                if (view != null && !string.IsNullOrEmpty(view.DisplayText)) coluna.HeaderText = view.DisplayText;
+            }
             if (colunasAtivas == null)
             {
                 return;
