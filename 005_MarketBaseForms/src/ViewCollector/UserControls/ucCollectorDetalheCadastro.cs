@@ -1,9 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
 using Market.Base.Forms.Componentes.Button.Repository;
 using Market.Base.Forms.ViewCollector.UserControls.Base;
+using Market.Lib.Persistence.Database.Map;
 using Market.Model.Entity;
 
 namespace Market.Base.Forms.ViewCollector.UserControls
@@ -98,6 +100,7 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             bdsDetalhe.DataSource = bdsMestre;
             bdsDetalhe.DataMember = dataMember;
             gridDetalhe.DataSource = bdsDetalhe;
+            gridDetalhe.Visible = true;
         }
 
         /// <summary>
@@ -108,6 +111,9 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             // antesDeGravar runs on the save worker thread: the grid is unbound on its own thread,
             // so it is never painted half unbound.
             if (InvokeRequired) { Invoke(new Action(LimparDetalhe)); return; }
+            // Hidden until bound again: Mono keeps the first shown column index of the bound
+            // columns, and painting the grid without them fails.
+            gridDetalhe.Visible = false;
             gridDetalhe.DataSource = null;
             bdsDetalhe.DataMember = string.Empty;
             bdsDetalhe.DataSource = null;
@@ -126,6 +132,14 @@ namespace Market.Base.Forms.ViewCollector.UserControls
 
         private void gridDetalhe_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            // Titled with the field's display text (FieldView), as the program's other grids.
+            PropertyDescriptorCollection propriedades = bdsDetalhe.GetItemProperties(null);
+            foreach (DataGridViewColumn coluna in gridDetalhe.Columns)
+            {
+                PropertyDescriptor propriedade = propriedades.Find(coluna.DataPropertyName, false);
+                FieldView view = propriedade != null ? propriedade.Attributes[typeof(FieldView)] as FieldView : null;
+                if (view != null && !string.IsNullOrEmpty(view.DisplayText)) coluna.HeaderText = view.DisplayText;
+            }
             if (colunasAtivas == null)
             {
                 return;
