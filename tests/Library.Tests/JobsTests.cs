@@ -296,9 +296,9 @@ namespace PelneVex.Tests.Library
                 var consulta = new ConsultaUsuario();
                 var frm = Consultar(consulta, r, () => true);
                 // Every filter of the search is listed; the default and required ones are checked.
-                var itens = Respostas.Campo<MCheckedComboBox>(frm, "chbFiltros").Items.Cast<CCBoxItem>().ToList();
-                Assert.Equal(consulta.GetFiltros(true).Count, itens.Count);
                 var chb = Respostas.Campo<MCheckedComboBox>(frm, "chbFiltros");
+                var itens = chb.Items.Cast<CCBoxItem>().ToList();
+                Assert.Equal(consulta.GetFiltros(true).Count, itens.Count);
                 Assert.All(itens, i => Assert.Equal(((IBaseConsultaFiltro)i.ObjItem).Padrao || ((IBaseConsultaFiltro)i.ObjItem).Obrigatorio, chb.GetItemChecked(i)));
 
                 // The user types in the text filter and searches again: only the matching user is listed.
