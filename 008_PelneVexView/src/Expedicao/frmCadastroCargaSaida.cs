@@ -159,7 +159,8 @@ namespace PelneVex.View.Expedicao
         {
             DestinoCarga destinoCarga = (DestinoCarga)e.ObjDetalhe;
 
-            if (BusinessCargaSaida.DestinoCargaUtilizado(getCarga().Codigo.Value, destinoCarga.Destino.Codigo.Value))
+            // A load not yet saved has no code, and none of its destinations is used yet.
+            if (getCarga().Codigo.HasValue && BusinessCargaSaida.DestinoCargaUtilizado(getCarga().Codigo.Value, destinoCarga.Destino.Codigo.Value))
             {
                 MsgC.Informa("UTILIZADO", "Este destino já está sendo utilizado na carga, não é possível remover o seu registro.");
                 return;

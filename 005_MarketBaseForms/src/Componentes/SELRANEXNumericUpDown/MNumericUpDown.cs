@@ -64,6 +64,16 @@ namespace Market.Base.Forms.Componentes.SELRANEXNumericUpDown
 			}
 		}
 
+		/// <summary>
+		/// Mono paints no text in a right-aligned up-down box (its value looked blank): there the box is
+		/// left-aligned.
+		/// </summary>
+		public new HorizontalAlignment TextAlign
+		{
+			get { return base.TextAlign; }
+			set { base.TextAlign = Type.GetType("Mono.Runtime") != null ? HorizontalAlignment.Left : value; }
+		}
+
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public MRepositoryNumericUpDown SELRANEX
 		{

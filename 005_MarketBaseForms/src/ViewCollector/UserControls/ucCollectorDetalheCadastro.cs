@@ -97,6 +97,11 @@ namespace Market.Base.Forms.ViewCollector.UserControls
             btnAlterar.Visible = altera;
             btnExcluir.Visible = exclui;
 
+            // A record read with no detail rows holds a null list (003 DatabaseLoader): it gets an
+            // empty one, so the grid has the item's columns and takes new rows.
+            object registro = bdsMestre.Current;
+            var lista = registro != null ? registro.GetType().GetProperty(dataMember) : null;
+            if (lista != null && lista.GetValue(registro) == null) lista.SetValue(registro, Activator.CreateInstance(lista.PropertyType));
             bdsDetalhe.DataSource = bdsMestre;
             bdsDetalhe.DataMember = dataMember;
             gridDetalhe.DataSource = bdsDetalhe;

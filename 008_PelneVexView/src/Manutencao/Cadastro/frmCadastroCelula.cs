@@ -108,14 +108,6 @@ namespace PelneVex.View.Manutencao.Cadastro
 
                     if (!achouItem)
                     {
-                        // A cell read with no areas holds a null list (003 DatabaseLoader.LoadDetails): the list is made
-                        // here and the areas grid bound to it again.
-                        if (getCelula().AreasArmazenamento == null)
-                        {
-                            getCelula().AreasArmazenamento = new List<CelulaAreaArmazenamento>();
-                            ucDetalheAreas.bdsDetalhe.DataMember = string.Empty;
-                            ucDetalheAreas.bdsDetalhe.DataMember = "AreasArmazenamento";
-                        }
                         ucDetalheAreas.AdicionarDetalhe(cAreaArmazenamento);
                     }
 

@@ -22,7 +22,8 @@ namespace Market.Base.Forms.View.UserControls.Filtro
             mTextBoxLookup = new MTextBoxLookup();
             mTextBoxLookup.Location = new System.Drawing.Point(110, 3);
             mTextBoxLookup.Name = "mTextBoxLookup";
-            mTextBoxLookup.Size = new System.Drawing.Size(100, 20);
+            mTextBoxLookup.SELRANEXLookup.WidthLookup = 200;
+            mTextBoxLookup.Size = new System.Drawing.Size(278, 20);
             mTextBoxLookup.TabIndex = 0;
 
             panel1.Controls.Add(lblTitulo);

@@ -1436,9 +1436,14 @@ namespace Market.Base.Forms.View.UserControls.Grid
                     this.gridConsulta.DataSource = this.bdsConsulta;
                 }
                 else
+                {
                     this.gridConsulta.DataSource = this.bdsConsulta.DataSource;
+                    // A free query's table is new on each run, and so are the columns the grid makes for it.
+                    colunasCarregadas = false;
+                }
 
-                // Does nothing after its first run until LimparConsulta resets colunasCarregadas.
+                // Does nothing after its first run until LimparConsulta resets colunasCarregadas
+                // (on each run of a free query).
                 // The layout and pattern are therefore applied once per query type, not once per
                 // page.
                 this.CarregarEstiloColunas();
@@ -1574,7 +1579,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         }
 
         /// <summary>
-        /// Cleared only by LimparConsulta.
+        /// Cleared by LimparConsulta, and by each run of a free query.
         /// </summary>
         bool colunasCarregadas = false;
         /// <summary>
@@ -1899,8 +1904,11 @@ namespace Market.Base.Forms.View.UserControls.Grid
                         if (!gridConsulta.Rows[iLinha].Cells[iColuna].Visible)
                             continue;
 
-                        if (gridConsulta.Rows[iLinha].Cells[iColuna].Value != null)
-                            writer.Write(gridConsulta.Rows[iLinha].Cells[iColuna].Value.ToString() + ";");
+                        // A lookup's description column ("Ds.") holds the lookup: the file gets the name the grid shows.
+                        DataGridViewCell celula = gridConsulta.Rows[iLinha].Cells[iColuna];
+                        object valor = (gridConsulta.Columns[iColuna].Tag as ColumnInfo)?.TypeValue == ColumnInfo.TypeValueColumn.LookupDescricao ? celula.FormattedValue : celula.Value;
+                        if (valor != null)
+                            writer.Write(valor.ToString() + ";");
                         else
                             writer.Write(" ;");
                     }
