@@ -17,6 +17,7 @@ using Market.Base.Forms.View.UserControls.Filtro;
 using Market.Base.Forms.View.UserControls.Detalhe;
 using Market.Base.Forms.View.UserControls.Grid;
 using Market.Lib.Forms.Functions.Printer;
+using Market.Lib.Forms.Search.Sistema;
 using Market.Lib.Persistence.Database.Engine;
 using Market.Lib.Persistence.Database.SGDB;
 using Market.Lib.Persistence.Log;
@@ -310,6 +311,28 @@ namespace PelneVex.Tests.Library
                 Assert.Equal(new[] { "ADMIN" }, Coluna(grid, "gridColumnLogin"));
                 // The lookup's description column shows the store's name, not its code.
                 Assert.Equal(new[] { (string)db.Scalar("select nm_loja from cadastro.tb_loja where cd_loja = 1") }, Coluna(grid, "gridColumnDsLoja"));
+                // Exported to CSV, that column holds the name too.
+                string csv = Path.Combine(Path.GetTempPath(), "d3_usuarios.csv");
+                Respostas.Campo<ucConsulta>(frm, "ucConsulta").ExportarComo(ucConsulta.TipoExportacao.CSV, csv);
+                string[] linhas = File.ReadAllLines(csv);
+                int dsLoja = Array.IndexOf(linhas[0].Split(';'), grid.Columns["gridColumnDsLoja"].HeaderText);
+                Assert.Equal(Coluna(grid, "gridColumnDsLoja")[0], linhas[1].Split(';')[dsLoja]);
+                r.Mensagens.Remove(r.Mensagens.Single(m => m.StartsWith("CSV exportado com sucesso!")));
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D3_Consulta_livre_consultada_de_novo_mantem_os_titulos()
+        {
+            using (var r = new Respostas())
+            {
+                // "Menus do sistema" is a free query: each result comes in a new table, and the grid makes new columns for it.
+                var frm = Consultar(new ConsultaMenu(), r, () => true);
+                var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                Consultar(frm, r, () => true);
+                Assert.Equal("Ordem", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "nr_ordem").HeaderText);
                 frm.Close();
                 Assert.Empty(r.Mensagens);
             }
