@@ -243,6 +243,40 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
             finally { main.Dispose(); }
         }
 
+        [Fact]
+        public void J11_NovaCarga_ExcluirDestino_RestanteRenumerado()
+        {
+            var main = Iniciar();
+            try
+            {
+                string destinos = null;
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // New load, not saved yet: destinations A and B; A selected › Excluir, then Cancelar (nothing saved).
+                        Clicar<frmConsultaCargaSaida>("btnNova"),
+                        IncluirDestino(0), DestinoPendente(DESTINO_A),
+                        IncluirDestino(1), DestinoPendente(DESTINO_B),
+                        Quando<frmCadastroCargaSaida>(f => Carga(f).Destinos.Count == 2, f =>
+                        {
+                            var detalhe = Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheDestinos");
+                            detalhe.bdsDetalhe.Position = 0;
+                            Operador.Campo<Button>(detalhe, "btnExcluir").PerformClick();
+                            destinos = string.Join(" ", Carga(f).Destinos.Select(d => d.Destino.Codigo + ":" + d.OrdemEmbarque));
+                            Operador.Campo<Button>(f, "btnCancelar").PerformClick();
+                        }),
+                        Clicar<frmConsultaCargaSaida>("btnSair"));
+                    AbrirMenu(main, Keys.D3);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                    Assert.Empty(op.Mensagens);
+                }
+                Assert.Equal(DESTINO_B + ":1", destinos);
+                Assert.Equal(0L, Long("select count(*) from wms.tb_carga where nr_loja = 540"));
+            }
+            finally { main.Dispose(); }
+        }
+
         /// <summary>A load for destination A (order 1) and C (order 2), made in the database as the cadastro saves it.</summary>
         private int CriarCarga()
         {

@@ -44,7 +44,7 @@ delete from wms.tb_produto_deposito where cd_deposito = 1100;
 delete from produto.tb_produto_codbarra where cd_produto in ( 1101, 1102 );
 delete from produto.tb_produto where cd_produto in ( 1101, 1102 );
 delete from wms.tb_deposito_tipo_armazenamento where cd_deposito = 1100;
-delete from wms.tb_tipo_armazenamento where cd_tipo_armazenamento in ( 1100, 1101 );
+delete from wms.tb_tipo_armazenamento where cd_tipo_armazenamento in ( 1100, 1101, 1102 );
 delete from wms.tb_setor where cd_deposito = 1100;
 delete from wms.tb_usuario_deposito where cd_usuario = 1100;
 delete from sistema.tb_sys_usuario where cd_usuario = 1100;
@@ -423,6 +423,118 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                     Assert.Equal(new[] { "Informe a rua, a coluna e o nível da célula.", "Informe o setor da célula antes das áreas." }, op.Mensagens.Take(2));
                 }
                 Assert.Equal(7L, Convert.ToInt64(db.Scalar("select count(*) from wms.tb_celula where cd_deposito = 1100")));
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void J15_CelulaSemAreas_IncluirArea_MostraNaGradeEGrava()
+        {
+            var main = Iniciar();
+            try
+            {
+                string linha = null;
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // Cell 1100002, by its barcode: it has no areas yet; Áreas › Incluir, area 1101.
+                        Em<frmAbrirCadastroCelula>(f => Escanear(f, Barra(1100002))),
+                        Em<frmCadastroCelula>(f =>
+                        {
+                            Pronto(f);
+                            IncluirArea(f);
+                        }),
+                        Selecionar<frmConsultaAreaArmazenamento, AreaArmazenamento>(a => a.Codigo == 1101),
+                        // The area is a row of the grid, under its column "Área"; Gravar.
+                        f =>
+                        {
+                            var uc = f is frmCadastroCelula ? Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas") : null;
+                            if (uc == null || uc.bdsDetalhe.Count != 1) return false;
+                            var grade = Operador.Campo<DataGridView>(uc, "gridDetalhe");
+                            linha = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                                                          .Select(c => c.HeaderText + "=" + grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].FormattedValue).SingleOrDefault()));
+                            Clicar(f, "btnGravar");
+                            return true;
+                        },
+                        Clicar<frmAbrirCadastroCelula>("btnVoltar"));
+                    AbrirMenu(main, Keys.D2, Keys.D1);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                    Assert.Empty(op.Mensagens);
+                }
+                Assert.Equal("Área=1101", linha);
+                Assert.Equal("1101", db.Scalar("select string_agg( cd_area_armazenamento::text, ',' ) from wms.tb_celula_area_armazenamento where cd_posicao_deposito = 1100002"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        /// <summary>
+        /// The dark pixels (R+G+B under 200) that the screen shows in an up-down box's text, left of its
+        /// spinner: the box's form brought to the top, its painting let through first.
+        /// </summary>
+        private static int PixelsEscuros(Control box)
+        {
+            box.FindForm().BringToFront();
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            var area = new System.Drawing.Rectangle(box.PointToScreen(new System.Drawing.Point(2, 2)), new System.Drawing.Size(box.Width - 20 - 4, box.Height - 4));
+            using (var tela = new System.Drawing.Bitmap(area.Width, area.Height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(tela))
+                    g.CopyFromScreen(area.Location, System.Drawing.Point.Empty, area.Size);
+                int escuros = 0;
+                for (int x = 0; x < tela.Width; x++)
+                    for (int y = 0; y < tela.Height; y++)
+                    {
+                        var cor = tela.GetPixel(x, y);
+                        if (cor.R + cor.G + cor.B < 200) escuros++;
+                    }
+                return escuros;
+            }
+        }
+
+        [Fact]
+        public void J15_MaximoPaletes_MostradoNaTela_MaisGrava()
+        {
+            // Cell 1100005 of a storage type of several pallets per cell, 2 at most.
+            db.Connection.ExecuteNonQuery("update wms.tb_celula set cd_tipo_armazenamento = 1102, nr_maximo_paletes = 2 where cd_posicao_deposito = 1100005");
+            var main = Iniciar();
+            try
+            {
+                string texto = null;
+                int escuros = 0;
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // Máx.PL shows 2 on screen; '+' makes it 3 (the box takes no typing), Gravar.
+                        Em<frmAbrirCadastroCelula>(f => Escanear(f, Barra(1100005))),
+                        Em<frmCadastroCelula>(f =>
+                        {
+                            Pronto(f);
+                            var maximo = Operador.Campo<NumericUpDown>(f, "maximoPaletesMNumericUpDown");
+                            texto = maximo.Text;
+                            escuros = PixelsEscuros(maximo);
+                            maximo.Focus();
+                            Operador.Chamar(maximo, "OnKeyPress", new KeyPressEventArgs('+'));
+                            // Gravar tapped: the button takes the focus, the box hands its value over.
+                            Operador.Campo<Button>(f, "btnGravar").Focus();
+                            Clicar(f, "btnGravar");
+                        }),
+                        // Opened again and saved untouched: it keeps 3.
+                        Em<frmAbrirCadastroCelula>(f => Escanear(f, Barra(1100005))),
+                        Em<frmCadastroCelula>(f =>
+                        {
+                            Pronto(f);
+                            Clicar(f, "btnGravar");
+                        }),
+                        Clicar<frmAbrirCadastroCelula>("btnVoltar"));
+                    AbrirMenu(main, Keys.D2, Keys.D1);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                    Assert.Empty(op.Mensagens);
+                }
+                Assert.Equal("2", texto);
+                Assert.True(escuros > 0, "Máx.PL em branco na tela");
+                Assert.Equal(3m, Numero("select nr_maximo_paletes from wms.tb_celula where cd_posicao_deposito = 1100005"));
             }
             finally { main.Dispose(); }
         }

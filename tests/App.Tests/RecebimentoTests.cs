@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Market.Base.Forms.ViewCollector;
+using Market.Base.Forms.ViewCollector.UserControls;
 using Market.Model.Entity.Sistema.Acesso;
 using PelneVex.View;
 using PelneVex.View.Recebimento.ConferenciaCega;
@@ -552,6 +553,45 @@ namespace PelneVex.Tests.App
                 }
                 Assert.Equal(701m, Numero("select cd_area_armazenamento from wms.tb_produto_area_armazenamento where cd_deposito = 700 and nr_produto = 7003"));
                 Assert.Equal("S", db.Scalar("select is_caixa from produto.tb_produto_codbarra where cd_codbarra = '17890000070038' and cd_produto = 7003"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void J16_ProdutoDepositoSemAreas_IncluirArea_MostraNaGradeEGrava()
+        {
+            var main = Iniciar(Keys.D4, Keys.D2);
+            try
+            {
+                string linha = null;
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // ARROZ is set up in depot 700 with no areas: Áreas › Incluir, area 701.
+                        Operador.Em<PelneVex.View.WMS.Cadastro.frmAbrirCadastroProdutoDeposito>(f => Escanear(f, "7890000070017")),
+                        Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
+                        {
+                            Pronto(f);
+                            Clicar(Operador.Campo<Control>(f, "ucDetalheAreas"), "btnIncluir");
+                        }),
+                        Escolher("frmConsultaAreaArmazenamento", "Codigo", 701),
+                        // The area is a row of the grid, under its column "Área"; Gravar.
+                        f =>
+                        {
+                            var uc = f is PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito ? Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas") : null;
+                            if (uc == null || uc.bdsDetalhe.Count != 1) return false;
+                            var grade = Operador.Campo<DataGridView>(uc, "gridDetalhe");
+                            linha = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                                                          .Select(c => c.HeaderText + "=" + grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].FormattedValue).SingleOrDefault()));
+                            Clicar(f, "btnGravar");
+                            return true;
+                        });
+                    Tecla(main, Keys.D2);
+                    Concluido(op);
+                    Assert.Empty(op.Mensagens);
+                }
+                Assert.Equal("Área=701", linha);
+                Assert.Equal(701m, Numero("select cd_area_armazenamento from wms.tb_produto_area_armazenamento where cd_deposito = 700 and nr_produto = 7001"));
             }
             finally { main.Dispose(); }
         }

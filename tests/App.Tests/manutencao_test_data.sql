@@ -21,14 +21,16 @@ insert into wms.tb_area_armazenamento ( cd_area_armazenamento, nm_area_armazenam
 values ( 1100, 'ÁREA PICKING', 1100, 1100, true ),
        ( 1101, 'ÁREA PULMÃO', 1100, 1100, false );
 
--- Storage types: a pallet rack (cells counted pallet by pallet) and a picking shelf (cells counted directly).
+-- Storage types: a pallet rack (cells counted pallet by pallet), a picking shelf (cells counted directly), and a
+-- pallet rack of several pallets per cell (tp_sistema_armazenagem 3, J15's Máx.PL).
 insert into wms.tb_tipo_armazenamento ( cd_tipo_armazenamento, nm_tipo_armazenamento, is_palete, is_caixa,
                                         tp_expedicao_armazenagem, tp_sistema_armazenagem, is_sistema )
 values ( 1100, 'PALETE BLOCADO', true, false, 0, 1, false ),
-       ( 1101, 'PRATELEIRA PICKING', false, true, 0, 1, false );
+       ( 1101, 'PRATELEIRA PICKING', false, true, 0, 1, false ),
+       ( 1102, 'PORTA-PALETES', true, false, 0, 3, false );
 
 insert into wms.tb_deposito_tipo_armazenamento ( cd_deposito, cd_tipo_armazenamento )
-values ( 1100, 1100 ), ( 1100, 1101 );
+values ( 1100, 1100 ), ( 1100, 1101 ), ( 1100, 1102 );
 
 -- Products: 1101 (box of 12, barcode 7890000011015, box DUN 17890000011012), 1102 (box of 6, 7890000011022).
 insert into produto.tb_unidade_compra ( tp_unidade_compra, ds_unidade_compra, tp_unitario, qt_conversao )
