@@ -450,9 +450,7 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                         {
                             var uc = f is frmCadastroCelula ? Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas") : null;
                             if (uc == null || uc.bdsDetalhe.Count != 1) return false;
-                            var grade = Operador.Campo<DataGridView>(uc, "gridDetalhe");
-                            linha = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
-                                                          .Select(c => c.HeaderText + "=" + grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].FormattedValue).SingleOrDefault()));
+                            linha = Operador.LinhaDaGrade(uc);
                             Clicar(f, "btnGravar");
                             return true;
                         },

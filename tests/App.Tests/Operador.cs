@@ -167,6 +167,14 @@ namespace PelneVex.Tests.App
             return lbl != null ? lbl.Text : f.Text;
         }
 
+        /// <summary>What a collector detail grid of one row shows: each visible column's title and its value ("Área=701").</summary>
+        public static string LinhaDaGrade(Control detalhe)
+        {
+            var grade = Campo<DataGridView>(detalhe, "gridDetalhe");
+            return string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
+                                         .Select(c => c.HeaderText + "=" + grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].FormattedValue).SingleOrDefault()));
+        }
+
         // ----- reflection on the program's own members -----
 
         public static T Campo<T>(object obj, string nome) where T : class

@@ -580,9 +580,7 @@ namespace PelneVex.Tests.App
                         {
                             var uc = f is PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito ? Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheAreas") : null;
                             if (uc == null || uc.bdsDetalhe.Count != 1) return false;
-                            var grade = Operador.Campo<DataGridView>(uc, "gridDetalhe");
-                            linha = string.Join(" ", grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible)
-                                                          .Select(c => c.HeaderText + "=" + grade.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c.Index].FormattedValue).SingleOrDefault()));
+                            linha = Operador.LinhaDaGrade(uc);
                             Clicar(f, "btnGravar");
                             return true;
                         });
