@@ -335,8 +335,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXCombo
 
         protected override void Dispose(bool disposing)
         {
-            // The caption label is disposed together with the combo, even when disposing is false.
-            if (selranex.LabelTitulo != null)
+            // The caption label is disposed together with the combo (not from the finalizer, where
+            // disposing a control crashes Mono), as MTextBox does.
+            if (disposing && selranex.LabelTitulo != null)
             {
                 selranex.LabelTitulo.Dispose();
             }

@@ -268,7 +268,8 @@ namespace Market.Base.Forms.Componentes.SELRANEXNumericUpDown
 
 		protected override void Dispose(bool disposing)
 		{
-			if (selranex.LabelTitulo != null)
+			// Not from the finalizer, where disposing a control crashes Mono (as MTextBox).
+			if (disposing && selranex.LabelTitulo != null)
 				selranex.LabelTitulo.Dispose();
 
 			if (disposing && selranex != null)
