@@ -38,7 +38,9 @@ using Market.Model.Lookup.WMS.Cadastro;
 using Market.Model.Report;
 using Market.Model.Search;
 using Market.Model.Search.Patrimonial.Bem;
+using Market.Model.Search.Estoque.Entrada;
 using Market.Model.Search.Sistema.Acesso;
+using Market.Model.Search.WMS.Cadastro;
 using Microsoft.Reporting.WinForms;
 using PrimitiveLibrary.Function;
 using Xunit;
@@ -333,6 +335,55 @@ namespace PelneVex.Tests.Library
                 var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
                 Consultar(frm, r, () => true);
                 Assert.Equal("Ordem", grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "nr_ordem").HeaderText);
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D3_Consulta_de_celulas_lista_as_linhas_com_a_coluna_de_selecao()
+        {
+            using (var r = new Respostas())
+            {
+                var consulta = new ConsultaCelula();
+                consulta.Deposito.SetLookup(801);
+                var frm = Consultar(consulta, r, () => true);
+                var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                // The cell of depot 801 (library_test_data.sql), with its check box; a row is ticked and unticked.
+                var celula = Assert.IsType<DataGridViewCheckBoxColumn>(grid.Columns["gridColumnSelecionado"]);
+                DataGridViewRow linha = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                linha.Cells[celula.Index].Value = true;
+                Assert.True(((ConsultaCelulaRetorno)linha.DataBoundItem).Selecionado);
+                linha.Cells[celula.Index].Value = false;
+                Assert.False(((ConsultaCelulaRetorno)linha.DataBoundItem).Selecionado);
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D3_Consulta_de_entradas_pelo_produto_lista_so_as_que_o_tem()
+        {
+            using (var r = new Respostas())
+            {
+                var consulta = new ConsultaEntrada();
+                var frm = Consultar(consulta, r, () => true);
+                var grid = Respostas.Campo<DataGridView>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "gridConsulta");
+                Func<List<string>> entradas = () => Coluna(grid, grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "cd_entrada").Name);
+                Assert.Contains("802", entradas());
+                // The user checks the Produto filter in the list, and its field shows; product 801 is typed in it.
+                var chb = Respostas.Campo<MCheckedComboBox>(frm, "chbFiltros");
+                chb.SetItemChecked(chb.Items.Cast<CCBoxItem>().ToList().FindIndex(i => i.Name == "Produto"), true);
+                Respostas.Chamar(frm, "chbFiltros_DropDownClosed", chb, EventArgs.Empty);
+                Assert.Single(Respostas.Campo<FlowLayoutPanel>(frm, "flwFiltros").Controls.OfType<ucFiltroLookup>());
+                consulta.Produto.SetLookup(801);
+                Consultar(frm, r, () => grid.Rows.Count == 1);
+                Assert.Equal(new[] { "801" }, entradas());
+                // "Pendente para o cadastro do bem" ticked too: receipt 801 is not confirmed, so none is listed.
+                chb.SetItemChecked(chb.Items.Cast<CCBoxItem>().ToList().FindIndex(i => i.Name == "Pendente para o cadastro do bem"), true);
+                Respostas.Chamar(frm, "chbFiltros_DropDownClosed", chb, EventArgs.Empty);
+                consulta.PendenteCadastroBem.Selecionado = true;
+                Consultar(frm, r, () => grid.Rows.Count == 0);
                 frm.Close();
                 Assert.Empty(r.Mensagens);
             }

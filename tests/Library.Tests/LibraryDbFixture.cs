@@ -40,6 +40,8 @@ delete from patrimonial.tb_bem_credito_icms where cd_bem_controle in ( select cd
 delete from patrimonial.tb_bem_credito_pis_cofins where cd_bem_controle in ( select cd_bem_controle from patrimonial.tb_bem_controle where nr_loja between 800 and 899 );
 delete from patrimonial.tb_bem_controle where nr_loja between 800 and 899;
 delete from venda.tb_venda where nr_loja between 800 and 899;
+delete from movimento.tb_entrada_item where cd_entrada between 800 and 899;
+delete from movimento.tb_entrada where cd_entrada between 800 and 899;
 delete from wms.tb_celula where cd_posicao_deposito between 800 and 899;
 delete from wms.tb_inventario where cd_inventario between 800 and 899;
 delete from wms.tb_area_armazenamento where cd_area_armazenamento between 800 and 899;

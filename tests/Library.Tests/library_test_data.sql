@@ -73,3 +73,10 @@ values ( 801, 899, 0, 803, 801, 801, 0, 0, 'TLIB', '2025-02-10', 12000, 8, 960, 
          true, '2025-02-10', 240, 12, true, '2025-03-11', 0, 20, 0, 12, '50' );
 insert into venda.tb_venda ( nr_loja, dt_venda, tp_tributacao, vl_venda )
 values ( 803, '2025-03-05', 0, 750 ), ( 803, '2025-03-05', 1, 250 );
+
+-- Two receipts of store 803 this month, for the receipts search's product filter: 801 holds product 801, 802 product 802.
+insert into produto.tb_produto ( cd_produto, nr_produto, nm_produto, tp_embalagem, qt_palet_fabricante, qt_display )
+values ( 801, 801, 'TLIB PRODUTO 801', 'CX', 1, 1 ), ( 802, 802, 'TLIB PRODUTO 802', 'CX', 1, 1 );
+insert into movimento.tb_entrada ( cd_entrada, cd_loja, cd_base_fornecedor, nr_nota_fiscal, dt_nota_fiscal )
+values ( 801, 803, 1, 801, current_date ), ( 802, 803, 1, 802, current_date );
+insert into movimento.tb_entrada_item ( cd_entrada, nr_item, cd_produto, qt_unitario ) values ( 801, 1, 801, 1 ), ( 802, 1, 802, 1 );

@@ -445,7 +445,6 @@ namespace Market.Base.Forms.Functions
                             if (!ignorarAtributoSelecionar)
                             {
                                 DataGridViewCheckBoxColumn col = new DataGridViewCheckBoxColumn();
-                                col.Selected = false;
                                 col.ReadOnly = false;
                                 col.HeaderText = header.Trim();
                                 col.DataPropertyName = coluna.AtributoObjOrigem;
@@ -457,6 +456,8 @@ namespace Market.Base.Forms.Functions
                                 col.DefaultCellStyle = getNewCellStyle(coluna.DataType, string.Empty, FieldDisplayTextAlign.Center);
 
                                 gridConsulta.Columns.AddRange(new DataGridViewColumn[] { col });
+                                // Mono throws when a column in no grid is (un)selected.
+                                col.Selected = false;
                             }
                         }
                         else if (coluna.DataType == DataType.Bool)

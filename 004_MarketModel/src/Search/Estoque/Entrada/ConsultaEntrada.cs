@@ -102,15 +102,17 @@ namespace Market.Model.Search.Estoque.Entrada
 
             string Where = string.Empty;
 
-            foreach (IBaseConsultaFiltro filtro in GetFiltros(false))
+            // Every filter is walked: Produto and PendenteCadastroBem have no Fields, so their own
+            // clause is empty and GetFiltros(false) would leave them out.
+            foreach (IBaseConsultaFiltro filtro in GetFiltros(true))
             {
                 // The Produto filter carries no Fields, so it cannot go through GetFiltro; it is
                 // turned into an EXISTS over the receipt items instead.
                 if (filtro.Nome == Reflection.GetMemberName(()=>this.Produto) )
                 {
-                    // An empty lookup adds no clause, so NumeroLookup is only reached with a value
-                    // entered.
-                    if (!((BaseConsultaFiltroLookup)filtro).Lookup.ToString().Equals(string.Empty))
+                    // An empty or inactive lookup adds no clause, so NumeroLookup is only reached
+                    // with a value entered.
+                    if (filtro.IsFiltroOK())
                     {
                         Where = SQLUtils.AddClause(Where, " and ", "EXISTS(select i.cd_entrada from movimento.tb_entrada_item i "+
                                                                    " where i.cd_entrada = e.cd_entrada and "+
