@@ -102,17 +102,20 @@ namespace Market.Model.Search.Estoque.Entrada
 
             string Where = string.Empty;
 
-            // Every filter is walked: Produto and PendenteCadastroBem have no Fields, so their own
-            // clause is empty and GetFiltros(false) would leave them out.
+            // Every active filter is walked: Produto and PendenteCadastroBem have no Fields, so
+            // their own clause is empty and GetFiltros(false) would leave them out.
             foreach (IBaseConsultaFiltro filtro in GetFiltros(true))
             {
+                if (!filtro.IsFiltroOK())
+                    continue;
+
                 // The Produto filter carries no Fields, so it cannot go through GetFiltro; it is
                 // turned into an EXISTS over the receipt items instead.
                 if (filtro.Nome == Reflection.GetMemberName(()=>this.Produto) )
                 {
-                    // An empty or inactive lookup adds no clause, so NumeroLookup is only reached
-                    // with a value entered.
-                    if (filtro.IsFiltroOK())
+                    // An empty lookup adds no clause, so NumeroLookup is only reached with a value
+                    // entered.
+                    if (!((BaseConsultaFiltroLookup)filtro).Lookup.ToString().Equals(string.Empty))
                     {
                         Where = SQLUtils.AddClause(Where, " and ", "EXISTS(select i.cd_entrada from movimento.tb_entrada_item i "+
                                                                    " where i.cd_entrada = e.cd_entrada and "+
