@@ -30,8 +30,14 @@ namespace Market.Lib.Forms.Devices
             port.ReadTimeout = 500;
             port.WriteTimeout = 500;
             port.Open();
-            port.Write(Data);
-            port.Close();
+            try
+            {
+                port.Write(Data);
+            }
+            finally
+            {
+                port.Close();
+            }
         }
     }
 }
