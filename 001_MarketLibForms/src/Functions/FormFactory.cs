@@ -59,7 +59,7 @@ namespace Market.Lib.Forms.Functions
             // An already open instance keeps its existing MdiParent; mdiParent applies only to a
             // newly created form.
             Form fm = FormFactory.GetInstance(frmType);
-            if(fm == null)
+            if(fm == null || (dialog && fm.Visible))
             {
                 // frmType needs a public parameterless constructor, or Activator throws.
                 fm = (Form)Activator.CreateInstance(frmType);
