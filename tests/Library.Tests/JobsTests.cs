@@ -579,7 +579,7 @@ namespace PelneVex.Tests.Library
             MPrinter.WMS.ImprimirEtiquetaPaleteDeposito(new PrinterPalete { Codigo = 123, CdBarras = "4512" }, new PaleteParamsPrinter { Printer = "TLIB-ETIQUETAS" });
 
             // Pallet defaults: Altura 10 and Deslocamento 10 move every record 10 up and 10 right.
-            Assert.Equal("\u0002L\rH10D11\r" +
+            Assert.Equal("\u0002L\rH10\rD11\r" +
                          "134500001500020PL:123\r" +
                          "1F66100001500400000000004512\r" +
                          "Q0001\rE\r\u0002f320\r",

@@ -30,9 +30,9 @@ namespace Market.Lib.Forms.Labels
         {
             string cmd = "";
             cmd += $"{STX}L{CR}";
-            // No CR follows the Calor field, so it shares a line with D11; Quantidade 1 yields
+            // The Calor field ends with its own CR, before D11; Quantidade 1 yields
             // Q0001.
-            cmd += "H" + Calor.ToString("00");
+            cmd += "H" + Calor.ToString("00") + CR;
             cmd += "D11" + CR;
             foreach (var d in Dados)
             {
