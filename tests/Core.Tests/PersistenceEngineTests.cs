@@ -53,6 +53,14 @@ namespace PelneVex.Tests.Core
         }
 
         [Fact]
+        public void Insert_OfAList_CommitsEveryItem()
+        {
+            DatabasePersist.Insert(new List<Produto> { NovoProduto("Lista A"), NovoProduto("Lista B") }, conn);
+
+            Assert.Equal(2L, Scalar("select count(*) from coretest.produto where nm_produto in ('Lista A', 'Lista B')"));
+        }
+
+        [Fact]
         public void Update_WithOldCopy_WritesOnlyTheChangedColumns()
         {
             var p = NovoProduto("Sabao");

@@ -41,6 +41,11 @@ namespace Market.Lib.Persistence.Database.Engine
                 if (obj != null && obj is IEnumerable)
                 {
                     PersistDetails(obj, null, null, null, connection);
+                    if (transation != null)
+                    {
+                        ConnectionHelper.GetConn(connection).Commit(transation);
+                        transation = null;
+                    }
                     return -1;
                 }
 
@@ -77,6 +82,12 @@ namespace Market.Lib.Persistence.Database.Engine
                     if (!PersistParamsHelper.GetIgnoreDetails(pars, connection))
                     {
                         PersistFieldsDetail(obj, null, connection);
+                    }
+
+                    if (transation != null)
+                    {
+                        ConnectionHelper.GetConn(connection).Commit(transation);
+                        transation = null;
                     }
 
                     return 0;
@@ -194,6 +205,11 @@ namespace Market.Lib.Persistence.Database.Engine
                     if (oldValues != null) { DatabaseUtils.CheckObjectTypeEquals(newValues, oldValues, typeof(DatabasePersist), "Update(object, object, IConnection)"); }
 
                     PersistDetails(newValues, oldValues, null, null, connection);
+                    if (transation != null)
+                    {
+                        ConnectionHelper.GetConn(connection).Commit(transation);
+                        transation = null;
+                    }
                     return -1;
                 }
                 // Type equality is checked before the table annotations, so mismatched objects are
@@ -225,6 +241,12 @@ namespace Market.Lib.Persistence.Database.Engine
                     if (!PersistParamsHelper.GetIgnoreDetails(pars, connection))
                     {
                         PersistFieldsDetail(newValues, oldValues, connection);
+                    }
+
+                    if (transation != null)
+                    {
+                        ConnectionHelper.GetConn(connection).Commit(transation);
+                        transation = null;
                     }
 
                     // The empty-SQL case returns -1 here, while Insert and Delete return 0 in the
@@ -718,9 +740,9 @@ namespace Market.Lib.Persistence.Database.Engine
             DatabaseUtils.CheckTableAnnotation(sourceObj, MethodInfo.GetCurrentMethod());
 
             Dictionary<Field, object> sourceObjPks = DatabaseUtils.GetFieldsToPersist(sourceObj, null, (f, value)=> {
-                // Every item being matched must already have all its keys set. This runs after
-                // Persist has saved new items, so generated keys are present by then.
-                if (f.IsPK && value == null)
+                // Every non-AutoIncrement key must be set. A null AutoIncrement key marks an
+                // item not yet saved, which matches no existing item.
+                if (f.IsPK && value == null && !f.AutoIncrement)
                 {
                     MException e = new MException("[" + typeof(DatabasePersist) + "->FindReferenceObject(IEnumerable, object)] Não é permitido valor nulo para um campo marcado como chave primária(IsPK) na execução desde método!\r\nClasse: " + sourceObj.GetType().FullName + "\r\nPropriedade: " + f.PropertyName + " [" + f.Name + "]");
                     if (LogManager.Enabled) { LogManager.Instance.Error((Exception)e); }
@@ -753,7 +775,7 @@ namespace Market.Lib.Persistence.Database.Engine
                         {
                             // Values are compared with Equals, so boxed types must match; an Int32
                             // 7 does not equal an Int64 7.
-                            if (kEntry.Key.Name.Equals(item.Key.Name) && kEntry.Value.Equals(item.Value))
+                            if (kEntry.Key.Name.Equals(item.Key.Name) && kEntry.Value != null && kEntry.Value.Equals(item.Value))
                             {
                                 FindKeyNameEntry = true;
                                 break;
