@@ -96,12 +96,11 @@ namespace Market.Lib.Persistence.Database.Map
         {
             get
             {
-                // Throws if DisplayText is null, even when an explicit print title has been set,
-                // because the truncation runs first.
-                var dispText = this.DisplayText.Length > FieldView.MAX_DESC_IMP ? this.DisplayText.Substring(0, FieldView.MAX_DESC_IMP - 1) + "." : this.DisplayText;
                 // An explicit print title wins over the truncated display text.
                 if (!displayTextImp.Equals(string.Empty)) return this.displayTextImp;
-                else return dispText;
+                // Throws if DisplayText is null and no explicit print title has been set.
+                var dispText = this.DisplayText.Length > FieldView.MAX_DESC_IMP ? this.DisplayText.Substring(0, FieldView.MAX_DESC_IMP - 1) + "." : this.DisplayText;
+                return dispText;
             }
             set { this.displayTextImp = value; }
         }
