@@ -96,11 +96,14 @@ namespace Market.Lib.Persistence.Database
         }
 
         /// <summary>
-        /// The prepared command is not disposed here; for Open the caller owns the reader.
+        /// For Open the prepared command is not disposed here; the caller owns the reader.
         /// </summary>
         public int Execute()
         {
-            return this.Prepare().ExecuteNonQuery();
+            using (IDbCommand cmd = this.Prepare())
+            {
+                return cmd.ExecuteNonQuery();
+            }
         }
         public IDataReader Open()
         {
