@@ -343,7 +343,7 @@ namespace Market.Lib.Persistence.Database.SGDB
             //Verifica anotação
             DatabaseUtils.CheckTableAnnotation(obj, System.Reflection.MethodInfo.GetCurrentMethod());
 
-            Dictionary<Field, object> values = DatabaseUtils.GetFieldsToPersist(obj, null, (f, v) => { return !onlyPK  || f.IsPK; });
+            Dictionary<Field, object> values = DatabaseUtils.GetFieldsToPersist(obj, null, (f, v) => { return onlyPK ? f.IsPK : v != null; });
 
             //Obter colunas de chave master
             foreach (KeyValuePair<Field, object> fieldMasterPK in this.getFieldsMasterPKey(obj))
