@@ -107,11 +107,11 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
             // Only closed pallets are stored here; any other pallet returns 0 without touching the
             // database. This needs CelulaPaleteFechado, so Load must run first.
             if (armazenarDado.Palete.PaleteFechado)
-                using (DataTable vTable = executeDataTable(@"select wms.fn_set_armazenar_palete (" + 
+                using (DataTable vTable = BaseBusiness.executeDataTable(@"select wms.fn_set_armazenar_palete (" + 
                                                 armazenarDado.Palete.Codigo.Value + @", " + 
                                                 armazenarDado.CelulaPaleteFechado.Codigo.Value + @", " +
                                                 armazenarDado.CdUsuarioDeposito + @", 0"
-                                     +") as nr_alterados"))
+                                     +") as nr_alterados", connection))
                 {
                     return DataTableHelper.GetInt(vTable, "nr_alterados");
                 }
