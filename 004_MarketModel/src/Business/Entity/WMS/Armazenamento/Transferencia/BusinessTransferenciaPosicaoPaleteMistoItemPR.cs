@@ -168,6 +168,11 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
             }
             else
             {
+                if (oTransferenciaPosicaoPaleteMistoItemPR.PosicaoDepositoDestino == null)
+                {
+                    throw new BusinessException("O atributo CdPosicaoDepositoDestino é necessário para transferir o item.");
+                }
+
                 // The set path uses a different argument order: transfer, pallet without a cast,
                 // product, lot, quantity, destination position, user.
                 using (DataTable dt = BaseBusiness.executeDataTable(
