@@ -320,7 +320,7 @@ namespace Market.Model.Business.Entity.WMS.Cadastro
             ProdutoDepositoCodigoBarras codBarras = (ProdutoDepositoCodigoBarras)dado;
             using (DataTable dt = executeDataTable(@"SELECT is_caixa, cd_usuario_gravacao
                                                             FROM produto.vw_produto_codbarra_sem_derivado
-                                                            where  cd_produto = " + codBarras.ProdutoDeposito.CdProdutoDeposito.ToString() + @" 
+                                                            where  cd_produto = produto.fn_get_cd_produto( " + codBarras.ProdutoDeposito.CdProdutoDeposito.ToString() + @" ) 
                                                             and cd_codbarra = '" + SqlTexto.Literal(codBarras.CodigoBarras) + "'", connection))
             {
                 if (!DataTableHelper.Vazio(dt))
@@ -337,7 +337,7 @@ namespace Market.Model.Business.Entity.WMS.Cadastro
         {
             ProdutoDepositoCodigoBarras codBarras = (ProdutoDepositoCodigoBarras)dado;
 
-            if (typeChange == TypeChange.Insert)
+            if (typeChange == TypeChange.Insert || typeChange == TypeChange.Update)
             {
                 using (DataTable dtExisteCodBarras = executeDataTable("SELECT produto.fn_get_nr_produto_from_cd_codbarra_sem_derivados('" + SqlTexto.Literal(codBarras.CodigoBarras) + "') as nr_produto", connection))
                 {
