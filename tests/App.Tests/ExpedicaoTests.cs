@@ -277,6 +277,49 @@ delete from cadastro.tb_base where cd_base = 540 or cd_base between 5401 and 540
             finally { main.Dispose(); }
         }
 
+        [Fact]
+        public void J11_NovaCarga_PrimeiroDestinoPassaAoFim_OsOutrosSobem()
+        {
+            var main = Iniciar();
+            try
+            {
+                string destinos = null;
+                using (var op = new Operador())
+                {
+                    op.Responder(
+                        // New load with A, B and C; A selected › Alterar, new order 3, Confirmar; then Cancelar (nothing saved).
+                        Clicar<frmConsultaCargaSaida>("btnNova"),
+                        IncluirDestino(0), DestinoPendente(DESTINO_A),
+                        IncluirDestino(1), DestinoPendente(DESTINO_B),
+                        IncluirDestino(2), DestinoPendente(DESTINO_C),
+                        Quando<frmCadastroCargaSaida>(f => Carga(f).Destinos.Count == 3, f =>
+                        {
+                            var detalhe = Operador.Campo<ucCollectorDetalheCadastro>(f, "ucDetalheDestinos");
+                            detalhe.bdsDetalhe.Position = 0;
+                            Operador.Campo<Button>(detalhe, "btnAlterar").PerformClick();
+                        }),
+                        Quando<frmInformaNovaOrdemEmbarque>(f => true, f =>
+                        {
+                            var ordem = Operador.Campo<Control>(f, "txtOrdemEmbarque");
+                            ordem.Text = "3";
+                            foreach (Binding b in ordem.DataBindings) b.WriteValue();
+                            Operador.Campo<Button>(f, "btnConfirmar").PerformClick();
+                        }),
+                        Quando<frmCadastroCargaSaida>(f => Carga(f).Destinos[0].Destino.Codigo != DESTINO_A, f =>
+                        {
+                            destinos = string.Join(" ", Carga(f).Destinos.Select(d => d.Destino.Codigo + ":" + d.OrdemEmbarque));
+                            Operador.Campo<Button>(f, "btnCancelar").PerformClick();
+                        }),
+                        Clicar<frmConsultaCargaSaida>("btnSair"));
+                    AbrirMenu(main, Keys.D3);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                }
+                Assert.Equal(DESTINO_B + ":1 " + DESTINO_C + ":2 " + DESTINO_A + ":3", destinos);
+            }
+            finally { main.Dispose(); }
+        }
+
         /// <summary>A load for destination A (order 1) and C (order 2), made in the database as the cadastro saves it.</summary>
         private int CriarCarga()
         {

@@ -32,13 +32,16 @@ namespace Market.Model.Business.Entity.WMS.Expedicao
 
         public static void AlterarOrdemEmbarqueDestino(CargaSaida carga, int cdDestino, short novaOrdem)
         {
+            OrdenarDestinos(carga);
+            DestinoCarga movido = carga.Destinos.FirstOrDefault(d => d.Destino.Codigo == cdDestino);
             foreach (DestinoCarga m in carga.Destinos)
             {
-                if (m.OrdemEmbarque == novaOrdem && m.Destino.Codigo != cdDestino)
+                if (movido != null && m != movido)
                 {
-                    m.OrdemEmbarque += 1;
-                    if (m.OrdemEmbarque > carga.Destinos.Count)
-                        m.OrdemEmbarque = 1;
+                    if (movido.OrdemEmbarque < novaOrdem && m.OrdemEmbarque > movido.OrdemEmbarque && m.OrdemEmbarque <= novaOrdem)
+                        m.OrdemEmbarque -= 1;
+                    else if (novaOrdem < movido.OrdemEmbarque && m.OrdemEmbarque >= novaOrdem && m.OrdemEmbarque < movido.OrdemEmbarque)
+                        m.OrdemEmbarque += 1;
                 }
             }
 
