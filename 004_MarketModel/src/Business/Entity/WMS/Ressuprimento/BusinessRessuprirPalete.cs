@@ -91,7 +91,7 @@ namespace Market.Model.Business.Entity.WMS.Ressuprimento
                                                 + dadoEntity.CdUsuarioDepositoRessuprimento.ToString() + ", "
                                                 + ((dadoEntity.Tipo == TipoRessuprimento.TransferirPalete)
                                                        ? dadoEntity.CelulaDestino.Codigo.Value.ToString()
-                                                       : " null ") + ") as nr_alterados");
+                                                       : " null ") + ") as nr_alterados", connection);
             try
             {
                 // The value returned is nr_alterados, the count reported by the database function,
