@@ -17,9 +17,9 @@ namespace Market.Model.DBFunctions.Estoque.Query
         /// </summary>
         public decimal TotalSaidaTributadaMes(int loja, int mes, int ano, IConnection connection)
         {
-            // Builds the first day of the month from a day/month/year text. For mes 3 this is
-            // "01/03/" plus the year.
-            DateTime data = Convert.ToDateTime("01/" + mes.ToString("00") + "/" + ano.ToString());
+            // Builds the first day of the month from the year and month. For mes 3 this is the
+            // first of March of that year.
+            DateTime data = new DateTime(ano, mes, 1);
             // The range is half-open: from the first of the month up to, but not including, the
             // first of the next month. AddMonths rolls month 12 over into month 1 of the following
             // year.
@@ -41,7 +41,7 @@ namespace Market.Model.DBFunctions.Estoque.Query
         /// </summary>
         public decimal TotalSaidaIsentaMes(int loja, int mes, int ano, IConnection connection)
         {
-            DateTime data = Convert.ToDateTime("01/" + mes.ToString("00") + "/" + ano.ToString());
+            DateTime data = new DateTime(ano, mes, 1);
             using (DataTable dt = DatabaseUtils.ExecuteDataTable("select sum(vl_venda) as vl_saida_isenta " +
                                                                  " from venda.vw_venda_loja " +
                                                                  "      where dt_venda >= " + DateTimeHelper.FormatoDataDBQuoted(data) +
