@@ -392,8 +392,8 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
                         where w.cd_bem_controle = b.cd_bem_controle and
                                       w.tp_depreciacao = " + ((int)(CalculoBaseCredidoPISCOFINSBem.BaseEncargosDepreciacao)).ToString() + @" and 
                            w.vl_depreciacao_restante = 0 and
-								w.nr_mes <> " + mes.ToString() + @" and 
-                           w.nr_ano <> " + ano.ToString() + @"
+								not (w.nr_mes = " + mes.ToString() + @" and 
+                           w.nr_ano = " + ano.ToString() + @")
          )
                                                               and b.nr_loja = " + loja.ToString() +
                 "     union " +
