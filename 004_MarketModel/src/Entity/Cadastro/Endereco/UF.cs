@@ -6,7 +6,7 @@ namespace Market.Model.Entity.Cadastro.Endereco {
     public class UF: BaseDado {
 
         [ComboList(TitleColumn = "UF", IsValueMember=true)]
-        [Field( Name = "cd_uf", Description = "Unidade federativa", IsPK = true, AutoIncrement = true, Domain = typeof( DmChar2 ) )]
+        [Field( Name = "cd_uf", Description = "Unidade federativa", IsPK = true, AutoIncrement = false, Domain = typeof( DmChar2 ) )]
         [FieldView(DisplayText = "UF")]
         public string Sigla { get; set; }
 
