@@ -5,6 +5,7 @@ namespace Market.Model.Entity.Estoque.EM {
     public class EMReduzida: BaseDado {
 
         private int? cdEMSuperior;
+        private int? nrEMSuperior;
         private int codigo;
         private string nome = string.Empty;
         private int numero;
@@ -13,8 +14,8 @@ namespace Market.Model.Entity.Estoque.EM {
         [Field(Name = "nr_superior", Description = "Código que identifica a estrutura superior", Domain = typeof(DmInt))]
         [FieldView(DisplayText = "EM Superior")]
         public int? NrEMSuperior {
-            get { return this.cdEMSuperior; }
-            set { SetPropertyValue( ref this.cdEMSuperior, value, "NrEMSuperior" ); }
+            get { return this.nrEMSuperior; }
+            set { SetPropertyValue( ref this.nrEMSuperior, value, "NrEMSuperior" ); }
         }
 
         [Field(Name = "cd_superior", Domain = typeof(DmCodigo))]
