@@ -223,7 +223,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<string>(() => ChaveAcesso));
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<LookupFornecedor>(() => Fornecedor));
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<DateTime?>(() => DataAquisicao));
-                    NotifyPropertyChanged(Functions.Reflection.GetMemberName<DateTime?>(() => this.dataEmissao));
+                    NotifyPropertyChanged(Functions.Reflection.GetMemberName<DateTime?>(() => DataEmissao));
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<DateTime?>(() => DataInicioDepreciacao));
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<DateTime?>(() => DataInicioDepreciacaoSocietaria));
                     NotifyPropertyChanged(Functions.Reflection.GetMemberName<decimal?>(() => ValorAquisicao));
