@@ -141,6 +141,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
         public void AtualizarCalculoCreditoICMS(int fracaoMensal, decimal coeficiente, decimal coeficienteIS)
         {
             Valor = decimal.Zero;
+            ValorNaoCreditavel = decimal.Zero;
             ValorBaixa = decimal.Zero;
 
             if (Ano == null || Mes == null)
