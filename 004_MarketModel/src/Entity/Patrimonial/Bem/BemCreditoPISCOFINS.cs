@@ -171,7 +171,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
         }
 
         /// <summary>
-        /// Credit on the acquisition value, applied in full each month while the instalment is
+        /// Credit on the acquisition value, split in equal monthly fractions while the instalment is
         /// within the asset's calculation period. With 5 months already credited the instalment is
         /// 6; once it passes PeriodoCalculo the credit stays zero, though Parcela is still
         /// recorded.
@@ -181,8 +181,9 @@ namespace Market.Model.Entity.Patrimonial.Bem
             Parcela = numeroMesesComDepreciacaoPISCOFINS + 1;
             if (Parcela <= BemControle.Value.PeriodoCalculo)
             {
-                ValorPIS = Math.Round(ValorAquisicao * (PIS / 100), 2);
-                ValorCOFINS = Math.Round(ValorAquisicao * (COFINS / 100), 2);
+                decimal valorMensal = ValorAquisicao / Convert.ToDecimal(BemControle.Value.PeriodoCalculo);
+                ValorPIS = Math.Round(valorMensal * (PIS / 100), 2);
+                ValorCOFINS = Math.Round(valorMensal * (COFINS / 100), 2);
             }
         }
     }
