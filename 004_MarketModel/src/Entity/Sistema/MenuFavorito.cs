@@ -57,7 +57,11 @@ namespace Market.Model.Entity.Sistema
         public override bool Equals(object obj) {
 
             // The argument is cast with "as". Only MenuFavorito instances are expected here.
-            int? temp1 = (obj as Model.Entity.Sistema.MenuFavorito).Menu.Codigo;
+            Model.Entity.Sistema.MenuFavorito other = obj as Model.Entity.Sistema.MenuFavorito;
+            if (other == null) {
+                return false;
+            }
+            int? temp1 = other.Menu.Codigo;
             int? temp2 = this.Menu.Codigo;
 
             // This compares int? values, so two favourites whose menu codes are both null also
