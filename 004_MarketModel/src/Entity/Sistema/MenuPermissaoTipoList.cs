@@ -27,11 +27,13 @@ namespace Market.Model.Entity.Sistema
         public static MenuPermissaoTipoList GetPermissaoList( Menu m, PermissaoMenu? permissoes ) {
 
             MenuPermissaoTipoList list = new MenuPermissaoTipoList();
-            // A null argument gives an empty list. Any value gives one entry per member of
-            // PermissaoMenu, whichever flags the value holds.
+            // A null argument gives an empty list. A value gives the one entry of the member of
+            // PermissaoMenu equal to it (PermissaoMenu is no flags enum: 3 is Consultar).
             if( permissoes.HasValue ) {
                 foreach( PermissaoMenu p in Enum.GetValues( typeof( PermissaoMenu ) ) ) {
-                    list.Add( new MenuPermissaoTipo( m, p ) );
+                    if( p == permissoes.Value ) {
+                        list.Add( new MenuPermissaoTipo( m, p ) );
+                    }
                 }
             }
             return list;
@@ -62,9 +64,9 @@ namespace Market.Model.Entity.Sistema
         /// <returns>Retorna true se tem, caso contrário false.</returns>
         public bool Permite( Menu menu, PermissaoMenu permissao ) {
             foreach( var m in this ) {
-                // Every entry needs a non-null Menu here. The match is on menu code and exact
+                // Entries without a Menu never match. The match is on menu code and exact
                 // permission type.
-                if( m.Menu.Codigo == menu.Codigo
+                if( m.Menu != null && m.Menu.Codigo == menu.Codigo
                     && m.Tipo == permissao ) {
                     return true;
                 }
