@@ -18,7 +18,7 @@ namespace Market.Model.Entity.WMS.Separacao {
         [Field(Name = "cd_separacao",
             Description = "Código do processo de separação",
             IsPK = true,
-            AutoIncrement = true,
+            AutoIncrement = false,
             Domain = typeof(DmCodigo))]
         [FieldView(DisplayText = "Separação")]
         public Separacao Separacao { get => separacao; set => SetPropertyValue(ref separacao, value); }
