@@ -122,12 +122,12 @@ namespace Market.Model.Search
                         break;
 
                     case TypeField.tfString:
-                        clausula = SQLUtils.AddClause(clausula, " or ", "(" + field.FieldTable + " = '" + valor.ToString() + "')");
+                        clausula = SQLUtils.AddClause(clausula, " or ", "(" + field.FieldTable + " = '" + valor.ToString().Replace("'", "''") + "')");
                         break;
 
                     case TypeField.tfDate:
                         // The value is parsed using the current culture's date format.
-                        clausula = SQLUtils.AddClause(clausula, " or ", "(" + field.FieldTable + " = '" + DateTimeHelper.FormatoDataDBQuoted(DateTime.Parse(valor.ToString())) + "')");
+                        clausula = SQLUtils.AddClause(clausula, " or ", "(" + field.FieldTable + " = " + DateTimeHelper.FormatoDataDBQuoted(DateTime.Parse(valor.ToString())) + ")");
                         break;
 
                 }
