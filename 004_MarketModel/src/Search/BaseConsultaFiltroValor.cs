@@ -64,8 +64,8 @@ namespace Market.Model.Search
         }
 
         /// <summary>
-        /// The result is not wrapped in parentheses, so with more than one field the OR group binds
-        /// loosely next to an AND.
+        /// The result is wrapped in parentheses, so with more than one field the OR group stays
+        /// together next to an AND.
         /// </summary>
         public string GetFiltro()
         {
@@ -78,7 +78,7 @@ namespace Market.Model.Search
             {
                 clausula = SQLUtils.AddClause(clausula, " or ", "(" + f.FieldTable + " " + this.Operador.Sinal + " " + SQLUtils.GetSQLValue(this.Valor) + ")");
             }
-            return clausula;
+            return clausula == "" ? "" : "(" + clausula + ")";
         }
 
         public Object ValorFiltro
