@@ -43,7 +43,7 @@ namespace Market.Model.Search
         public IBaseDado ObjMestre { get ; set ; }
         public string[] OrderBy
         {
-            get { return getOrderByDefault(); }
+            get { return orderBy ?? getOrderByDefault(); }
             set { orderBy = value; }
         }
         public bool ExistemMaisRegistros
