@@ -238,7 +238,7 @@ namespace Market.Model.Search
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return tipo.GetHashCode();
         }
         #endregion
     }
