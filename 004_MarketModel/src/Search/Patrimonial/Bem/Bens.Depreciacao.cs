@@ -142,9 +142,8 @@ namespace Market.Model.Search.Patrimonial.Bem
 						if ( ! sqlWhere.Equals( System.String.Empty ) )
 							sql += " where " + sqlWhere ;
 
-						// Sorts by the text ds_mes_ano and then by name. Months therefore sort as
-						// strings, with "10/2023" before "2/2023", and not by date.
-						sql += " group by  1,2,3    order by 3,2  " ;
+						// Sorts by the month's date and then by name, so months follow the calendar.
+						sql += " group by  1,2,3    order by min( CAST( (d.nr_ano ||'-' || d.nr_mes || '-01')  as date ) ),2  " ;
 
 						break ;
 
@@ -158,8 +157,8 @@ namespace Market.Model.Search.Patrimonial.Bem
 						if ( ! sqlWhere.Equals( System.String.Empty ) )
 							sql += " where " + sqlWhere ;
 
-						// One line per month for all assets, in text order of "m/yyyy".
-						sql += " group by 1   order by 1" ;
+						// One line per month for all assets, in calendar order.
+						sql += " group by 1   order by min( CAST( (d.nr_ano ||'-' || d.nr_mes || '-01')  as date ) )" ;
 
 						break ;
 				}
