@@ -314,10 +314,9 @@ namespace Market.Model.Search.WMS.Cadastro
     public class ConsultaProdutoDepositoNaoCadastrados : BaseConsultaObjTipoItem<ConsultaProdutoDepositoEMRetorno>
     {
         /// <summary>
-        /// Unlike the union variant, this one does not restrict to the store's products
-        /// (tb_produto_loja has no cd_loja condition). A product linked to several stores can
-        /// therefore appear once per link. cd_deposito is fixed at 0 because the rows belong to no
-        /// deposit.
+        /// Like the union variant, this one restricts to the store's products
+        /// (tb_produto_loja filtered by the deposit's cd_loja). cd_deposito is fixed at 0 because
+        /// the rows belong to no deposit.
         /// </summary>
         private string getSQLPrincipal(string filtros, Deposito deposito)
         {
@@ -350,7 +349,8 @@ namespace Market.Model.Search.WMS.Cadastro
                                    cast (null as public.dm_smallint) as tp_classificacao_giro
                             FROM produto.tb_produto_loja pl
                                  inner join produto.tb_produto p on (p.cd_produto = pl.cd_produto)
-                            where p.nr_produto not in ( select pd.nr_produto FROM wms.tb_produto_deposito pd
+                            where pl.cd_loja = " + deposito.Loja.Codigo.Value + @"
+                            and p.nr_produto not in ( select pd.nr_produto FROM wms.tb_produto_deposito pd
                                                       inner join wms.tb_deposito d on (d.cd_deposito = pd.cd_deposito)
                                                       where d.nr_loja = " + deposito.Loja.Numero.Value + @" 
                                                       and d.is_troca_avaria  = " + (deposito.TrocasAvarias ? " true " : " false ") + @"  ) " + (filtros != string.Empty ? " and " : "") + filtros +
