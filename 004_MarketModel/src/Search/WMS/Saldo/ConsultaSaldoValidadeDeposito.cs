@@ -420,13 +420,14 @@ namespace Market.Model.Search.WMS.Saldo
         {
             ConsultaSaldoValidadeDeposito obj = (ConsultaSaldoValidadeDeposito)objConsulta;
 
-            // filtro3 gathers the filters on stock columns (depot, expiry, street) and goes inside
+            // filtro3 gathers the filters on stock columns (depot, expiry, lot, street) and goes inside
             // the grouping subquery. The sum and the earliest expiry therefore cover only rows
             // that pass them. For example, 5 units with an earlier expiry and 10 with a later one,
             // under a period holding only the later date, give 10 units and the later date.
             string filtro3 = string.Empty;
             filtro3 = SQLUtils.AddClause(filtro3, " and ", obj.Deposito.GetFiltro());
             filtro3 = SQLUtils.AddClause(filtro3, " and ", obj.Validade.GetFiltro());
+            filtro3 = SQLUtils.AddClause(filtro3, " and ", obj.LoteFornecedor.GetFiltro());
             filtro3 = SQLUtils.AddClause(filtro3, " and ", obj.Rua.GetFiltro());
 
             // The cell join is added only when the street filter produces text, since only that
