@@ -209,6 +209,41 @@ delete from cadastro.tb_loja where cd_loja = 9301;");
             Assert.False(nao);
             Assert.False(fechou);
         }
+
+        [Fact]
+        public void BotaoIgnoraOCliqueFeitoEnquantoSeuHandlerRoda()
+        {
+            int cliques = 0;
+            Ui.Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var botao = new MButton();
+                    form.Controls.Add(botao);
+                    // A second tap arrives while the first one's handler still runs.
+                    botao.Click += (s, e) => { if (++cliques == 1) botao.BeginInvoke(new Action(botao.PerformClick)); };
+                    form.Show();
+                    botao.PerformClick();
+                    for (int i = 0; i < 15; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                }
+            });
+
+            Assert.Equal(1, cliques);
+        }
+
+        [Fact]
+        public void BotaoQueFechaAJanelaPrincipalEncerraOPrograma()
+        {
+            Ui.Run(() =>
+            {
+                var form = new Form();
+                var botao = new MButton();
+                form.Controls.Add(botao);
+                botao.Click += (s, e) => form.Close();
+                form.Shown += (s, e) => botao.PerformClick();
+                Application.Run(form);
+            });
+        }
     }
 
     [CollectionDefinition("Forms", DisableParallelization = true)]

@@ -48,6 +48,12 @@ namespace Market.Base.Forms.Componentes.Button
                 // is checked again, so a change made during the click is respected.
                 if (selranexButton.DesabilitaAutomatico)
                 {
+                    // Clicks queued during the handler are handled while still disabled, so they are dropped.
+                    // Not once the handler has closed the form: the pump would then swallow the main
+                    // form's quit (Application.Run never returns) or run clicks queued on a closed dialog.
+                    Form form = FindForm();
+                    if (!IsDisposed && form != null && form.Visible)
+                        Application.DoEvents();
                     this.Enabled = true;
                 }
             }
