@@ -609,11 +609,11 @@ namespace Market.Base.Forms.Componentes.SELRANEX.Repository
             {
                 if (!(sender as MTextBox).Text.Equals(string.Empty) && ValorMaximo > 0)
                 {
-                    if (Convert.ToInt32((sender as MTextBox).Text.Trim()) > Convert.ToInt32(ValorMaximo))
+                    if (Convert.ToInt64((sender as MTextBox).Text.Trim()) > Convert.ToInt64(ValorMaximo))
                     {
                         (sender as MTextBox).Text = ValorMaximo.ToString();
                     }
-                    if (Convert.ToInt32((sender as MTextBox).Text.Trim()) < Convert.ToInt32(ValorMinimo))
+                    if (Convert.ToInt64((sender as MTextBox).Text.Trim()) < Convert.ToInt64(ValorMinimo))
                     {
                         (sender as MTextBox).Text = ValorMinimo.ToString();
                     }
@@ -621,7 +621,7 @@ namespace Market.Base.Forms.Componentes.SELRANEX.Repository
             }
             else if (Tipo == TipoDado.Decimal)
             {
-                if (!(sender as MTextBox).Text.Equals(string.Empty) && ValorMinimo > 0)
+                if (!(sender as MTextBox).Text.Equals(string.Empty) && ValorMaximo > 0)
                 {
                     if (Convert.ToDecimal((sender as MTextBox).Text.Trim()) > ValorMaximo)
                     {
