@@ -63,9 +63,11 @@ namespace Market.Base.Forms.Componentes.SELRANEXCheck
             {
                 // Draws the focus border after the base paint; a new Graphics object is created on
                 // each paint message.
-                Graphics g = Graphics.FromHwnd(this.Handle);
-                Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
-                ControlPaint.DrawBorder(g, bounds, borderColorFocused, borderStyleFocused);
+                using (Graphics g = Graphics.FromHwnd(this.Handle))
+                {
+                    Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
+                    ControlPaint.DrawBorder(g, bounds, borderColorFocused, borderStyleFocused);
+                }
             }
         }
 
