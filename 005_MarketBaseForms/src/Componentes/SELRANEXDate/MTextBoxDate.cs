@@ -70,9 +70,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 
 		/// <summary>
 		/// Starts from the box's bottom-left in its parent's coordinates and walks up to the first
-		/// ScrollableControl or the topmost ancestor. It converts through that ancestor's
-		/// PointToScreen; Form is a ScrollableControl, so on a form the walk stops there at the
-		/// latest.
+		/// ScrollableControl or the topmost ancestor. If that ancestor is a ScrollableControl, it
+		/// converts through the direct parent's PointToScreen; Form is a ScrollableControl, so on
+		/// a form the walk stops there at the latest.
 		/// </summary>
 		private Point GetPointToScreen()
 		{
@@ -86,7 +86,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 				pai = pai.Parent;
 			}
 			if (pai is ScrollableControl)
-				point = (pai as ScrollableControl).PointToScreen(new Point(Left, Top + Height));
+				point = Parent.PointToScreen(new Point(Left, Top + Height));
 			return point;
 		}
         private void atualizaSiglaDiaSemana()
