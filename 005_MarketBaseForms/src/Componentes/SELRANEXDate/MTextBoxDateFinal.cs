@@ -87,7 +87,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 				// Converts a point on the box's bottom edge, 20 pixels in from its right edge
 				// where the button sits, to screen coordinates. For example, Left 10, Width 132,
 				// Top 40 and Height 20 give the client point (122, 60) before conversion.
-				pt = (ctrl as ScrollableControl).PointToScreen(new Point(Left + Width - 20, Top + Height));
+				pt = Parent.PointToScreen(new Point(Left + Width - 20, Top + Height));
 			}
 
 
