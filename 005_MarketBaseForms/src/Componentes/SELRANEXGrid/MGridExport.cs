@@ -82,7 +82,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
         }
 
         /// <summary>
-        /// Uses the fixed default folder as Path and a default file name.
+        /// Uses a default file name in the fixed default folder as Path.
         /// </summary>
         public MGridExport(DataGridView gridView) : this(gridView, "C:\\market\\wms\\", "DataGridViewExport"){ }
 
@@ -96,7 +96,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
         {
             this.columnCount = gridView.ColumnCount;
             this.gridView = gridView;
-            this.path = folderPath;
+            this.path = System.IO.Path.Combine(folderPath, fileName);
             this.fileName = fileName;
             this.abSortedColor = true;
             this.visibleColumnCount();
@@ -148,9 +148,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
                     selranexDoc.Add(sublinhado);
 
                     // This replaces the summed widths from setGridColumn. With the total locked to
-                    // the A4 width of 595 points, the relative widths are scaled to fit: widths
-                    // 120 and 60 become about 397 and 198 points.
-                    this.pdfTable.TotalWidth = PageSize.A4.Width;
+                    // the width between the page margins, the relative widths are scaled to fit:
+                    // on portrait A4 with default margins, widths 120 and 60 become about 349 and 174 points.
+                    this.pdfTable.TotalWidth = selranexDoc.PageSize.Width - selranexDoc.LeftMargin - selranexDoc.RightMargin;
                     this.pdfTable.LockedWidth = true;
                     selranexDoc.Add(this.pdfTable);
                     selranexDoc.Close();
@@ -226,11 +226,13 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
             // gets 120. SetWidths treats these as proportions, and SetTotalWidth treats their sum
             // as the total width.
             columnWidths = new float[this.columnVisibleCount];
-            for (int i = 0; i < this.columnVisibleCount; i++)
+            int k = 0;
+            for (int i = 0; i < this.columnCount; i++)
             {
                 DataGridViewColumn column;
                 column = this.gridView.Columns[i];
-                columnWidths[i] = column.Width + 20;
+                if (column.Visible)
+                    columnWidths[k++] = column.Width + 20;
             }
 
             this.pdfTable.SetWidths(columnWidths);
