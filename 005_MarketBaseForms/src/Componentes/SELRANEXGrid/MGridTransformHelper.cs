@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 
 namespace Market.Base.Forms.Componentes.SELRANEXGrid {
   /// <summary>
-  /// Static helpers only; every method is stateless and forwards to Matrix.TransformPoints or
+  /// Static helpers only; every method is stateless and forwards to Matrix.TransformPoints, Matrix.TransformVectors or
   /// PrinterUnitConvert, so it can be called from any print or paint routine.
   /// </summary>
   public class MGridTransformHelper {
@@ -17,12 +17,12 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid {
     /// <param name="size">Size to be transformed</param>
     /// <returns>The transformed size</returns>
     public static SizeF Transform(Matrix matrix, SizeF size) {
-      // The size is treated as a point, so any translation in the matrix is added too. With a
-      // matrix that scales by 2 and offsets by 10, a size of 5x3 becomes 20x16, not 10x6.
+      // The size is treated as a vector, so any translation in the matrix is ignored. With a
+      // matrix that scales by 2 and offsets by 10, a size of 5x3 becomes 10x6.
       PointF[] pts = new PointF[] { new PointF(size.Width, size.Height) };
-      // TransformPoints writes the result back into the array, which is why a one-element array is
+      // TransformVectors writes the result back into the array, which is why a one-element array is
       // used instead of the point itself.
-      matrix.TransformPoints(pts);
+      matrix.TransformVectors(pts);
       return new SizeF(pts[0].X, pts[0].Y);
     }
 
