@@ -208,12 +208,11 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
             } //fim do for
 
             // Search form and return field are filled from the lookup only when still unset, so
-            // values given by the programmer win. Note this runs after the loop even when no
-            // property matched.
-            if (SELRANEXCons.TypeFrmConsulta == null)
+            // values given by the programmer win. Nothing is filled when no lookup was resolved.
+            if ((lookup != null) && (SELRANEXCons.TypeFrmConsulta == null))
                 SELRANEXCons.TypeFrmConsulta = DicionarioConsultaPadrao.GetTypeFrmConsulta(lookup.TypeConsulta);
             
-            if ((SELRANEXCons.CampoRetorno ?? string.Empty) == string.Empty)
+            if ((lookup != null) && ((SELRANEXCons.CampoRetorno ?? string.Empty) == string.Empty))
                 SELRANEXCons.CampoRetorno = lookup.CampoRetornoConsulta;
 
             return lookup;
@@ -277,11 +276,18 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
         /// </summary>
         public void RegistraEventoLookup(ILookup lookup)
         {
-            // Rebinds when the lookup instance changes or a handler is missing. Handlers are not
-            // removed from a previous lookup, which keeps a reference to this control.
+            // Rebinds when the lookup instance changes or a handler is missing. Handlers are
+            // removed from the previous lookup before binding the new one.
             if ((this.lookupEvent == null) || (lookup != lookupEvent) || (this.handlerLookupChangedEvent == null) || 
                 (this.handlerBeforeLookupChangedEvent == null))
             {
+                if (lookupEvent != null)
+                {
+                    if (handlerLookupChangedEvent != null)
+                        lookupEvent.LookupChanged -= handlerLookupChangedEvent;
+                    if (handlerBeforeLookupChangedEvent != null)
+                        lookupEvent.BeforeLookupChanged -= handlerBeforeLookupChangedEvent;
+                }
                 lookupEvent = lookup;
 
                 this.handlerLookupChangedEvent = null;
@@ -438,6 +444,16 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            //Remove os eventos registrados no lookup
+            if ((disposing) && (lookupEvent != null))
+            {
+                if (handlerLookupChangedEvent != null)
+                    lookupEvent.LookupChanged -= handlerLookupChangedEvent;
+                if (handlerBeforeLookupChangedEvent != null)
+                    lookupEvent.BeforeLookupChanged -= handlerBeforeLookupChangedEvent;
+                lookupEvent = null;
+            }
+
             //Libera os recursos usados pelo form
             if ((disposing) && (mTextBoxDescricao != null))
             {
