@@ -170,6 +170,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXSearch
 			if (disposing && selranexCons != null)
 				selranexCons.Dispose();
 
+			if (disposing && frmConsulta != null)
+				frmConsulta.Dispose();
+
 			frmConsulta = null;
 
 			base.Dispose(disposing);
