@@ -31,7 +31,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXTileControl
 		{
 			base.OnPaint(e);
 			if (descricao != null)
-				e.Graphics.DrawString(descricao, new Font("Sans Serif", 8, FontStyle.Bold), new SolidBrush(Color.Black), new Point(1, 1));
+				using (Font fonte = new Font("Sans Serif", 8, FontStyle.Bold))
+				using (SolidBrush pincel = new SolidBrush(Color.Black))
+					e.Graphics.DrawString(descricao, fonte, pincel, new Point(1, 1));
 		}
 
 		public MTileControlButton FindOrAdd(object objItem, EventOnClick eventClick, EventOnClick eventRightClick)
@@ -43,8 +45,8 @@ namespace Market.Base.Forms.Componentes.SELRANEXTileControl
 					return button;
 			MTileControlButton item = new MTileControlButton();
 			item.ObjItem = objItem;
-			item.OnClickButton += new EventOnClick(eventClick);
-			item.OnRightClickButton += new EventOnClick(eventRightClick);
+			item.OnClickButton += eventClick;
+			item.OnRightClickButton += eventRightClick;
 			Buttons.Add(item);
 			AdjustSize();
 			return item;
