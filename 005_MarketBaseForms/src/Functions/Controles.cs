@@ -219,8 +219,14 @@ namespace Market.Base.Forms.Functions
                         tabIn.SelectedIndex += 1;
                         proxControl = GetNextControl(tabIn.TabPages[tabIn.SelectedIndex], -1);
                     }
-                    // Throws a NullReferenceException when no page of the TabControl has a
-                    // focusable control.
+                    // When no page of the TabControl has a focusable control, the TabControl
+                    // itself takes the focus.
+                    if (proxControl == null)
+                    {
+                        tabIn.SelectedIndex = 0;
+                        tabIn.Focus();
+                        return;
+                    }
                     proxControl.Focus();
                     if (proxControl is MTextBoxDate)
                     {
@@ -229,9 +235,10 @@ namespace Market.Base.Forms.Functions
                 }
                 else
                 {
-                    // A lower TabIndex means GetNextControl wrapped around inside the parent, so
-                    // the move goes on to the next container or tab instead.
-                    if (proxControl.TabIndex < control.TabIndex)
+                    // An earlier position in tab order means GetNextControl wrapped around inside
+                    // the parent, so the move goes on to the next container or tab instead.
+                    List<Control> ordem = GetControles(control.Parent);
+                    if (ordem.IndexOf(proxControl) < ordem.IndexOf(control))
                     {
                         focarControleFinal(control);
                         return;
