@@ -92,6 +92,8 @@ private void tipoCorMComboBox_DrawItem(object sender, DrawItemEventArgs e)
         // Inset 5 pixels on each side, so a 21-pixel-high item gets an 11-pixel-high swatch; items
         // under 10 pixels give a negative size.
         g.FillRectangle(b, rect.X + 5, rect.Y + 5, rect.Width - 10, rect.Height-10);
+        b.Dispose();
+        f.Dispose();
     }
 }
 }
