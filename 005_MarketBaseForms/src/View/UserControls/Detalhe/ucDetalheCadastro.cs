@@ -187,17 +187,20 @@ namespace Market.Base.Forms.View.UserControls.Detalhe {
 					frmBaseCadastroDet.DetalheBindingSource = this.bdsDetalhe;
 					frmBaseCadastroDet.ObjCabecalho = this.getObjCabecalho();
 					frmBaseCadastroDet.CarregarMenuFormPadrao();
-					frmBaseCadastroDet.ShowDialog();
-					// Only a dialog that reports changes reloads the header's detail list,
-					// refocuses the grid and raises the After event with the form's GetDado
-					// result; a dialog without changes is just disposed.
-					if (frmBaseCadastroDet.ExistemAlteracoes) {
-						getObjCabecalho().LoadDetails(atributoDetalhe);
-						this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
-						this.FocarGridConsulta();
-						this.notify_AfterInsertDetail(frmBaseCadastroDet.GetDado());
+					try {
+						frmBaseCadastroDet.ShowDialog();
+						// Only a dialog that reports changes reloads the header's detail list,
+						// refocuses the grid and raises the After event with the form's GetDado
+						// result; a dialog without changes is just disposed.
+						if (frmBaseCadastroDet.ExistemAlteracoes) {
+							getObjCabecalho().LoadDetails(atributoDetalhe);
+							this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
+							this.FocarGridConsulta();
+							this.notify_AfterInsertDetail(frmBaseCadastroDet.GetDado());
+						}
+					} finally {
+						frmBaseCadastroDet.Dispose();
 					}
-					frmBaseCadastroDet.Dispose();
 				}
 			} catch (Exception e2) {
 				Msg.Erro(e2);
@@ -222,14 +225,17 @@ namespace Market.Base.Forms.View.UserControls.Detalhe {
 					frmBaseCadastroDet.ObjCabecalho = this.getObjCabecalho();
 					frmBaseCadastroDet.CarregarMenuFormPadrao();
 					frmBaseCadastroDet.SetDadoAlteracao(objSelecionado, true );
-					frmBaseCadastroDet.ShowDialog();
-					if (frmBaseCadastroDet.ExistemAlteracoes) {
-						getObjCabecalho().LoadDetails(atributoDetalhe);
-						this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
-						this.FocarGridConsulta();
-						this.notify_AfterUpdateDetail(frmBaseCadastroDet.GetDado());
+					try {
+						frmBaseCadastroDet.ShowDialog();
+						if (frmBaseCadastroDet.ExistemAlteracoes) {
+							getObjCabecalho().LoadDetails(atributoDetalhe);
+							this.bdsCabecalho.ResetBindings(false); // the detail source takes the reloaded list (Mono)
+							this.FocarGridConsulta();
+							this.notify_AfterUpdateDetail(frmBaseCadastroDet.GetDado());
+						}
+					} finally {
+						frmBaseCadastroDet.Dispose();
 					}
-					frmBaseCadastroDet.Dispose();
 				}
 			} catch (Exception e) {
 				Msg.Erro(e);
