@@ -510,7 +510,18 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
                     // when Permite is already true.
                     if (e.Node.Checked)
                     {
-                        this.habilitaMenu(menu);
+                        if (!this.habilitaMenu(menu) && !menu.Permite)
+                        {
+                            this.carregandoMTreeView = true;
+                            try
+                            {
+                                e.Node.Checked = false;
+                            }
+                            finally
+                            {
+                                this.carregandoMTreeView = false;
+                            }
+                        }
                     }
                     else
                     {
@@ -545,12 +556,12 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
                         grupoPermissao.Grupo = this.grupoSistema;
                         grupoPermissao.Menu = new Market.Model.Entity.Sistema.Menu() { Codigo = menu.CodigoMenuPai };
                         grupoPermissao.Permissoes = menu.Permissao;
-                        menu.Permite = true;
                         // A row count above zero counts as success and fires both
                         // AfterInsertDetail and AfterUpdateDetail with the new permission object.
                         if (grupoPermissao.Insert() > 0)
                         {
                             retorno = true;
+                            menu.Permite = true;
                             this.notify_AfterInsertDetail(grupoPermissao);
                             this.notify_AfterUpdateDetail(grupoPermissao);
                         }
