@@ -470,7 +470,7 @@ namespace Market.Base.Forms.View
                                 {
                                     controlSELRANEXSearch(control).CampoRetorno = fieldView.CampoRetorno;
                                 }
-                                else if (!isControlSELRANEXLookup(control))
+                                else if (!isControlSELRANEXLookup(control) && fieldView.Field != null)
                                 {
                                     controlSELRANEXSearch(control).CampoRetorno = fieldView.Field.Name;
                                 }
