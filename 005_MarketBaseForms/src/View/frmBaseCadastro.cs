@@ -547,8 +547,8 @@ namespace Market.Base.Forms.View {
             CheckForIllegalCrossThreadCalls = false;
             // Sets the Form's static CheckForIllegalCrossThreadCalls, so cross-thread control
             // access stops throwing in every form of the process, not just this one. The save runs
-            // off the UI thread, and the hooks it calls (antesDeGravar, overrides of gravar) can
-            // touch controls without marshalling.
+            // off the UI thread; validation, antesDeGravar and error messages are marshalled to the
+            // UI thread, but overrides of gravar can still touch controls without marshalling.
             threadCadastro = new Thread(
                 () => {
                     gravarThread();
@@ -564,19 +564,29 @@ namespace Market.Base.Forms.View {
         private void gravarThread() {
             // Each save opens its own connection, which is closed and disposed in the finally even
             // if the save throws. gravar is called with useTransaction false on this connection.
-            IConnection conn = getNewConnection();
+            IConnection conn = null;
             try {
+                conn = getNewConnection();
                 // Invoke blocks this worker until the UI thread has disabled the buttons and shown
                 // the wait box, so the user cannot start a second save while this one runs.
                 this.Invoke(new beginThreadDelegate(beginThreadGravacao));
                 gravouDado = this.gravar(false, conn);
-                // If gravar throws, this line is skipped, the buttons stay disabled and the wait
-                // box stays up. gravar catches its own exceptions, so that only happens for errors
-                // outside its try block, such as a failing validaGravacao.
+                // If gravar or a hook throws, the catch below restores the buttons, hides the wait
+                // box and shows the error on the UI thread.
                 this.Invoke(new endThreadDelegate(endThreadGravacao));
+            } catch (ThreadAbortException) {
+                throw;
+            } catch (Exception ex) {
+                gravouDado = false;
+                this.Invoke(new MethodInvoker(() => {
+                    endThreadGravacao();
+                    Msg.Erro("O registro não foi gravado.", ex);
+                }));
             } finally {
-                conn.Disconnect();
-                conn.Dispose();
+                if (conn != null) {
+                    conn.Disconnect();
+                    conn.Dispose();
+                }
             }
         }
         /// <summary>
@@ -628,6 +638,20 @@ namespace Market.Base.Forms.View {
             }
             return true;
         }
+        private void naThreadDaTela(MethodInvoker acao) {
+            if (!InvokeRequired) {
+                acao();
+                return;
+            }
+            // The action's exception is caught on the UI thread and thrown again here as it was,
+            // so the save's catch shows its own message (Mono's Invoke wraps it otherwise).
+            Exception erro = null;
+            Invoke(new MethodInvoker(() => {
+                try { acao(); } catch (Exception ex) { erro = ex; }
+            }));
+            if (erro != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
+        }
         protected virtual bool gravar(bool useTransaction = true, IConnection connection = null) {
             bool gravou = false;
             // The state is captured before it is overwritten below, so endThreadGravacao and
@@ -635,9 +659,11 @@ namespace Market.Base.Forms.View {
             estadoCadastroAntesGravacao = estadoCadastro;
             msgNovoReg = String.Empty;
             // Validation runs again here because gravar is virtual and can be called directly. On
-            // the button path it has already run once on the UI thread, so its messages may show
-            // from the worker thread.
-            if (!validaGravacao())
+            // the button path it has already run once on the UI thread, and here it is run on the
+            // UI thread again.
+            bool valido = true;
+            naThreadDaTela(() => valido = validaGravacao());
+            if (!valido)
                 return gravou;//false
             IConnection conn = connection;
             if (conn == null)
@@ -649,7 +675,7 @@ namespace Market.Base.Forms.View {
                 // Persists the BindingSource's current item, which shadows the dado field. After
                 // clonar or iniciaDado both point at the same object.
                 IBaseDado dado = (IBaseDado)bdsPrincipal.Current;
-                antesDeGravar();
+                naThreadDaTela(antesDeGravar);
                 // Persist is used only in single-edit mode on a record that was not cloned. It
                 // gets dadoAnterior, the copy loaded in depoisDePrepararAlteracao, to compare
                 // against. Every other save uses Insert or Update by state.
@@ -669,11 +695,10 @@ namespace Market.Base.Forms.View {
                             break;
                     }
                 }
-                // The state moves to Alterando after any save attempt that did not throw, even a
-                // failed one. A second click on Gravar after a failed insert therefore goes
-                // through Update.
-                estadoCadastro = EstadoCadastro.Alterando;
+                // The state moves to Alterando only after a save that stored the record, so a
+                // second click on Gravar after a failed insert tries the insert again.
                 if (gravou) {
+                    estadoCadastro = EstadoCadastro.Alterando;
                     existemAlteracoes = gravou;
                     if (estadoCadastroAntesGravacao == EstadoCadastro.Inserindo)
                         msgNovoReg = getDescricaoMsgObjDado();
@@ -681,8 +706,10 @@ namespace Market.Base.Forms.View {
             } catch (Exception ex) {
                 // The wait box is hidden here too, because the exception is swallowed and
                 // endThreadGravacao hides it again.
-                ocultarMsgAguarde();
-                Msg.Erro("O registro não foi gravado.", ex);
+                naThreadDaTela(() => {
+                    ocultarMsgAguarde();
+                    Msg.Erro("O registro não foi gravado.", ex);
+                });
             }finally{
                 // The clone flag is cleared whatever the outcome, so a failed clone save is not
                 // retried as a clone.
