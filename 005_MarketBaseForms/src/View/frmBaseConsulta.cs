@@ -508,6 +508,7 @@ namespace Market.Base.Forms.View
                 if (formCadastro.ExistemAlteracoes && Msg.Confirmar("Um ou mais itens foram incluídos. Atualizar a consulta?")) {
                     consultar();
                 }
+                formCadastro.Dispose();
             }
         }
         protected virtual void alterar() {
@@ -554,6 +555,7 @@ namespace Market.Base.Forms.View
                                 consultar();
                             }
                         }
+                        formCadastro.Dispose();
                     }
                 } finally {
                     ucConsulta.FocarGridConsulta();
