@@ -84,7 +84,7 @@ namespace Market.Base.Forms.View
 			if (!ItemSelecionado || OcultarDetalhes)
 				return true;
 
-			return GetNrLinhaSelecionada() == linhaConsultaDetalhe && GetNrLinhaSelecionada() == (int)tbcDetalhe.SelectedTab.Tag;
+			return GetNrLinhaSelecionada() == linhaConsultaDetalhe && tbcDetalhe.SelectedTab.Tag != null && GetNrLinhaSelecionada() == (int)tbcDetalhe.SelectedTab.Tag;
 		}
 
 		protected virtual void encerrarDetalhes()
