@@ -551,6 +551,14 @@ namespace PelneVex.Tests.Library
             }
         }
 
+        private class frmRelatorioQueFalha : frmRelatorioUsuarios
+        {
+            protected override void processarRelatorio()
+            {
+                DatabaseLoader.LoadAll<Usuario>("select * from sistema.tb_sys_usuario where cd_usuario = 1 / 0", DBConnection.Value.DefaultConnection);
+            }
+        }
+
         [Fact]
         public void D7_Relatorio_processado_no_visualizador()
         {
@@ -565,6 +573,23 @@ namespace PelneVex.Tests.Library
                 Respostas.Esperar(() => viewer.LocalReport.GetParameters().Any() && processar.Enabled, "relatório processado");
                 Assert.Contains("ADMIN", viewer.LocalReport.GetParameters().Single(p => p.Name == "Usuarios").Values[0].Split(','));
                 Assert.Equal(DisplayMode.PrintLayout, viewer.DisplayMode);
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
+        public void D7_Relatorio_cuja_consulta_falha_libera_o_botao()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = Nova(new frmRelatorioQueFalha());
+                frm.Show();
+                Application.DoEvents();
+                var processar = Respostas.Campo<Button>(frm, "btnProcessar");
+                processar.PerformClick();
+                var relatorio = Respostas.Campo<Thread>(frm, "objThreadReport");
+                Respostas.Esperar(() => !relatorio.IsAlive && processar.Enabled, "botão liberado após o erro");
                 frm.Close();
                 Assert.Empty(r.Mensagens);
             }

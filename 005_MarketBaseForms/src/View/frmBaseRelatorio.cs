@@ -142,6 +142,9 @@ namespace Market.Base.Forms.View
                 return;
             }
 
+            if (this.objThreadReport != null && this.objThreadReport.IsAlive)
+                return;
+
             Control.CheckForIllegalCrossThreadCalls = false;
             // A new thread is created on each click; the button is disabled only inside
             // beginReportThreadSearch, once the thread has started.
@@ -168,10 +171,32 @@ namespace Market.Base.Forms.View
            
                 processarRelatorio();
  
-                // This is skipped if processarRelatorio throws, and then the button stays disabled
-                // and the wait panel stays visible.
+                // This is skipped if processarRelatorio throws; the catch below then re-enables
+                // the button and hides the wait panel.
                 this.Invoke(new endReportThreadDelegate(endReportThreadSearch));
 				}
+
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+
+            catch (Exception ex)
+            {
+                this.Invoke(new Action(() =>
+                {
+                    if (relatorioCancelado)
+                    {
+                        endReportThreadSearch();
+                        return;
+                    }
+
+                    consultaIDProcessoBD = null;
+                    btnProcessar.Enabled = true;
+                    ocultarMsgAguarde();
+                    showMsgToolTip(ex.Message, "ERRO", 8000, ToolTipIcon.Error);
+                }));
+            }
 
             finally 
                 {
