@@ -344,7 +344,7 @@ namespace Market.Base.Forms.ViewCollector
                 throw new Exception("Scritp dos menus só pode ser gerado na base central. ( " + DBConnection.Value.StrConnectionCenter + " )");
             }
 
-            List<string> ScriptMenus = DBSistema.Menu.GetScriptMenus(UsuarioLogado.Value.ModuloSistema);
+            List<string> ScriptMenus = DBSistema.Menu.GetScriptMenus(UsuarioLogado.Value.ModuloSistema) ?? new List<string>();
             string scriptCopia = string.Empty;
 
             // Each script line is put on its own line, each starting with a newline and a space.
@@ -355,7 +355,10 @@ namespace Market.Base.Forms.ViewCollector
                 scriptCopia = scriptCopia + "\n " + script;
             }
 
-            Clipboard.SetText(scriptCopia);
+            if (scriptCopia != string.Empty)
+            {
+                Clipboard.SetText(scriptCopia);
+            }
 
             MsgC.Informa("SCRIPT", "Script copiado para o clipboard.");
         }
