@@ -127,7 +127,8 @@ namespace Market.Lib.Functions {
 				.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.DigitalSignature, true)) {
 
 				string sNome = Certificate.Subject;
-				sNome = sNome.Substring(3, sNome.IndexOf(",") - 3);
+				int iVirgula = sNome.IndexOf(",");
+				sNome = iVirgula < 0 ? sNome.Substring(3) : sNome.Substring(3, iVirgula - 3);
 
 				string sSerial = Certificate.SerialNumber;
 
@@ -158,6 +159,8 @@ namespace Market.Lib.Functions {
 				"Certificados Digitais", "Selecione o Certificado Digital para uso no aplicativo",
 				X509SelectionFlag.SingleSelection);
 
+			store.Close();
+
 			if (collection.Count == 0) {
 
 				Certificado.Reset();
@@ -184,6 +187,7 @@ namespace Market.Lib.Functions {
 
 			if (collection.Count == 0) {
 
+				store.Close();
 				throw new Exception("Certificado digital com o número de série '" + numero_serie + "' inválido:" +
 									";-Não encontrado" +
 									";-Vencido" +
