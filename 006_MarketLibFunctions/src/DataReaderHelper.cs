@@ -95,14 +95,14 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// falseIfNull is never read: a null column always returns false.
+        /// With falseIfNull false a null column reaches GetBoolean, which throws.
         /// </summary>
         public static bool GetBoolean(this IDataReader dr, string fieldName, bool falseIfNull = true)
         {
             int idx = dr.IndexOf(fieldName);
             if (idx > -1)
             {
-                if (dr.IsDBNull(idx))
+                if (dr.IsDBNull(idx) && falseIfNull)
                     return false;
 
                 return dr.GetBoolean(idx);
