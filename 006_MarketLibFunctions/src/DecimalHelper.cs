@@ -40,7 +40,7 @@ namespace Market.Lib.Functions {
 		public static string DsQtdUN(this Decimal valor, int decimais = 3) {
 
 			if (Math.Truncate(valor) != valor) {
-				return string.Format("{0:0.000}", valor);
+				return valor.FormatoValor(decimais);
 			}
 			else {
 				return string.Format("{0:0}", valor);
@@ -74,6 +74,10 @@ namespace Market.Lib.Functions {
 
 				decimal parteInteira = Math.Truncate(Quantidade);
 				decimal parteFracionaria = Math.Round(((Quantidade - parteInteira) * qe), 0);
+				if (parteFracionaria >= qe) {
+					parteInteira += 1;
+					parteFracionaria = 0;
+				}
 
 				DsQtd = string.Format("{0:0}", parteInteira);
 				if (parteFracionaria > 0) {
