@@ -100,7 +100,7 @@ namespace Market.Lib.Functions
                     }
                 }
 
-                SmtpClient client = new SmtpClient(Servidor, Porta)
+                using (SmtpClient client = new SmtpClient(Servidor, Porta)
                 {
                     EnableSsl = this.SSL,
                     UseDefaultCredentials = false,
@@ -109,9 +109,10 @@ namespace Market.Lib.Functions
                     Credentials = new NetworkCredential(
                         Usuario,
                         Senha)
-                };
-
-                client.Send(msg);
+                })
+                {
+                    client.Send(msg);
+                }
 
                 return true;
             }
