@@ -123,10 +123,11 @@ namespace Market.Lib.Functions
                     return false;
                 cp2[i] = Convert.ToInt32(cp2[i]).ToString();
                 cp1[i] = Convert.ToInt32(cp1[i]).ToString();
-                // Only the greater-than case returns early; an equal or smaller field moves on to
-                // the next one.
+                // A greater or smaller field returns early; an equal field moves on to the next one.
                 if (Convert.ToInt32(cp2[i]) > Convert.ToInt32(cp1[i]))
                     return true;
+                if (Convert.ToInt32(cp2[i]) < Convert.ToInt32(cp1[i]))
+                    return false;
             }
             // When every shared field passes, the longer version counts as larger, e.g. "1.2"
             // versus "1.2.1" gives true.
@@ -227,7 +228,7 @@ namespace Market.Lib.Functions
                                 bool cancel = false;
                                 work(sourcePath, destPath, actual, sourceFile.Length, actualPerSecond, ref cancel);
                                 if (cancel)
-                                    break;
+                                    return;
                             }
 
                             targetFile.Flush();
