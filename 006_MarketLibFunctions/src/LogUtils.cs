@@ -21,7 +21,7 @@ namespace Market.Lib.Functions
                 throw new System.Exception("Path para salvar log não informado!");
 
             var dirPath = System.IO.Path.GetDirectoryName(filePath);
-            if( !Directory.Exists(dirPath) )
+            if( !string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath) )
                 Directory.CreateDirectory(dirPath);
 
             using (StreamWriter outfile = new StreamWriter(filePath, true))
