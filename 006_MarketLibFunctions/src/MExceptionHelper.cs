@@ -35,7 +35,7 @@ namespace Market.Lib.Functions
         {
             string detalhe = string.Empty;
             if (bex is MBaseException)
-                detalhe = (bex as MBaseException).Detail;
+                detalhe = (bex as MBaseException).Detail ?? string.Empty;
             else
                 detalhe = bex.Message;
 
