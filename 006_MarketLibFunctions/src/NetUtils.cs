@@ -22,7 +22,7 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// Any failure, including the 5 s timeout, gives false. The response is never disposed.
+        /// Any failure, including the 5 s timeout, gives false. The response is disposed after the check.
         /// </summary>
         public static bool GetNetworkState()
         {
@@ -31,10 +31,12 @@ namespace Market.Lib.Functions
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.google.com");
                 request.Timeout = 5000;
                 request.Credentials = CredentialCache.DefaultNetworkCredentials;
-                var response = (HttpWebResponse)request.GetResponse();
-                if (response.StatusCode == HttpStatusCode.OK)
-                    return true;
-                return false;
+                using (var response = (HttpWebResponse)request.GetResponse())
+                {
+                    if (response.StatusCode == HttpStatusCode.OK)
+                        return true;
+                    return false;
+                }
             }
             catch
             {
