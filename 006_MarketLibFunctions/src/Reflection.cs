@@ -131,9 +131,8 @@ namespace Market.Lib.Functions
             if (!type.IsEnum && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>))
                 type = type.GetGenericArguments()[0];
 
-            // type is never null at this point, so a non-enum type reaches Enum.GetValues and
-            // throws instead of returning null.
-            return type != null ? Enum.GetValues(type) : null;
+            // A type that is neither an enum nor a nullable enum returns null.
+            return type.IsEnum ? Enum.GetValues(type) : null;
         }
 
         /// <summary>
@@ -218,7 +217,7 @@ namespace Market.Lib.Functions
 
         /// <summary>
         /// By default only properties are read, unlike GetFieldsAndPropertiesInfo, which defaults
-        /// to both. Every getter runs, so a throwing property makes the whole call throw.
+        /// to both. Every getter without index parameters runs, so a throwing property makes the whole call throw.
         /// </summary>
         public static Dictionary<MemberInfo, object> GetFieldsAndPropertiesValues(this object obj, bool showFields = false, bool showProperties = true)
         {
@@ -226,6 +225,8 @@ namespace Market.Lib.Functions
 
             foreach (var member in GetFieldsAndPropertiesInfo(obj, showFields, showProperties))
             {
+                if (member is PropertyInfo && ((PropertyInfo)member).GetIndexParameters().Length > 0)
+                    continue;
                 dicValues.Add(member, GetMemberValue(obj, member));
             }
 
@@ -261,13 +262,13 @@ namespace Market.Lib.Functions
         public static object ExecuteMemberMethod(object refObj, MethodInfo methodInfo, params object[] args)
         {
             // The argument types gathered here are never used by Invoke; a null entry in args
-            // still throws at GetType.
+            // is kept as a null type.
             Type[] methodArgsType = args == null ? null : new Type[args.Length];
             if (args != null)
             {
                 ArrayHelper.ForEach(args, (item, index) =>
                 {
-                    methodArgsType[index] = item.GetType();
+                    methodArgsType[index] = item != null ? item.GetType() : null;
                 });
             }
 
@@ -291,16 +292,15 @@ namespace Market.Lib.Functions
         /// </summary>
         public static object ExecuteMemberMethod(this object refObj, string methodName, params object[] args)
         {
-            // Overload resolution uses the runtime type of each argument, so a null argument
-            // throws, and a method declared with a base or interface parameter type may not be
-            // found, which leaves GetMethod null.
+            // Overload resolution is left to the default binder, which accepts null arguments
+            // and parameters declared with a base or interface type.
             Type[] methodArgsType = new Type[args.Length];
             ArrayHelper.ForEach(args, (item, index) =>
             {
-                methodArgsType[index] = item.GetType();
+                methodArgsType[index] = item != null ? item.GetType() : null;
             });
 
-            return refObj.GetType().GetMethod(methodName, methodArgsType).Invoke(refObj, args);
+            return refObj.GetType().InvokeMember(methodName, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static, null, refObj, args);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace Market.Lib.Functions
 
             Type type = (obj is Type) ? (Type)obj : obj.GetType();
 
-            var dicAtt = new Dictionary<T, object>();
+            var dicAtt = new Dictionary<T, object>(new ReferenceComparer<T>());
 
             foreach (var member in GetFieldsAndPropertiesInfo(type))
             {
@@ -386,7 +386,7 @@ namespace Market.Lib.Functions
                 var currentGenericArguments = currentType.GetGenericArguments();
                 var fromGenericArguments = fromType.GetGenericArguments();
 
-                if (currentGenericArguments.Length == fromGenericArguments.Length)
+                if (currentType.IsGenericType && fromType.IsGenericType && currentType.GetGenericTypeDefinition() == fromType.GetGenericTypeDefinition() && currentGenericArguments.Length == fromGenericArguments.Length)
                 {
                     for (int i = 0; i < currentGenericArguments.Length; i++)
                     {
@@ -409,9 +409,9 @@ namespace Market.Lib.Functions
             if (from.IsAssignableFrom(type))
                 return true;
 
-            // Checks only the direct base type, one level up; a type whose BaseType is null throws
-            // here.
-            if ((from.IsGenericType && !type.IsGenericType) && type.BaseType.IsGenericType)
+            // Checks only the direct base type, one level up; a type whose BaseType is null
+            // does not extend it.
+            if ((from.IsGenericType && !type.IsGenericType) && type.BaseType != null && type.BaseType.IsGenericType)
                 return from.IsGenericAssignableFrom(type.BaseType);
 
             return false;
@@ -446,9 +446,9 @@ namespace Market.Lib.Functions
                         if (!secondaryMembers.FindPair((pair) => StringHelper.EqualsIgnoreCase(pair.Key.Name, mainMember.Key.Name), out secondaryMember))
                             return false;
 
-                        // Primitive members are compared by Equals, with two nulls counted as
+                        // Primitive and enum members are compared by Equals, with two nulls counted as
                         // equal.
-                        if (IsPrimitiveType(mainMember.Key.GetMemberType()))
+                        if (IsPrimitiveType(mainMember.Key.GetMemberType()) || IsEnum(mainMember.Key.GetMemberType()))
                         {
 							if (mainMember.Value != null && secondaryMember.Value != null && !mainMember.Value.Equals(secondaryMember.Value))
 							{
@@ -486,6 +486,19 @@ namespace Market.Lib.Functions
         public static string GetMethodDeclaration(MethodBase method)
         {
             return method.DeclaringType.FullName + " " + method.ToString();
+        }
+
+        private sealed class ReferenceComparer<E> : IEqualityComparer<E> where E : class
+        {
+            public bool Equals(E x, E y)
+            {
+                return ReferenceEquals(x, y);
+            }
+
+            public int GetHashCode(E obj)
+            {
+                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
+            }
         }
     }
 }
