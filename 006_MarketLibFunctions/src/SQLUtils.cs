@@ -65,16 +65,15 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// Turns a decimal written with the current culture's separators into SQL form. Example:
-        /// "1.234,56" becomes "1234.56". Under a culture with "." as decimal mark, "12.5" would
-        /// become "125".
+        /// Writes a decimal in SQL form, with "." as decimal mark and no group separators, whatever
+        /// the current culture. Example: 1234.56 becomes "1234.56".
         /// </summary>
         public static string GetSQLValue(this decimal? value)
         {
             if (!value.HasValue)
                 return "null";
             else
-                return value.ToString().Replace(".", "").Replace(",", ".");
+                return value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
