@@ -253,7 +253,7 @@ namespace Market.Lib.Functions
                 }
             }
 
-            return lsb_return.ToString().Substring(0, an_length);
+            return lsb_return == null ? null : lsb_return.ToString().Substring(0, an_length);
         }
         #endregion Fim.Métodos da classe StringUtils
     }
