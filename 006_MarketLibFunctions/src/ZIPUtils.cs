@@ -38,13 +38,13 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// Decodes the raw base64 as gzip; it does not skip the 4-byte length prefix that
-        /// GZipCompactar adds, so the two formats do not match.
+        /// Decodes the base64, skips the 4-byte length prefix that GZipCompactar adds, and
+        /// decompresses the remaining gzip data.
         /// </summary>
         public static string GZipDescompactar(string compressedText)
         {
             using (System.IO.Compression.GZipStream zip = new System.IO.Compression.GZipStream(
-                new MemoryStream(Convert.FromBase64String(compressedText)), System.IO.Compression.CompressionMode.Decompress))
+                new MemoryStream(Convert.FromBase64String(compressedText).Skip(4).ToArray()), System.IO.Compression.CompressionMode.Decompress))
             {
                 const int size = 4096;
                 byte[] buffer = new byte[size];
