@@ -84,7 +84,7 @@ namespace PrimitiveLibrary.Helper
             int fieldIndex = dr.IndexOf(fieldName);
             if (fieldIndex > -1)
             {
-                if (dr.IsDBNull(fieldIndex))
+                if (dr.IsDBNull(fieldIndex) && falseIfNull)
                 {
                     return false;
                 }
