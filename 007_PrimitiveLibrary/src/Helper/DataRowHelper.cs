@@ -66,7 +66,7 @@ namespace PrimitiveLibrary.Helper
         }
         public static string GetString(this DataRow row, string column)
         {
-            object value = 0;
+            object value = string.Empty;
             if (!row[column].ToString().Equals(string.Empty))
             {
                 value = row[column];
