@@ -11,7 +11,7 @@ namespace PrimitiveLibrary.Helper
             object value = 0;
             if (!table.Vazio())
             {
-                if (!table.Rows[0][column].ToString().Equals(string.Empty))
+                if (!table.Rows[row][column].ToString().Equals(string.Empty))
                 {
                     value = table.Rows[row][column];
                 }
