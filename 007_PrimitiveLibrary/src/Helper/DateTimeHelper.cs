@@ -166,7 +166,7 @@ namespace PrimitiveLibrary.Helper
         {
             if (!dateTime.HasValue)
             {
-                return null;
+                return "null";
             }
             else
             {
