@@ -25,7 +25,7 @@ namespace PrimitiveLibrary.Helper
 
         public static bool Exists<T>(this List<T> list, T value)
         {
-            return list != null && list.Exists(new Predicate<T>(item => value.Equals(item)));
+            return list != null && list.Exists(new Predicate<T>(item => object.Equals(value, item)));
         }
 
         public static void AddRange(this IList list, IEnumerable addItems)
