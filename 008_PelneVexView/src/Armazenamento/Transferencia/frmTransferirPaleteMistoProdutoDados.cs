@@ -67,12 +67,10 @@ namespace PelneVex.View.Armazenamento.Transferencia
             ProdutoDeposito produtoDeposito = new ProdutoDeposito();
             produtoDeposito.CdDeposito = getItem().TransferenciaPosicaoPaleteMisto.Palete.Deposito.Codigo.Value;
             produtoDeposito.CdProdutoDeposito = getItem().CdProdutoDeposito.Value;
-            // The binding source is replaced only when the load succeeds, so on failure the stock
-            // and storage fields keep their old or empty bindings.
-            if (Market.Model.Entity.BaseDadoHelper.Load(produtoDeposito))
-            {
-                bdsProdutoDepositoInfo.DataSource = produtoDeposito;
-            }
+            // The binding source always receives this instance, even if the load fails, so the
+            // field setup below and the save step use the same NivelControleValidade.
+            Market.Model.Entity.BaseDadoHelper.Load(produtoDeposito);
+            bdsProdutoDepositoInfo.DataSource = produtoDeposito;
             // Runs even when the load failed, using the unloaded instance's expiry-control level
             // to decide which fields take input.
             ViewUtil.IniciaCadastroColetorProduto(produtoDeposito.NivelControleValidade,
@@ -113,8 +111,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
         protected override void antesDeGravar(Market.Lib.Persistence.Database.SGDB.IConnection connection)
         {
-            // Reads the ProdutoDeposito bound at preparation time; if the load failed the binding
-            // source still holds the designer's type, and the cast throws.
+            // Reads the ProdutoDeposito bound at preparation time, loaded or not.
             if (getProdutoDeposito().NivelControleValidade == NivelControleLoteDeposito.Nenhum)
             {
                 // Products without expiry control get the fixed no-control date, overwriting
