@@ -38,7 +38,7 @@ delete from wms.tb_saldo_deposito where cd_deposito = 1100;
 delete from wms.tb_celula_area_armazenamento where cd_area_armazenamento in ( 1100, 1101 );
 delete from wms.tb_caixa where cd_deposito = 1100;
 delete from wms.tb_palete where cd_deposito = 1100;
-delete from wms.tb_celula where cd_deposito = 1100;
+delete from wms.tb_celula where cd_deposito in ( 1100, 1101 );
 delete from wms.tb_area_armazenamento where cd_deposito = 1100;
 delete from wms.tb_produto_deposito where cd_deposito = 1100;
 delete from produto.tb_produto_codbarra where cd_produto in ( 1101, 1102 );
@@ -48,7 +48,7 @@ delete from wms.tb_tipo_armazenamento where cd_tipo_armazenamento in ( 1100, 110
 delete from wms.tb_setor where cd_deposito = 1100;
 delete from wms.tb_usuario_deposito where cd_usuario = 1100;
 delete from sistema.tb_sys_usuario where cd_usuario = 1100;
-delete from wms.tb_deposito where cd_deposito = 1100;";
+delete from wms.tb_deposito where cd_deposito in ( 1100, 1101 );";
 
         private readonly AppDbFixture db;
 
@@ -574,6 +574,34 @@ delete from wms.tb_deposito where cd_deposito = 1100;";
                 Assert.Equal("( 3 células alteradas )", alteradas);
                 Assert.Equal("1100006,1100007,1100005", db.Scalar("select string_agg( cd_posicao_deposito::text, ',' order by nr_ordem_rota ) from wms.tb_celula where cd_deposito = 1100 and nr_ordem_rota is not null"));
                 Assert.Equal("1,2,3", db.Scalar("select string_agg( nr_ordem_rota::text, ',' order by nr_ordem_rota ) from wms.tb_celula where cd_deposito = 1100 and nr_ordem_rota is not null"));
+            }
+            finally { main.Dispose(); }
+        }
+
+        [Fact]
+        public void J17_RotaCelulas_CelulaDeOutroDeposito_RotaSegueDaAnterior()
+        {
+            var main = Iniciar();
+            try
+            {
+                using (var op = new Operador())
+                {
+                    Func<long, Func<Form, bool>> bipar = cel => Em<frmAlterarRotaCelula>(f =>
+                    {
+                        Ativar(f);
+                        Operador.Esperar(() => Operador.Campo<Label>(f, "lblConteudoNivel1").Text == "DEPÓSITO MANUTENÇÃO");
+                        Escanear(f, Barra(cel));
+                    });
+                    op.Responder(
+                        // 1100005 starts the route; 1101001, of another depot, is refused; 1100006 joins 1100005.
+                        bipar(1100005), bipar(1101001), op.Mensagem(), bipar(1100006), op.Mensagem(),
+                        Em<frmAlterarRotaCelula>(f => Clicar(f, "btnVoltar")));
+                    AbrirMenu(main, Keys.D2, Keys.D3);
+                    Assert.Empty(op.Inesperadas);
+                    Assert.Equal(0, op.Pendentes);
+                    Assert.Equal("Rota do depósito '1100-DEPÓSITO MANUTENÇÃO' concluída!", op.Mensagens.Last());
+                }
+                Assert.Equal("1100005,1100006", db.Scalar("select string_agg( cd_posicao_deposito::text, ',' order by nr_ordem_rota ) from wms.tb_celula where cd_deposito = 1100 and nr_ordem_rota is not null"));
             }
             finally { main.Dispose(); }
         }

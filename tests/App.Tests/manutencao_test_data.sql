@@ -4,7 +4,8 @@
 -- Operator MANUT / MANUT works in its own depot 1100.
 
 insert into wms.tb_deposito ( cd_deposito, nm_deposito, nr_loja, is_troca_avaria )
-values ( 1100, 'DEPÓSITO MANUTENÇÃO', 1, false );
+values ( 1100, 'DEPÓSITO MANUTENÇÃO', 1, false ),
+       ( 1101, 'DEPÓSITO VIZINHO', 1, false );
 
 insert into sistema.tb_sys_usuario ( cd_usuario, nm_usuario, ds_login, ds_senha, cd_loja, is_sistema )
 values ( 1100, 'OPERADOR MANUTENCAO', 'MANUT', upper( md5( 'MANUT#MANUT#MD5' ) ), 1, true );
@@ -61,7 +62,8 @@ values ( 1100001, 0, 3, 1100, 11, 'D', 1, 1, 1100, 1101, 0, null, 0 ),
        ( 1100004, 0, 3, 1100, 11, 'D', 1, 4, 1100, 1101, 0, null, 0 ),
        ( 1100005, 0, 3, 1100, 12, 'E', 1, 1, 1100, 1101, 0, null, 0 ),
        ( 1100006, 0, 3, 1100, 12, 'E', 1, 2, 1100, 1101, 0, null, 0 ),
-       ( 1100007, 0, 3, 1100, 12, 'E', 1, 3, 1100, 1101, 0, null, 0 );
+       ( 1100007, 0, 3, 1100, 12, 'E', 1, 3, 1100, 1101, 0, null, 0 ),
+       ( 1101001, 0, 3, 1101, 12, 'E', 1, 4, 1100, 1101, 0, null, 0 );
 -- 1100007, the highest code, is the template of J15's new cells; it was made long ago.
 update wms.tb_celula set dh_inc = timestamp '2020-01-01 08:00' where cd_posicao_deposito = 1100007;
 

@@ -71,13 +71,13 @@ namespace PelneVex.View.Manutencao.Cadastro
                 try
                 {
                     // Links the scanned cell after the previous one; a null previous cell starts a
-                    // new route. A BusinessException leaves the count at 0, so the flow below
-                    // still advances the chain.
+                    // new route. A BusinessException returns without advancing the chain.
                     qtdeCelulasAlteradas = BusinessCelula.SetRotaCelula(cdCelulaAnterior, celula.Codigo.Value, UsuarioLogado.Value.Codigo.Value, getDefaultConnection());
                 }
                 catch(BusinessException bEx)
                 {
                     MsgC.Erro(bEx);
+                    return;
                 }
 
                 // A count of exactly 1 is taken as the route being complete: the success message
