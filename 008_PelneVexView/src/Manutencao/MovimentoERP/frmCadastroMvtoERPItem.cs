@@ -29,8 +29,8 @@ namespace PelneVex.View.Manutencao.MovimentoERP
 
         private ProdutoDeposito getProdutoDeposito()
         {
-            // This is only valid after a successful Load. Until then, DataSource still holds the
-            // design-time type.
+            // This holds the instance from the last preparation, loaded or not. Before any
+            // preparation, DataSource still holds the design-time type.
             return (ProdutoDeposito)bdsProdutoDepositoInfo.DataSource;
         }
         #endregion
@@ -52,10 +52,8 @@ namespace PelneVex.View.Manutencao.MovimentoERP
             // This throws if CdProdutoDeposito is null. If Load fails, the unloaded instance still
             // drives the field setup below.
             var prodDeposito = new ProdutoDeposito { CdDeposito = getItem().CdDeposito, CdProdutoDeposito = getItem().CdProdutoDeposito.Value };
-            if (prodDeposito.Load())
-            {
-                bdsProdutoDepositoInfo.DataSource = prodDeposito;
-            }
+            prodDeposito.Load();
+            bdsProdutoDepositoInfo.DataSource = prodDeposito;
 
             ViewUtil.IniciaCadastroColetorProduto(prodDeposito.NivelControleValidade, getItem().TipoUC,
                         qtUnitarioMTextBox, qtEmbalagemMTextBox, dtValidadeMTextBoxDate, loteFornecedorMTextBox, ParamsFormItem.CdBarraCaixa);
