@@ -29,7 +29,8 @@ namespace PelneVex.View.Recebimento.Enderecamento
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConsultaCargaPendenteEnderecamento));
-            this.tmrAtualizarConsulta = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.tmrAtualizarConsulta = new System.Windows.Forms.Timer(this.components);
             this.btnPaletes = new Market.Base.Forms.Componentes.Button.MButton();
             this.btnEncerrar = new Market.Base.Forms.Componentes.Button.MButton();
             this.btnPendentes = new Market.Base.Forms.Componentes.Button.MButton();
