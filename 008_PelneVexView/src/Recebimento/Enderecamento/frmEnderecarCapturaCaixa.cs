@@ -135,15 +135,16 @@ namespace PelneVex.View.Recebimento.Enderecamento
             catch (BusinessException b)
             {
                 MsgC.Erro(b);
+                return;
             }
             catch (Exception ex)
             {
                 MsgC.Erro("FALHA",
                     "Falha ao preparar a Caixa para um novo endereçamento. Msg.Original:" +
                     ex.Message);
+                return;
             }
-            // Runs even when the save above failed, so the next screen can open with a box that
-            // was never stored.
+            // Runs only after the save above succeeded, so the next screen opens with a stored box.
             alterarCaixa(caixa);
         }
 
