@@ -93,15 +93,17 @@ namespace PelneVex.View.Recebimento.Enderecamento
             catch (BusinessException b)
             {
                 MsgC.Erro(b);
+                return;
             }
             catch (Exception ex)
             {
                 MsgC.Erro("FALHA",
                     "Falha ao preparar o Palete para um novo endereçamento. Msg.Original:" +
                     ex.Message);
+                return;
             }
-            // Reached even after a failed save, so product capture can open for a pallet left
-            // unchanged.
+            // Reached only after a successful save, so product capture opens for the claimed
+            // pallet.
             alterarPalete(palete);
         }
 
