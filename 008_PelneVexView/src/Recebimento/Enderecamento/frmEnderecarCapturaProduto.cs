@@ -131,17 +131,21 @@ namespace PelneVex.View.Recebimento.Enderecamento
             {
                 return;
             }
+            bool fechadoAnterior = this.getPalete().PaleteFechado;
             try
             {
                 // The pallet is reloaded before the flag is set so the update writes on top of
-                // current stored values. On a business error the message is shown, but the
-                // checkbox is not reverted and may no longer match the stored pallet.
+                // current stored values. On a business error the message is shown and the
+                // pallet flag and checkbox are restored to the previous value.
                 Market.Model.Entity.BaseDadoHelper.Load(this.getPalete());
+                fechadoAnterior = this.getPalete().PaleteFechado;
                 this.getPalete().PaleteFechado = this.chkPLFechado.Checked;
                 Market.Model.Entity.BaseDadoHelper.Update(this.getPalete());
             }
             catch (Market.Model.Business.BusinessException be)
             {
+                this.getPalete().PaleteFechado = fechadoAnterior;
+                this.chkPLFechado.Checked = fechadoAnterior;
                 MsgC.Erro(be);
             }
 
