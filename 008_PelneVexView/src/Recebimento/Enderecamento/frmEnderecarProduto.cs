@@ -53,12 +53,10 @@ namespace PelneVex.View.Recebimento.Enderecamento
 				CdProdutoDeposito = this.getItem().CdProdutoDeposito.Value
 			};
 
-			// If Load fails, the binding source keeps its previous data source, but the unloaded
-			// instance is still passed below, so its NivelControleValidade is used anyway.
-			if (produtoDeposito.Load())
-			{
-				this.bdsProdutoDepositoInfo.DataSource = produtoDeposito;
-			}
+			// The binding source always receives this instance, even if Load fails, so the screen,
+			// the field setup below and the save step all use the same NivelControleValidade.
+			produtoDeposito.Load();
+			this.bdsProdutoDepositoInfo.DataSource = produtoDeposito;
 
 			// Sets up the quantity, validity and lot fields according to the validity-control
 			// level and the purchase unit type.
@@ -829,7 +827,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
 		/// <returns>produto deposito</returns>
 		private ProdutoDeposito getProdutoDeposito()
 		{
-			// This returns whatever the last successful Load bound. Before any load, the
+			// This returns the instance bound by the last insert or edit preparation. Before any preparation, the
 			// DataSource is the type set in the designer, and this cast fails.
 			return (ProdutoDeposito)this.bdsProdutoDepositoInfo.DataSource;
 		}
