@@ -30,9 +30,8 @@ namespace PelneVex.View.Recebimento
                     // If the user declines, produtoDeposito stays null and null is returned.
                     if (resposta)
                     {
-                        // The new record uses the logged-in user's deposit, not the cdDeposito
-                        // argument.
-                        produtoDeposito = BusinessProdutoDeposito.CreateProdutoDeposito(produto.Numero.Value, UsuarioLogado.Value.Deposito.Codigo.Value);
+                        // The new record uses the cdDeposito argument.
+                        produtoDeposito = BusinessProdutoDeposito.CreateProdutoDeposito(produto.Numero.Value, cdDeposito);
                         // A null or zero default leaves the lookup unset; comparing a null int?
                         // with 0 is false.
                         if (cdTipoArmazenamentoPadrao > 0)
