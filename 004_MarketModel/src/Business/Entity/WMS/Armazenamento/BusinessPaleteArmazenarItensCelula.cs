@@ -83,7 +83,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
                       @", " + vItemOrigem.CdCelula +
                       @", " + (vItemOrigem.CdPaleteDestino == null ? " null " : vItemOrigem.CdPaleteDestino.ToString()) +
                       @", " + vItemOrigem.CdCaixa +
-                      @"," + UsuarioLogado.Value.Codigo + @") as nr_alterados"
+                      @"," + UsuarioLogado.Value.Codigo + @") as nr_alterados", connection
                                     )
                           )
                 {
@@ -101,7 +101,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
                                    @", wms.fn_get_cd_lote_deposito_add (" + (vItemOrigem.DtValidade == null ? " null " : DateTimeHelper.FormatoDataDBQuoted(vItemOrigem.DtValidade.Value)) +
                                        @"," + StringHelper.QuotedStr(vItemOrigem.LoteFornecedor) + @") " +
                                    @"," + DecimalHelper.FormatoValorBD(vItemOrigem.Saldo) +
-                                   @"," + UsuarioLogado.Value.Codigo + @") as nr_alterados"
+                                   @"," + UsuarioLogado.Value.Codigo + @") as nr_alterados", connection
                              )
                        )
                 {

@@ -49,7 +49,7 @@ namespace Market.Model.Business.Entity.WMS.Expedicao
                                                                           + "," + destinoCargaItem.CdDestino.ToString()
                                                                           + "," + destinoCargaItem.CdPalete.ToString()
                                                                           + "," + destinoCargaItem.CdUsuarioDeposito.ToString()
-                                                                          + ") as nr_alterados"))
+                                                                          + ") as nr_alterados", connection))
             {
                 return dataTable.GetInt("nr_alterados");
             }

@@ -41,7 +41,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
             SepararCaixa sepCx = (SepararCaixa)dado;
             // The box is recorded onto the operator's picking pallet as one unit; the result is
             // the changed-row count.
-            using (var dt = BaseBusiness.executeDataTable("select wms.fn_set_separacao_item_caixa (" + sepCx.Separacao.Codigo.Value + ", " + sepCx.Caixa.Codigo + ", " + sepCx.CdPaleteSeparacao + ", " + sepCx.CdUsuarioDeposito + ") as nr_alterados"))
+            using (var dt = BaseBusiness.executeDataTable("select wms.fn_set_separacao_item_caixa (" + sepCx.Separacao.Codigo.Value + ", " + sepCx.Caixa.Codigo + ", " + sepCx.CdPaleteSeparacao + ", " + sepCx.CdUsuarioDeposito + ") as nr_alterados", connection))
             {
                 return DataTableHelper.GetInt(dt, "nr_alterados");
             }

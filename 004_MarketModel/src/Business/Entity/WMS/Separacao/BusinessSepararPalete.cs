@@ -36,7 +36,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
             Validate(dado);
             SepararPalete sepPl = (SepararPalete)dado;
             // Returns the number of rows the function reports as changed.
-            using (var dt = BaseBusiness.executeDataTable("select wms.fn_set_separacao_item_palete (" + sepPl.Separacao.Codigo.Value + ", " + sepPl.Palete.Codigo + ", " + sepPl.CdUsuarioDeposito + ") as nr_alterados"))
+            using (var dt = BaseBusiness.executeDataTable("select wms.fn_set_separacao_item_palete (" + sepPl.Separacao.Codigo.Value + ", " + sepPl.Palete.Codigo + ", " + sepPl.CdUsuarioDeposito + ") as nr_alterados", connection))
             {
                 return DataTableHelper.GetInt(dt, "nr_alterados");
             }

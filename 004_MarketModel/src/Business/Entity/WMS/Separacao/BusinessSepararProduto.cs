@@ -48,7 +48,7 @@ namespace Market.Model.Business.Entity.WMS.Separacao
             // Lot is resolved or created from expiry date and supplier lot in the same statement,
             // and quantity is formatted for the database.
             using (var dt = BaseBusiness.executeDataTable("select wms.fn_set_separacao_item_produto (" + sepProd.Separacao.Codigo.Value + ", " + sepProd.Produto.Numero + ", " + sepProd.PosicaoDeposito.Codigo + 
-                ", wms.fn_get_cd_lote_deposito_add (" + sepProd.DtValidade.FormatoDataDBQuoted() + ", " + sepProd.LoteFornecedor.QuotedStr() + ") , " + sepProd.Quantidade.Value.FormatoValorBD() + ", " + sepProd.CdPaleteSeparacao + ", " + sepProd.CdUsuarioDeposito + ") as nr_alterados"))
+                ", wms.fn_get_cd_lote_deposito_add (" + sepProd.DtValidade.FormatoDataDBQuoted() + ", " + sepProd.LoteFornecedor.QuotedStr() + ") , " + sepProd.Quantidade.Value.FormatoValorBD() + ", " + sepProd.CdPaleteSeparacao + ", " + sepProd.CdUsuarioDeposito + ") as nr_alterados", connection))
             {
                 // Returns the number of rows the function reports as changed.
                 return DataTableHelper.GetInt(dt, "nr_alterados");
