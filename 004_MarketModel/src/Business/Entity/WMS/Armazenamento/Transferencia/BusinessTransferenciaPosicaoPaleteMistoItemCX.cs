@@ -64,6 +64,8 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento.Transferencia
                 {
                     return DataTableHelper.GetInt(vTable, "nr_alteracoes");
                 }
+            else if (vTransferenciaPosicaoPaleteMistoItemCX.PosicaoDepositoDestino == null)
+                throw new BusinessException("O atributo CdPosicaoDepositoDestino é necessário para transferir a caixa.");
             else
                 using (DataTable vTable = BaseBusiness.executeDataTable(@"select wms.fn_set_transferencia_palete_misto_caixa( " + 
                                 vTransferenciaPosicaoPaleteMistoItemCX.TransferenciaPosicaoPaleteMisto.TransferenciaPosicao.Codigo.Value.ToString() + "," +  //Transferencia Posicao
