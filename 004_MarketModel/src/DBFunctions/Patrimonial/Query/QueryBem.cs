@@ -196,9 +196,8 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
         /// </summary>
         private string getSQLBemDepreciacao(int loja, int mes, int ano, BemDepreciacao.TipoDepreciacao tipo)
         {
-            // The "01/MM/yyyy" text is parsed with the current culture, so it assumes day-first
-            // dates. With mes 3 and ano 2024, FinalMes moves dt to the last day of March.
-            DateTime dt = Convert.ToDateTime("01/" + mes.ToString("00") + "/" + ano.ToString());
+            // With mes 3 and ano 2024, FinalMes moves dt to the last day of March.
+            DateTime dt = new DateTime(ano, mes, 1);
             dt = DateTimeHelper.FinalMes(dt);
             // For the corporate kind, the flag and start-date columns carry the "_soc" suffix; the
             // fiscal kind uses the plain columns.
@@ -260,7 +259,7 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
         /// </summary>
         public List<BemCreditoICMS> CreditoICMSMesPendentes(int loja, int mes, int ano, IConnection connection)
         {
-            DateTime dt = Convert.ToDateTime("01/" + mes.ToString("00") + "/" + ano.ToString());
+            DateTime dt = new DateTime(ano, mes, 1);
             dt = DateTimeHelper.FinalMes(dt);
             return DatabaseLoader.LoadAll<BemCreditoICMS>(
                                                         @" SELECT cd_bem_controle,
@@ -376,7 +375,7 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
         /// </summary>
         public List<BemCreditoPISCOFINS> CreditoPISCOFINSMesPendentes(int loja, int mes, int ano, IConnection connection)
         {
-            DateTime dt = Convert.ToDateTime("01/" + mes.ToString("00") + "/" + ano.ToString());
+            DateTime dt = new DateTime(ano, mes, 1);
             dt = DateTimeHelper.FinalMes(dt);
             return DatabaseLoader.LoadAll<BemCreditoPISCOFINS>(
                                                         @" select b.cd_bem_controle,

@@ -156,9 +156,8 @@ namespace Market.Model.Entity.Patrimonial.Bem
             ValorBaseCalculo = bem.ValorAquisicao.GetValueOrDefault() - bem.ValorCreditoICMSApropriar - ValorResidual;
             TaxaAnual = txAnual;
 
-            // Day count of the month, used to prorate by days; the date is built from text, so
-            // parsing depends on a day-first culture.
-            int qtdDiasMes = DateTimeHelper.FinalMes(Convert.ToDateTime("01/" + Mes.Value.ToString("00") + "/" + Ano.Value.ToString())).Day;
+            // Day count of the month, used to prorate by days.
+            int qtdDiasMes = DateTimeHelper.FinalMes(new DateTime(Ano.Value, Mes.Value, 1)).Day;
             int qtdDiasUso = qtdDiasMes;
             // In the start month only the days after the start date count, e.g. a start on the
             // 10th of a 30-day month gives 20 days.
