@@ -20,14 +20,14 @@ namespace Market.Lib.Functions {
 			return default(T);
 		}
 		public static T Find<T>(this IEnumerator<T> enumerator, T item) {
-			return enumerator.Find((T i) => item.Equals(i));
+			return enumerator.Find((T i) => object.Equals(item, i));
 		}
 
 		public static T Find<T>(this IEnumerable<T> enumerable, Predicate<T> match) {
 			return enumerable.GetEnumerator().Find(match);
 		}
 		public static T Find<T>(this IEnumerable<T> enumerable, T item) {
-			return enumerable.Find((T i) => item.Equals(i));
+			return enumerable.Find((T i) => object.Equals(item, i));
 		}
 
 		public static Boolean Exists<T>(this IEnumerator<T> enumerator, Predicate<T> match) {
@@ -42,14 +42,14 @@ namespace Market.Lib.Functions {
 			return false;
 		}
 		public static Boolean Exists<T>(this IEnumerator<T> enumerator, T item) {
-			return Exists(enumerator, (T i) => item.Equals(i));
+			return Exists(enumerator, (T i) => object.Equals(item, i));
 		}
 
 		public static Boolean Exists<T>(this IEnumerable<T> enumerable, Predicate<T> match) {
 			return enumerable.GetEnumerator().Exists(match);
 		}
 		public static Boolean Exists<T>(this IEnumerable<T> enumerable, T item) {
-			return enumerable.Exists((T i) => item.Equals(i));
+			return enumerable.Exists((T i) => object.Equals(item, i));
 		}
 		
 

@@ -16,11 +16,11 @@ namespace Market.Lib.Functions
         }
 
         /// <summary>
-        /// Null lists return false; a null value throws because value.Equals is called on it.
+        /// Null lists return false; a null value is found when the list holds null.
         /// </summary>
         public static bool Exists<T>(this List<T> list, T value)
         {
-            return (list != null && list.Exists(i => value.Equals(i)));
+            return (list != null && list.Exists(i => object.Equals(value, i)));
         }
 
         public static void AddRange(this IList list, IEnumerable addItems)

@@ -21,7 +21,7 @@ namespace PrimitiveLibrary.Helper
 
         public static T Find<T>(this IEnumerator<T> enumerator, T item)
         {
-            return enumerator.Find(i => item.Equals(i));
+            return enumerator.Find(i => object.Equals(item, i));
         }
 
         public static T Find<T>(this IEnumerable<T> enumerable, Predicate<T> match)
@@ -31,7 +31,7 @@ namespace PrimitiveLibrary.Helper
 
         public static T Find<T>(this IEnumerable<T> enumerable, T item)
         {
-            return enumerable.Find(i => item.Equals(i));
+            return enumerable.Find(i => object.Equals(item, i));
         }
 
         public static bool Exists<T>(this IEnumerator<T> enumerator, Predicate<T> match)
@@ -49,7 +49,7 @@ namespace PrimitiveLibrary.Helper
 
         public static bool Exists<T>(this IEnumerator<T> enumerator, T item)
         {
-            return enumerator.Exists(i => item.Equals(i));
+            return enumerator.Exists(i => object.Equals(item, i));
         }
 
         public static bool Exists<T>(this IEnumerable<T> enumerable, Predicate<T> match)
@@ -59,7 +59,7 @@ namespace PrimitiveLibrary.Helper
 
         public static bool Exists<T>(this IEnumerable<T> enumerable, T item)
         {
-            return enumerable.Exists(i => item.Equals(i));
+            return enumerable.Exists(i => object.Equals(item, i));
         }
     }
 }
