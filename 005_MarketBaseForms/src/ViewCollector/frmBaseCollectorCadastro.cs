@@ -525,10 +525,12 @@ namespace Market.Base.Forms.ViewCollector
         {
             // The worker gets its own connection rather than the default one, and the finally
             // block always disconnects and disposes it, including when saving throws or the thread
-            // is aborted on close.
-            IConnection threadConnection = getNewConnection();
+            // is aborted on close. An error outside gravar's own catch ends in a message on the UI
+            // thread instead of ending the program.
+            IConnection threadConnection = null;
             try
             {
+                threadConnection = getNewConnection();
                 //Começo do 'cross-thread operation not valid'
                 Invoke(new beginThreadDelegate(beginThreadGravacao));
 
@@ -540,10 +542,22 @@ namespace Market.Base.Forms.ViewCollector
                 //Final do 'cross-thread operation not valid'
                 Invoke(new endThreadDelegate(endThreadGravacao));
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                gravouDado = false;
+                Invoke(new MethodInvoker(() => { endThreadGravacao(); MsgC.Erro("ERRO", "Falha ao gravar o registro.\r\n" + ex.Message); }));
+            }
             finally
             {
-                threadConnection.Disconnect();
-                threadConnection.Dispose();
+                if (threadConnection != null)
+                {
+                    threadConnection.Disconnect();
+                    threadConnection.Dispose();
+                }
             }
         }
 
@@ -688,12 +702,11 @@ namespace Market.Base.Forms.ViewCollector
                     }
                 }
 
-                // After any save attempt that reaches this point the screen counts as editing an
-                // existing record, even when Insert or Update affected 0 rows, so a second click
-                // on Gravar runs an Update.
-                estadoCadastro = EstadoCadastroCollector.Alterando;
+                // Only a save that stored the record turns the screen to editing an existing
+                // record, so a second click on Gravar after a failed insert tries the insert again.
                 if (gravou)
                 {
+                    estadoCadastro = EstadoCadastroCollector.Alterando;
                     existemAlteracoes = gravou;
 
                     RetornoForm.RegistrosAfetados = 1;
