@@ -525,7 +525,18 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
                     }
                     else
                     {
-                        this.removePermissaomenu(menu);
+                        if (!this.removePermissaomenu(menu) && menu.Permite)
+                        {
+                            this.carregandoMTreeView = true;
+                            try
+                            {
+                                e.Node.Checked = true;
+                            }
+                            finally
+                            {
+                                this.carregandoMTreeView = false;
+                            }
+                        }
                     }
                 }
             }
@@ -592,10 +603,10 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
                     GrupoSistemaPermissao grupoPermissao = new GrupoSistemaPermissao() { Grupo = grupoSistema };
                     grupoPermissao.Menu = new Market.Model.Entity.Sistema.Menu() { Codigo = menu.CodigoMenuPai };
                     grupoPermissao.Permissoes = menu.Permissao;
-                    menu.Permite = false;
                     if (grupoPermissao.Delete() > 0)
                     {
                         retorno = true;
+                        menu.Permite = false;
                         this.notify_AfterDeleteDetail(null);
                     }
                 }
