@@ -1037,6 +1037,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
             if (frm.ExistemAlteracoes)
                 this.CarregarMenuPadrao();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -1140,6 +1141,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             frmCadastroPadraoConsulta frm = new frmCadastroPadraoConsulta();
             frm.SetDadoInclusao(novoPadrao);
             frm.ShowDialog();
+            frm.Dispose();
 
             CarregarMenuPadrao();
 
