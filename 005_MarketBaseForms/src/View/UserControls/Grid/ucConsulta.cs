@@ -1067,7 +1067,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             if (!DBConnection.Value.ConnectionCenter)
                 throw new System.Exception("Scritp dos padrões do menu só pode ser gerado na base central. ( " + DBConnection.Value.StrConnectionCenter + " )");
 
-            List<string> scripts = DBSistema.Menu.GetScriptPadraoConsultaMenu(menuForm.Codigo.Value);
+            List<string> scripts = DBSistema.Menu.GetScriptPadraoConsultaMenu(menuForm.Codigo.Value) ?? new List<string>();
 
             string script = string.Empty;
 
@@ -1076,7 +1076,8 @@ namespace Market.Base.Forms.View.UserControls.Grid
             foreach (string line in scripts)
                 script = script + "\n " + line;
 
-            Clipboard.SetText(script);
+            if (script != string.Empty)
+                Clipboard.SetText(script);
 
             Msg.Informa("Script copiado para o clipboard.");
         }
