@@ -119,10 +119,12 @@ namespace Market.Base.Forms.Componentes.SELRANEXCombo
             // removes it.
             if (m.Msg == WM_PAINT && this.Focused)
             {
-                // The Graphics object is created on each paint message and is not disposed here.
-                Graphics g = Graphics.FromHwnd(this.Handle);
-                Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
-                ControlPaint.DrawBorder(g, bounds, borderColorFocused, borderStyleFocused);
+                // The Graphics object is created on each paint message and disposed after drawing.
+                using (Graphics g = Graphics.FromHwnd(this.Handle))
+                {
+                    Rectangle bounds = new Rectangle(0, 0, this.Width, this.Height);
+                    ControlPaint.DrawBorder(g, bounds, borderColorFocused, borderStyleFocused);
+                }
             }
         }
 
