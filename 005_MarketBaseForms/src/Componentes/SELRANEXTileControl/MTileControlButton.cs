@@ -42,9 +42,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXTileControl
         {
             base.OnMouseDown(mevent);
             if (mevent.Button == MouseButtons.Left)
-                OnClickButton(this, ObjItem);
+                OnClickButton?.Invoke(this, ObjItem);
 			if (mevent.Button == MouseButtons.Right)
-				OnRightClickButton(this, ObjItem);
+				OnRightClickButton?.Invoke(this, ObjItem);
         }
 
 	}
