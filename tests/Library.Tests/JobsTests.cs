@@ -551,6 +551,14 @@ namespace PelneVex.Tests.Library
             }
         }
 
+        private class frmRelatorioQueFalha : frmRelatorioUsuarios
+        {
+            protected override void processarRelatorio()
+            {
+                DatabaseLoader.LoadAll<Usuario>("select * from sistema.tb_sys_usuario where cd_usuario = 1 / 0", DBConnection.Value.DefaultConnection);
+            }
+        }
+
         [Fact]
         public void D7_Relatorio_processado_no_visualizador()
         {
@@ -571,6 +579,23 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
+        public void D7_Relatorio_cuja_consulta_falha_libera_o_botao()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = Nova(new frmRelatorioQueFalha());
+                frm.Show();
+                Application.DoEvents();
+                var processar = Respostas.Campo<Button>(frm, "btnProcessar");
+                processar.PerformClick();
+                var relatorio = Respostas.Campo<Thread>(frm, "objThreadReport");
+                Respostas.Esperar(() => !relatorio.IsAlive && processar.Enabled, "botão liberado após o erro");
+                frm.Close();
+                Assert.Empty(r.Mensagens);
+            }
+        }
+
+        [Fact]
         public void D8_Etiqueta_PPLA_de_palete_enviada_a_impressora()
         {
             string arquivo = Path.Combine(Environment.GetEnvironmentVariable("PELNEVEX_DEVICE_DIR"), "TLIB-ETIQUETAS.out");
@@ -579,7 +604,7 @@ namespace PelneVex.Tests.Library
             MPrinter.WMS.ImprimirEtiquetaPaleteDeposito(new PrinterPalete { Codigo = 123, CdBarras = "4512" }, new PaleteParamsPrinter { Printer = "TLIB-ETIQUETAS" });
 
             // Pallet defaults: Altura 10 and Deslocamento 10 move every record 10 up and 10 right.
-            Assert.Equal("\u0002L\rH10D11\r" +
+            Assert.Equal("\u0002L\rH10\rD11\r" +
                          "134500001500020PL:123\r" +
                          "1F66100001500400000000004512\r" +
                          "Q0001\rE\r\u0002f320\r",

@@ -1037,6 +1037,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
             if (frm.ExistemAlteracoes)
                 this.CarregarMenuPadrao();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -1066,7 +1067,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             if (!DBConnection.Value.ConnectionCenter)
                 throw new System.Exception("Scritp dos padrões do menu só pode ser gerado na base central. ( " + DBConnection.Value.StrConnectionCenter + " )");
 
-            List<string> scripts = DBSistema.Menu.GetScriptPadraoConsultaMenu(menuForm.Codigo.Value);
+            List<string> scripts = DBSistema.Menu.GetScriptPadraoConsultaMenu(menuForm.Codigo.Value) ?? new List<string>();
 
             string script = string.Empty;
 
@@ -1075,7 +1076,8 @@ namespace Market.Base.Forms.View.UserControls.Grid
             foreach (string line in scripts)
                 script = script + "\n " + line;
 
-            Clipboard.SetText(script);
+            if (script != string.Empty)
+                Clipboard.SetText(script);
 
             Msg.Informa("Script copiado para o clipboard.");
         }
@@ -1140,6 +1142,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             frmCadastroPadraoConsulta frm = new frmCadastroPadraoConsulta();
             frm.SetDadoInclusao(novoPadrao);
             frm.ShowDialog();
+            frm.Dispose();
 
             CarregarMenuPadrao();
 
