@@ -29,12 +29,12 @@ namespace Market.Lib.Persistence.Database.SGDB.Postgre
             string sqlType = "";
             switch (dataType.DataType)
             {
-                case DataType.Int: sqlType += "integer"; break;
-                case DataType.LongInt: sqlType += "bigint"; break;
-                case DataType.ShortInt: sqlType += "smallint"; break;
+                case DataType.Integer: sqlType += "integer"; break;
+                case DataType.BigInt: sqlType += "bigint"; break;
+                case DataType.SmallInt: sqlType += "smallint"; break;
                 // Size is written as given; Char and VarChar expect a positive length.
                 case DataType.Char: sqlType += "char(" + dataType.Size + ")"; break;
-                case DataType.VarChar: sqlType += "varchar(" + dataType.Size + ")"; break;
+                case DataType.Varchar: sqlType += "varchar(" + dataType.Size + ")"; break;
                 // Size is precision and Precision is scale here, e.g. Size 10, Precision 2 gives
                 // numeric(10,2).
                 case DataType.Decimal: sqlType += "numeric(" + dataType.Size + "," + dataType.Precision + ")"; break;

@@ -35,12 +35,6 @@ namespace Market.Lib.Persistence.Database.Engine
             /// Exemplo: Informa o Código no atributo TypeId e no atributo DsTypeId seta a descrição do enum
             /// </summary>
             Enum,
-
-            // Outros nomes usados pelos chamadores
-            Default = None,
-            LookupDescricao = DsLookup,
-            Description = DsLookup,
-            Label = DsLookup,
             /// <summary>
             /// Coluna de valor numérico, alinhada a direita
             /// </summary>

@@ -68,36 +68,9 @@ namespace Market.Lib.Persistence.Database.Map
         /// </summary>
         Unknow = 0,
 
-        // Outros nomes usados pelos chamadores para os mesmos tipos
-        Int = Integer,
-        Int32 = Integer,
-        Serial = Integer,
-        dtInteger = Integer,
-        ftInt = Integer,
-        LongInt = BigInt,
-        Long = BigInt,
-        Int64 = BigInt,
-        tdLong = BigInt,
-        ShortInt = SmallInt,
-        VarChar = Varchar,
-        String = Varchar,
-        StringType = Varchar,
-        dtVarChar = Varchar,
-        ftString = Varchar,
-        tdString = Varchar,
-        tyString = Varchar,
         /// <summary>
         /// Qualquer tipo texto (CHAR ou VARCHAR), para teste de bits
         /// </summary>
-        Text = Char | Varchar,
-        Bool = Boolean,
-        dtBool = Boolean,
-        dtNumerico = Numeric,
-        Currency = Decimal,
-        ftDecimal = Decimal,
-        tdDouble = Double,
-        dtDateTime = DateTime,
-        tyDateTime = DateTime,
-        ftDate = Date
+        Text = Char | Varchar
     }
 }

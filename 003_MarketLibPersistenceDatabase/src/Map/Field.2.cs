@@ -23,12 +23,6 @@ namespace Market.Lib.Persistence.Database.Map
         /// </summary>
         Lower,
 
-        // Outros nomes usados pelos chamadores
-        UpperCase = Upper,
-        Uppercase = Upper,
-        ConvertTextToUpper = Upper,
-        ccUpper = Upper,
-        Lowercase = Lower,
     }
 
     /// <summary>

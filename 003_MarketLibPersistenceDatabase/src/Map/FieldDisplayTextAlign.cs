@@ -25,11 +25,5 @@ namespace Market.Lib.Persistence.Database.Map
         /// </summary>
         Left,
 
-        // Outros nomes usados pelos chamadores
-        Nenhum = Default,
-        Direita = Right,
-        Centralizado = Center,
-        Centro = Center,
-        Esquerda = Left
     }
 }

@@ -62,7 +62,7 @@ namespace Market.Model.Search
         #region Funções
         /// <summary>
         /// Creates a fresh instance of T to read its persisted fields and picks the first field
-        /// that is not a primary key and has DataType.String. It returns null when no field
+        /// that is not a primary key and has DataType.Varchar. It returns null when no field
         /// qualifies, and GetSQL then emits no order by. The stored orderBy field is overwritten on
         /// every call.
         /// </summary>
@@ -79,7 +79,7 @@ namespace Market.Model.Search
                 {
                     if (!id.Key.IsPK)
                     {
-                        if (id.Key.DataType == DataType.String)
+                        if (id.Key.DataType == DataType.Varchar)
                         {
                             s = id.Key.Name;
                             break;

@@ -72,7 +72,7 @@ namespace Market.Model.Search
                     if (!id.Key.IsPK )
                     {
                         // Ignora campos que não sejam do tipo string
-                        if (id.Key.DataType == DataType.String)
+                        if (id.Key.DataType == DataType.Varchar)
                         {
                             s = id.Key.Name;
                             break;

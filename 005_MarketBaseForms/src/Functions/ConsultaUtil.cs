@@ -400,7 +400,7 @@ namespace Market.Base.Forms.Functions
                         // COLUNA COM O VALOR IGUAL AO DICIONÁRIO
                         ColumnInfo ccNaoDs = new ColumnInfo(coluna.FieldName, header, coluna.ToolTip, coluna.DataType, coluna.DisplayTextImp, coluna.DisplayFormat, coluna.TypeObjOrigem);
                         ccNaoDs.AtributoObjOrigem = coluna.AtributoObjOrigem;
-                        ccNaoDs.TypeValue = ColumnInfo.TypeValueColumn.Default;
+                        ccNaoDs.TypeValue = ColumnInfo.TypeValueColumn.None;
 
                         DataGridViewTextBoxColumn colNaoDs = new DataGridViewTextBoxColumn();
                         colNaoDs.HeaderText = ccNaoDs.DisplayText.Trim();
@@ -414,14 +414,14 @@ namespace Market.Base.Forms.Functions
                         colNaoDs.ReadOnly = true;
 
                         // ESTILO
-                        colNaoDs.DefaultCellStyle = getNewCellStyle(DataType.Int, string.Empty, FieldDisplayTextAlign.Right);
+                        colNaoDs.DefaultCellStyle = getNewCellStyle(DataType.Integer, string.Empty, FieldDisplayTextAlign.Right);
 
                         gridConsulta.Columns.AddRange(new DataGridViewColumn[] { colNaoDs });
 
                         // COLUNA COM A DESCRIÇÃO DO VALOR DO DICIONÁRIO
                         ColumnInfo ccDs = new ColumnInfo(coluna.FieldName, header, coluna.ToolTip, coluna.DataType, coluna.DisplayTextImp, coluna.DisplayFormat, coluna.TypeObjOrigem);
                         ccDs.AtributoObjOrigem = coluna.AtributoObjOrigem;
-                        ccDs.TypeValue = ColumnInfo.TypeValueColumn.LookupDescricao;
+                        ccDs.TypeValue = ColumnInfo.TypeValueColumn.DsLookup;
 
                         DataGridViewTextBoxColumn colDs = new DataGridViewTextBoxColumn();
                         colDs.HeaderText = "Ds." + ccDs.DisplayText.Trim();
@@ -460,7 +460,7 @@ namespace Market.Base.Forms.Functions
                                 col.Selected = false;
                             }
                         }
-                        else if (coluna.DataType == DataType.Bool)
+                        else if (coluna.DataType == DataType.Boolean)
                         {
                             DataGridViewCheckBoxColumn col = new DataGridViewCheckBoxColumn();
                             col.ReadOnly = true;
@@ -519,7 +519,7 @@ namespace Market.Base.Forms.Functions
         private static DataGridViewCellStyle getNewCellStyle(DataType dataType, string format, FieldDisplayTextAlign displayTextAlign)
         {
             DataGridViewCellStyle ret = new DataGridViewCellStyle();
-            if (dataType == DataType.Int || dataType == DataType.Decimal || dataType == DataType.Long || dataType == DataType.Serial || dataType == DataType.Double)
+            if (dataType == DataType.Integer || dataType == DataType.Decimal || dataType == DataType.BigInt || dataType == DataType.Integer || dataType == DataType.Double)
             {
                 ret.Alignment = DataGridViewContentAlignment.MiddleRight;
                 ret.Format = format;

@@ -405,11 +405,11 @@ namespace Market.Base.Forms.View
                             // Casing is reset to Normal first, so a field without a casing rule
                             // clears any casing set in the designer.
                             controlSELRANEX(control).CharacterCasing = CharacterCasing.Normal;
-                            if (field.CharCase == FieldCharCase.Uppercase)
+                            if (field.CharCase == FieldCharCase.Upper)
                             {
                                 controlSELRANEX(control).CharacterCasing = CharacterCasing.Upper;
                             }
-                            else if (field.CharCase == FieldCharCase.Lowercase)
+                            else if (field.CharCase == FieldCharCase.Lower)
                             {
                                 controlSELRANEX(control).CharacterCasing = CharacterCasing.Lower;
                             }
@@ -575,7 +575,7 @@ namespace Market.Base.Forms.View
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Decimal;
                     break;
 
-                case DataType.Int32:
+                case DataType.Integer:
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Numerico;
                     break;
 
@@ -583,7 +583,7 @@ namespace Market.Base.Forms.View
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Numerico;
                     break;
 
-                case DataType.Int64:
+                case DataType.BigInt:
                     controlSELRANEX(control).Tipo = MRepository.TipoDado.Numerico;
                     break;
             }

@@ -17,29 +17,29 @@ namespace Market.Base.Forms.Componentes.SELRANEX
         /// </summary>
         static DicionarioLabelTitulo()
         {
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("aquisicao", "aquisição", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("aliquota", "alíquota", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("alienacao", "alienação", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("codigo", "código", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("contabil", "contábil", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("classificacao", "classificação", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("calculo", "cálculo", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("credito", "crédito", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("descricao", "descrição", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("depreciacao", "depreciação", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("deposito", "depósito", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("especie", "espécie", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("emissao", "emissão", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("funcao", "função", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("historico", "histórico", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("nivel", "nível", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("padrao", "padrão", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("periodo", "período", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("serie", "série", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("saida", "saída", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("societaria", "societária", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("utilizacao", "utilização", "", DataType.VarChar));
-            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("vinculo", "vínculo", "", DataType.VarChar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("aquisicao", "aquisição", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("aliquota", "alíquota", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("alienacao", "alienação", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("codigo", "código", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("contabil", "contábil", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("classificacao", "classificação", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("calculo", "cálculo", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("credito", "crédito", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("descricao", "descrição", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("depreciacao", "depreciação", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("deposito", "depósito", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("especie", "espécie", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("emissao", "emissão", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("funcao", "função", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("historico", "histórico", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("nivel", "nível", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("padrao", "padrão", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("periodo", "período", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("serie", "série", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("saida", "saída", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("societaria", "societária", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("utilizacao", "utilização", "", DataType.Varchar));
+            Dicionario.Add(new Lib.Persistence.Database.Engine.ColumnInfo("vinculo", "vínculo", "", DataType.Varchar));
      
         }
 

@@ -46,7 +46,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXGrid
                 e.Value = valor.GetDisplayText();
                 e.FormattingApplied = true;
             }
-            else if (e.Value is Market.Model.Lookup.ILookup lookup && tipo == ColumnInfo.TypeValueColumn.LookupDescricao)
+            else if (e.Value is Market.Model.Lookup.ILookup lookup && tipo == ColumnInfo.TypeValueColumn.DsLookup)
             {
                 e.Value = lookup.DsLookup;
                 e.FormattingApplied = true;

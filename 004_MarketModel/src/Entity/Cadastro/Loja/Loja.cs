@@ -9,12 +9,12 @@ namespace Market.Model.Entity.Cadastro.Loja {
         private string nome;
         private string sigla;
 
-        [Field( Name = "cd_loja", Description = "Código interno loja", IsPK = true, Domain = typeof( DmInt ), DataType = DataType.Int )]
+        [Field( Name = "cd_loja", Description = "Código interno loja", IsPK = true, Domain = typeof( DmInt ), DataType = DataType.Integer )]
         public int? Codigo {
             get { return codigo; }
             set { SetPropertyValue( ref codigo, value, "Codigo" ); }
         }
-        [Field( Name = "nr_loja", Description = "Número loja", Domain = typeof( DmInt ), DataType = DataType.Int )]
+        [Field( Name = "nr_loja", Description = "Número loja", Domain = typeof( DmInt ), DataType = DataType.Integer )]
         [FieldView(DisplayText = "Loja")]
         public int? Numero {
             get { return numero; }

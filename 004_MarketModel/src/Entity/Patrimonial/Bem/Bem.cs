@@ -88,7 +88,7 @@ namespace Market.Model.Entity.Patrimonial.Bem
             set { SetPropertyValue<int?>(ref codigo, value, "Codigo"); }
         }
 
-        [Field(Name = "nm_bem", Description = "Nome do bem do ativo imobilizado", CharCase = FieldCharCase.UpperCase, NotNull = true, Domain = typeof(DmVarchar50))]
+        [Field(Name = "nm_bem", Description = "Nome do bem do ativo imobilizado", CharCase = FieldCharCase.Upper, NotNull = true, Domain = typeof(DmVarchar50))]
         [FieldView(DisplayText = "Nm.Bem")]
         public string Nome
         {

@@ -29,7 +29,7 @@ namespace Market.Model.Entity.Sistema.Acesso
         }
 
         private string login;
-        [Field("ds_login", "Login do usuário", typeof(DmVarchar15), NotNull = true, CharCase=FieldCharCase.ConvertTextToUpper)]
+        [Field("ds_login", "Login do usuário", typeof(DmVarchar15), NotNull = true, CharCase=FieldCharCase.Upper)]
         [FieldView(DisplayText = "Login", ReadOnly=true)]
         public string Login
         {
@@ -38,7 +38,7 @@ namespace Market.Model.Entity.Sistema.Acesso
         }
 
         private string senha;
-        [Field("ds_senha", "Descrição senha", typeof(DmVarchar35), NotNull = true, CharCase = FieldCharCase.ConvertTextToUpper)]
+        [Field("ds_senha", "Descrição senha", typeof(DmVarchar35), NotNull = true, CharCase = FieldCharCase.Upper)]
         public string Senha
         {
             get { return senha; }

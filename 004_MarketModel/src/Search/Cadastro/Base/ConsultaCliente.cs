@@ -52,8 +52,8 @@ namespace Market.Model.Search.Cadastro.Base
             this.Dicionario.Add(typeof(Cidade));
             // The code column is declared as a string here, while the supplier search declares its
             // code as a long.
-            this.Dicionario.Add(new ColumnInfo("cd_base_cliente", "Cliente", "", DataType.tdString, "Código do cliente"));
-            this.Dicionario.Add(new ColumnInfo("nr_cpf_cnpj", "CPF/CNPJ", "", DataType.tdString, "CNPJ"));
+            this.Dicionario.Add(new ColumnInfo("cd_base_cliente", "Cliente", "", DataType.Varchar, "Código do cliente"));
+            this.Dicionario.Add(new ColumnInfo("nr_cpf_cnpj", "CPF/CNPJ", "", DataType.Varchar, "CNPJ"));
         }
 
         /// <summary>

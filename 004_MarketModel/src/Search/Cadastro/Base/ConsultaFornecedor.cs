@@ -49,8 +49,8 @@ namespace Market.Model.Search.Cadastro.Base
         public override void CarregarDicionario()
         {
             this.Dicionario.Add(typeof(Cidade));
-            this.Dicionario.Add(new ColumnInfo("cd_base_fornecedor", "Fornecedor", "", DataType.tdLong, "Forn."));
-            this.Dicionario.Add(new ColumnInfo("nr_cpf_cnpj", "CPF/CNPJ", "", DataType.tdString, "CNPJ"));
+            this.Dicionario.Add(new ColumnInfo("cd_base_fornecedor", "Fornecedor", "", DataType.BigInt, "Forn."));
+            this.Dicionario.Add(new ColumnInfo("nr_cpf_cnpj", "CPF/CNPJ", "", DataType.Varchar, "CNPJ"));
         }
 
         /// <summary>

@@ -79,48 +79,48 @@ namespace Market.Model.Search.Estoque.Entrada
         /// </summary>
         public override void CarregarDicionario()
         {
-            this.Dicionario.Add(new ColumnInfo("nr_ncm", "NCM", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_cst", "CST", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_csosn", "CSOSN", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("cd_movimento_tipo", "Mvto", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("nr_item", "Item", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("ds_tipo_destino", "Destino", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_produto", "Produto", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("nm_produto", "Nome", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_cfop", "CFOP", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_cfop_entrada", "CFOP E.", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("qt_item", "Qtd.", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("qt_unitario", "Qtd.un", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("tp_embalagem", "TE", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("qt_embalagem", "QE", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("qt_fracionado", "QF", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("per_credito_icms", "%Créd.ICMS", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("per_base_reducao1", "%Red.BC", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("ds_icms", "ICMS", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("vl_seguro_tot", "Vl.Seguro", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_bonificacao_tot", "Vl.Bonif.", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_st_tot", "Vl.ST", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_desconto_tot", "Vl.Desc.", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_ipi_tot", "Vl.IPI", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_frete_tot", "Vl.Frete", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_cred_frete_tot", "Vl.Créd.Frete", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_vendor_tot", "Vl.Vendor", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_desp_ass_tot", "Vl.Outras", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_credito_icms_tot", "Vl.Créd.ICMS", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_custo_faturado_tot", "Vl.CMV", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_custo_entrada_tot", "Vl.Entrada", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_gmt_tot", "Vl.GMT", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_carga_media_tot", "Vl.Carga Média", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("pr_carga_media", "%Carga Média", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("pr_credito_sobre_st", "%Créd.Sob.ST", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_credito_sobre_st", "Vl.Créd.Sob.ST", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_difal", "Vl.DIFAL", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("is_nao_limitar_cred_icms_trib_saida", "Não Lim.Créd.Trib.", "", DataType.dtBool));
+            this.Dicionario.Add(new ColumnInfo("nr_ncm", "NCM", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_cst", "CST", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_csosn", "CSOSN", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("cd_movimento_tipo", "Mvto", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("nr_item", "Item", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("ds_tipo_destino", "Destino", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_produto", "Produto", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("nm_produto", "Nome", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_cfop", "CFOP", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_cfop_entrada", "CFOP E.", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("qt_item", "Qtd.", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("qt_unitario", "Qtd.un", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("tp_embalagem", "TE", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("qt_embalagem", "QE", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("qt_fracionado", "QF", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("per_credito_icms", "%Créd.ICMS", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("per_base_reducao1", "%Red.BC", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("ds_icms", "ICMS", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("vl_seguro_tot", "Vl.Seguro", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_bonificacao_tot", "Vl.Bonif.", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_st_tot", "Vl.ST", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_desconto_tot", "Vl.Desc.", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_ipi_tot", "Vl.IPI", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_frete_tot", "Vl.Frete", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_cred_frete_tot", "Vl.Créd.Frete", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_vendor_tot", "Vl.Vendor", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_desp_ass_tot", "Vl.Outras", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_credito_icms_tot", "Vl.Créd.ICMS", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_custo_faturado_tot", "Vl.CMV", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_custo_entrada_tot", "Vl.Entrada", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_gmt_tot", "Vl.GMT", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_carga_media_tot", "Vl.Carga Média", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("pr_carga_media", "%Carga Média", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("pr_credito_sobre_st", "%Créd.Sob.ST", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_credito_sobre_st", "Vl.Créd.Sob.ST", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_difal", "Vl.DIFAL", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("is_nao_limitar_cred_icms_trib_saida", "Não Lim.Créd.Trib.", "", DataType.Boolean));
             // The flag is_aprov_cred_icms_zero is captioned as not approving credit; the caption
             // is the opposite of the column name, so changes to either should be checked against
             // how the flag is set.
-            this.Dicionario.Add(new ColumnInfo("is_aprov_cred_icms_zero", "Não Apr.Crédito", "", DataType.dtBool));
-            this.Dicionario.Add(new ColumnInfo("is_st_via_gnre", "ST via GNRE", "", DataType.dtBool));
+            this.Dicionario.Add(new ColumnInfo("is_aprov_cred_icms_zero", "Não Apr.Crédito", "", DataType.Boolean));
+            this.Dicionario.Add(new ColumnInfo("is_st_via_gnre", "ST via GNRE", "", DataType.Boolean));
 
         }
     }

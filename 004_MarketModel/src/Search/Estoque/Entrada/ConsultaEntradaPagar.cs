@@ -72,24 +72,24 @@ namespace Market.Model.Search.Estoque.Entrada
         /// </summary>
         public override void CarregarDicionario()
         {
-            this.Dicionario.Add(new ColumnInfo("ds_tipo", "Tipo", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("vl_desconto", "Vl.Desconto", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("nr_documento_boleto", "Nr.Boleto", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("vl_boleto", "Vl.Boleto", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("nr_titulo", "Título", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("nr_digito", "Díg.", "Dígito", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("nr_dre_reduzido", "DRE", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("is_gnre_paga_pelo_fornecedor", "GNRE Paga", "", DataType.dtBool));
-            this.Dicionario.Add(new ColumnInfo("dt_emissao", "Dt.Emissão", "", DataType.dtDateTime));
-            this.Dicionario.Add(new ColumnInfo("dt_vencimento", "Dt.Vencimento", "", DataType.dtDateTime));
-            this.Dicionario.Add(new ColumnInfo("vl_titulo", "Vl.Título", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("vl_adicional", "Vl.Adicional", "", DataType.dtNumerico));
-            this.Dicionario.Add(new ColumnInfo("nr_titulo_carteira", "Carteira", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_titulo_portador", "Portador", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_titulo_tipo", "Tp.Título", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("ds_obs", "Observação", "", DataType.dtVarChar));
-            this.Dicionario.Add(new ColumnInfo("nr_dias", "Dias", "", DataType.dtInteger));
-            this.Dicionario.Add(new ColumnInfo("cd_base_fornecedor", "Fornecedor", "", DataType.dtInteger));
+            this.Dicionario.Add(new ColumnInfo("ds_tipo", "Tipo", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("vl_desconto", "Vl.Desconto", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("nr_documento_boleto", "Nr.Boleto", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("vl_boleto", "Vl.Boleto", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("nr_titulo", "Título", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("nr_digito", "Díg.", "Dígito", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("nr_dre_reduzido", "DRE", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("is_gnre_paga_pelo_fornecedor", "GNRE Paga", "", DataType.Boolean));
+            this.Dicionario.Add(new ColumnInfo("dt_emissao", "Dt.Emissão", "", DataType.DateTime));
+            this.Dicionario.Add(new ColumnInfo("dt_vencimento", "Dt.Vencimento", "", DataType.DateTime));
+            this.Dicionario.Add(new ColumnInfo("vl_titulo", "Vl.Título", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("vl_adicional", "Vl.Adicional", "", DataType.Numeric));
+            this.Dicionario.Add(new ColumnInfo("nr_titulo_carteira", "Carteira", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_titulo_portador", "Portador", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_titulo_tipo", "Tp.Título", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("ds_obs", "Observação", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_dias", "Dias", "", DataType.Integer));
+            this.Dicionario.Add(new ColumnInfo("cd_base_fornecedor", "Fornecedor", "", DataType.Integer));
         }
 
     }

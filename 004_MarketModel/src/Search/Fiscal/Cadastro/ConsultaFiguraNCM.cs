@@ -65,21 +65,21 @@ from produto.tb_ncm_figura_mva f
         {
             // The fifth argument appears to be a short caption, and the numeric columns below also
             // set a display format and right alignment.
-            this.Dicionario.Add(new ColumnInfo("cd_ncm_figura_mva", "Fig.NCM", "Código da figura NCM", DataType.tdLong, "Fig."));
-            this.Dicionario.Add(new ColumnInfo("ds_ncm_figura_mva", "Nm.Figura NCM", "Descrição da figura ncm", DataType.tdString, "Fig.NCM"));
-            this.Dicionario.Add(new ColumnInfo("nr_ncm", "NCM", "Nomenclatura comum do MERCOSUL", DataType.tdString));
-            this.Dicionario.Add(new ColumnInfo("nr_ex_ipi", "Ex.", "extensão da TIPI", DataType.tdString));
-            this.Dicionario.Add(new ColumnInfo("nr_cst_pis_cofins_entrada", "CST PC entrada", "CST do PIS/COFINS de entrada", DataType.tdString, "CST E."));
-            this.Dicionario.Add(new ColumnInfo("cd_cst_pis_cofins_credito_presumido", "Crédito presumido", "Crédito Presumido", DataType.tdString, "C.Presu."));
-            this.Dicionario.Add(new ColumnInfo("nr_vinculo_credito_pis_cofins", "Vínculo crédito PC", "Vínculo de crédito do PIS/COFINS", DataType.tdString, "Vínc.PC"));
-            this.Dicionario.Add(new ColumnInfo("nr_base_credito_pis_cofins", "Base crédito PC", "Base do crédito do PIS/COFINS", DataType.tdString, "B.Créd.PC"));
-            this.Dicionario.Add(new ColumnInfo("nr_tipo_credito_pis_cofins", "Tipo crédito PC", "Tipo do crédito do PIS/COFINS", DataType.tdString, "Tp.Créd.PC"));
-            this.Dicionario.Add(new ColumnInfo("nr_cst_pis_cofins_saida", "CST PC saída", "CST PC Saída", DataType.tdString, "CST S."));
-            this.Dicionario.Add(new ColumnInfo("nr_natureza_receita_pis_cofins", "Natureza receita PC", "Natureza da receita do PIS/COFINS", DataType.tdString, "Nat.PC"));
-            this.Dicionario.Add(new ColumnInfo("nr_cont_social_apurada_pis_cofins", "Cont.Social apurada", "Código da contribuição social", DataType.tdString, "Cont.Soc."));
-            this.Dicionario.Add(new ColumnInfo("pr_mva", "Pr.MVA", "Percentual do MVA", DataType.tdDouble, "MVA", "###,##0.00", null, FieldDisplayTextAlign.Right));
-            this.Dicionario.Add(new ColumnInfo("pr_aliquota_interna", "Aliq.Interna", "Alíquota interna", DataType.tdDouble, "Aliq.I", "###,##0.00", null, FieldDisplayTextAlign.Right));
-            this.Dicionario.Add(new ColumnInfo("pr_red_icms_st", "Pr.Red.ICMS ST", "Percentual de redução do ICMS ST", DataType.tdDouble, "Red.ST", "###,##0.00", null, FieldDisplayTextAlign.Right));
+            this.Dicionario.Add(new ColumnInfo("cd_ncm_figura_mva", "Fig.NCM", "Código da figura NCM", DataType.BigInt, "Fig."));
+            this.Dicionario.Add(new ColumnInfo("ds_ncm_figura_mva", "Nm.Figura NCM", "Descrição da figura ncm", DataType.Varchar, "Fig.NCM"));
+            this.Dicionario.Add(new ColumnInfo("nr_ncm", "NCM", "Nomenclatura comum do MERCOSUL", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_ex_ipi", "Ex.", "extensão da TIPI", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("nr_cst_pis_cofins_entrada", "CST PC entrada", "CST do PIS/COFINS de entrada", DataType.Varchar, "CST E."));
+            this.Dicionario.Add(new ColumnInfo("cd_cst_pis_cofins_credito_presumido", "Crédito presumido", "Crédito Presumido", DataType.Varchar, "C.Presu."));
+            this.Dicionario.Add(new ColumnInfo("nr_vinculo_credito_pis_cofins", "Vínculo crédito PC", "Vínculo de crédito do PIS/COFINS", DataType.Varchar, "Vínc.PC"));
+            this.Dicionario.Add(new ColumnInfo("nr_base_credito_pis_cofins", "Base crédito PC", "Base do crédito do PIS/COFINS", DataType.Varchar, "B.Créd.PC"));
+            this.Dicionario.Add(new ColumnInfo("nr_tipo_credito_pis_cofins", "Tipo crédito PC", "Tipo do crédito do PIS/COFINS", DataType.Varchar, "Tp.Créd.PC"));
+            this.Dicionario.Add(new ColumnInfo("nr_cst_pis_cofins_saida", "CST PC saída", "CST PC Saída", DataType.Varchar, "CST S."));
+            this.Dicionario.Add(new ColumnInfo("nr_natureza_receita_pis_cofins", "Natureza receita PC", "Natureza da receita do PIS/COFINS", DataType.Varchar, "Nat.PC"));
+            this.Dicionario.Add(new ColumnInfo("nr_cont_social_apurada_pis_cofins", "Cont.Social apurada", "Código da contribuição social", DataType.Varchar, "Cont.Soc."));
+            this.Dicionario.Add(new ColumnInfo("pr_mva", "Pr.MVA", "Percentual do MVA", DataType.Double, "MVA", "###,##0.00", null, FieldDisplayTextAlign.Right));
+            this.Dicionario.Add(new ColumnInfo("pr_aliquota_interna", "Aliq.Interna", "Alíquota interna", DataType.Double, "Aliq.I", "###,##0.00", null, FieldDisplayTextAlign.Right));
+            this.Dicionario.Add(new ColumnInfo("pr_red_icms_st", "Pr.Red.ICMS ST", "Percentual de redução do ICMS ST", DataType.Double, "Red.ST", "###,##0.00", null, FieldDisplayTextAlign.Right));
         }
 
         public BaseConsultaFiltroPesquisa Pesquisa = new BaseConsultaFiltroPesquisa()

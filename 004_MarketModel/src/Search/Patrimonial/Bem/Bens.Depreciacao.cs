@@ -178,10 +178,10 @@ namespace Market.Model.Search.Patrimonial.Bem
 			Dicionario.Add( typeof( Entity.Patrimonial.Bem.BemDepreciacao ) ) ;
 			Dicionario.Add( typeof( Entity.Patrimonial.Bem.BemControle ) ) ;
 
-			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "ds_mes_ano", "Mês/Ano", "", Lib.Persistence.Database.Map.DataType.tyString ) ) ;
+			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "ds_mes_ano", "Mês/Ano", "", Lib.Persistence.Database.Map.DataType.Varchar ) ) ;
 			// Declares the computed start-date alias as a date column so the grid formats it.
 			// ds_mes_ano is declared as text.
-			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "dt_inicio_depre", "Dt.Início", "", Lib.Persistence.Database.Map.DataType.tyDateTime ) ) ;
+			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "dt_inicio_depre", "Dt.Início", "", Lib.Persistence.Database.Map.DataType.DateTime ) ) ;
 		} // load
 
 	} // class ConsultaDepreciacao

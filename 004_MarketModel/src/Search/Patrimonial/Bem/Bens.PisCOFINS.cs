@@ -174,8 +174,8 @@ namespace Market.Model.Search.Patrimonial.Bem
 			Dicionario.Add( typeof( Entity.Patrimonial.Bem.BemCreditoPISCOFINS ) ) ;
 			Dicionario.Add( typeof( Entity.Patrimonial.Bem.BemControle ) ) ;
 
-			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "ds_mes_ano", "Mês/Ano", "", Lib.Persistence.Database.Map.DataType.tyString ) ) ;
-			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "dt_base", "Dt.Base", "", Lib.Persistence.Database.Map.DataType.tyDateTime ) ) ;
+			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "ds_mes_ano", "Mês/Ano", "", Lib.Persistence.Database.Map.DataType.Varchar ) ) ;
+			Dicionario.Add( new Lib.Persistence.Database.Engine.ColumnInfo( "dt_base", "Dt.Base", "", Lib.Persistence.Database.Map.DataType.DateTime ) ) ;
 
 			Dicionario.Add( typeof( Entity.Patrimonial.Bem.Bem ) ) ;
 		} // load

@@ -19,7 +19,7 @@ namespace Market.Model.Search.Patrimonial.Bem
 			Titulo        = "Pesquisa",
 			Descricao     = "Pesquisa por código do bem ou pelo nome",
 			Padrao        = true,
-			CharacterCasing = FieldCharCase.Uppercase,
+			CharacterCasing = FieldCharCase.Upper,
 			Fields        = new List<IBaseConsultaFields> { new BaseConsultaFields() { Field = "cd_bem", Type = TypeField.tfInt },
 															new BaseConsultaFields() { Field = "nm_bem", Type = TypeField.tfString } }
 		} ;

@@ -68,7 +68,7 @@ namespace Market.Model.Search.Patrimonial.Bem
         {
             Titulo = "Pesquisa",
             Padrao = true,
-            CharacterCasing = FieldCharCase.ccUpper,
+            CharacterCasing = FieldCharCase.Upper,
             Fields = new List<IBaseConsultaFields>()
             {
                 new BaseConsultaFields()
@@ -202,15 +202,15 @@ FROM
 
             // Computed and joined columns that no registered entity maps get their caption, type
             // and short caption here.
-            Dicionario.Add(new ColumnInfo("ds_tp_baixa", "Tipo da baixa", "", DataType.ftString, "Tipo"));
-            Dicionario.Add(new ColumnInfo("dt_baixa", "Dt.Baixa", "", DataType.ftDate));
-            Dicionario.Add(new ColumnInfo("vl_credito_baixa", "Vl.Créd.Baixa", "", DataType.ftDecimal, "Vl.C.Baixa"));
-            Dicionario.Add(new ColumnInfo("nr_nota_fiscal", "Nota fiscal", "", DataType.ftInt ,"NF"));
-            Dicionario.Add(new ColumnInfo("nr_serie", "Série", "", DataType.ftString));
-            Dicionario.Add(new ColumnInfo("dt_emissao", "Dt.Emissão", "", DataType.ftDate));
-            Dicionario.Add(new ColumnInfo("nr_chave_acesso_nfe", "Chave acesso", "", DataType.ftString));
-            Dicionario.Add(new ColumnInfo("cd_base_cliente", "Cliente", "", DataType.ftInt));
-            Dicionario.Add(new ColumnInfo("nm_cliente", "Nm.Cliente", "", DataType.ftString));
+            Dicionario.Add(new ColumnInfo("ds_tp_baixa", "Tipo da baixa", "", DataType.Varchar, "Tipo"));
+            Dicionario.Add(new ColumnInfo("dt_baixa", "Dt.Baixa", "", DataType.Date));
+            Dicionario.Add(new ColumnInfo("vl_credito_baixa", "Vl.Créd.Baixa", "", DataType.Decimal, "Vl.C.Baixa"));
+            Dicionario.Add(new ColumnInfo("nr_nota_fiscal", "Nota fiscal", "", DataType.Integer ,"NF"));
+            Dicionario.Add(new ColumnInfo("nr_serie", "Série", "", DataType.Varchar));
+            Dicionario.Add(new ColumnInfo("dt_emissao", "Dt.Emissão", "", DataType.Date));
+            Dicionario.Add(new ColumnInfo("nr_chave_acesso_nfe", "Chave acesso", "", DataType.Varchar));
+            Dicionario.Add(new ColumnInfo("cd_base_cliente", "Cliente", "", DataType.Integer));
+            Dicionario.Add(new ColumnInfo("nm_cliente", "Nm.Cliente", "", DataType.Varchar));
         }
 
     }

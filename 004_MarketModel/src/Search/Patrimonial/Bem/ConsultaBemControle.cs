@@ -125,8 +125,8 @@ namespace Market.Model.Search.Patrimonial.Bem
             this.Dicionario.Add(typeof(Market.Model.Entity.Patrimonial.Bem.Bem));
             // These two aliases come from subqueries in GetSQL and are not on any registered
             // entity, so they are described here by hand.
-            this.Dicionario.Add(new ColumnInfo("ds_origem_mercadoria", "Origem", "", DataType.tdString));
-            this.Dicionario.Add(new ColumnInfo("ds_base_credito_pis_cofins", "Base crédito PIS/COFINS", "", DataType.tdString));
+            this.Dicionario.Add(new ColumnInfo("ds_origem_mercadoria", "Origem", "", DataType.Varchar));
+            this.Dicionario.Add(new ColumnInfo("ds_base_credito_pis_cofins", "Base crédito PIS/COFINS", "", DataType.Varchar));
         }
 
         /// <summary>

@@ -319,8 +319,8 @@ FROM
 
             // These two columns come from expressions rather than entity fields, so their captions
             // and types are declared here.
-            Dicionario.Add(new ColumnInfo("ds_mes_ano", "Mês/Ano", "", DataType.ftString));
-            Dicionario.Add(new ColumnInfo("dt_base", "Dt.Base", "", DataType.ftDate));
+            Dicionario.Add(new ColumnInfo("ds_mes_ano", "Mês/Ano", "", DataType.Varchar));
+            Dicionario.Add(new ColumnInfo("dt_base", "Dt.Base", "", DataType.Date));
 
         }
 

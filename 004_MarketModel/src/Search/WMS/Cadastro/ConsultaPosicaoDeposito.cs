@@ -117,7 +117,7 @@ namespace Market.Model.Search.WMS.Cadastro
             Dicionario.Add(typeof(TipoArmazenamento));            
 
             // Computed barcode column has no entity, so it is declared on its own.
-            Dicionario.Add(new ColumnInfo("cd_barra", "Cód.Barra", "", DataType.StringType));            
+            Dicionario.Add(new ColumnInfo("cd_barra", "Cód.Barra", "", DataType.Varchar));            
         }
     }
 }

@@ -119,7 +119,7 @@ namespace Market.Model.Search.WMS.Processo {
         /// Nothing in this query's select list fills nr_lote_fornecedor explicitly, so this
         /// property depends on the view's columns returned by "*".
         /// </summary>
-        [Field(Name = Campo_nr_lote_fornecedor, Description = "Lote do produto no fornecedor", Domain = typeof(DmVarchar30), CharCase = FieldCharCase.UpperCase)]
+        [Field(Name = Campo_nr_lote_fornecedor, Description = "Lote do produto no fornecedor", Domain = typeof(DmVarchar30), CharCase = FieldCharCase.Upper)]
         [FieldView(DisplayText = "Lote")]
         public String LoteFornecedor { get; set; }
         #endregion

@@ -112,7 +112,7 @@ namespace Market.Model.Search.WMS.Recebimento {
             set { SetPropertyValue(ref qtPendente, value, "QtPendente"); }
         }
 
-        [FieldView(DisplayText = "Qt.Pendente cx", DisplayTextImp = "Pend.Cx", DisplayTextAlign = FieldDisplayTextAlign.Centralizado, Domain = typeof(DmVarchar100))]
+        [FieldView(DisplayText = "Qt.Pendente cx", DisplayTextImp = "Pend.Cx", DisplayTextAlign = FieldDisplayTextAlign.Center, Domain = typeof(DmVarchar100))]
         public String DsQtPendenteEmb {
             // The box text is recomputed on every read from QtPendente, so it follows changes to
             // that property and has no stored value or column of its own.
@@ -127,7 +127,7 @@ namespace Market.Model.Search.WMS.Recebimento {
             set { SetPropertyValue(ref qtCrossDocking, value, "QtCrossDocking"); }
         }
 
-        [FieldView(DisplayText = "Qt.CrossDocking cx", DisplayTextImp = "Qt.CD cx", DisplayTextAlign = FieldDisplayTextAlign.Centralizado, Domain = typeof(DmVarchar100))]
+        [FieldView(DisplayText = "Qt.CrossDocking cx", DisplayTextImp = "Qt.CD cx", DisplayTextAlign = FieldDisplayTextAlign.Center, Domain = typeof(DmVarchar100))]
         public String DsQtCrossDockingEmb {
             get { return DecimalHelper.DsQtdCX(QtCrossDocking, TipoUC == Entity.Estoque.Cadastro.TipoUnidadeCompra.Embalagem, QE, Derivado); }
         }
@@ -140,7 +140,7 @@ namespace Market.Model.Search.WMS.Recebimento {
             set { SetPropertyValue(ref qtCrossDockingPendente, value, "QtCrossDockingPendente"); }
         }
 
-        [FieldView(DisplayText = "Qt.CrDoc.Pendente cx", DisplayTextImp = "P.CD cx", DisplayTextAlign = FieldDisplayTextAlign.Centralizado, Domain = typeof(DmVarchar100))]
+        [FieldView(DisplayText = "Qt.CrDoc.Pendente cx", DisplayTextImp = "P.CD cx", DisplayTextAlign = FieldDisplayTextAlign.Center, Domain = typeof(DmVarchar100))]
         public String DsQtCrossDockingPendenteEmb {
             get { return DecimalHelper.DsQtdCX(QtCrossDockingPendente, TipoUC == Entity.Estoque.Cadastro.TipoUnidadeCompra.Embalagem, QE, Derivado); }
         }

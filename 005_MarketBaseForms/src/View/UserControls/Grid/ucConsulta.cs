@@ -1643,25 +1643,25 @@ namespace Market.Base.Forms.View.UserControls.Grid
                     // Alignment precedence: an explicit alignment wins. Otherwise Description
                     // columns go left, then Currency, Decimal and Long values go right, and other
                     // columns keep the grid default.
-                    if (infoColuna.DisplayTextAlign != FieldDisplayTextAlign.Nenhum)
+                    if (infoColuna.DisplayTextAlign != FieldDisplayTextAlign.Default)
                     {
                         // Se foi definido manualmente, usa o que foi definido
-                        if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Centro)
+                        if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Center)
                             gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         else
-                            if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Esquerda)
+                            if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Left)
                                 gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
                             else
-                                if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Direita)
+                                if (infoColuna.DisplayTextAlign == FieldDisplayTextAlign.Right)
                                     gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     }
                     else
                         // Campos virtuais que tem 'descrição' de coluna sempre ficam a esquerda
-                        if ((gridConsulta.Columns[iColuna].Tag != null) && (((ColumnInfo)gridConsulta.Columns[iColuna].Tag).TypeValue == ColumnInfo.TypeValueColumn.Description))
+                        if ((gridConsulta.Columns[iColuna].Tag != null) && (((ColumnInfo)gridConsulta.Columns[iColuna].Tag).TypeValue == ColumnInfo.TypeValueColumn.DsLookup))
                             gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
                         // Colunas que são do tipo numerico "nm_" e valor monetario "vl_", long, decimal são alinhados a direita
                         else
-                            if (((infoColuna.DataType == DataType.Currency) || (infoColuna.DataType == DataType.Decimal) || (infoColuna.DataType == DataType.Long)))
+                            if (((infoColuna.DataType == DataType.Decimal) || (infoColuna.DataType == DataType.Decimal) || (infoColuna.DataType == DataType.BigInt)))
                                 gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                     // The first call stores the dictionary ColumnInfo in Tag. Later calls find the
@@ -1675,7 +1675,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
                         if (((ColumnInfo)gridConsulta.Columns[iColuna].Tag).TypeValue == ColumnInfo.TypeValueColumn.Numeric)
                             gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         else
-                            if (((ColumnInfo)gridConsulta.Columns[iColuna].Tag).TypeValue == ColumnInfo.TypeValueColumn.Label)
+                            if (((ColumnInfo)gridConsulta.Columns[iColuna].Tag).TypeValue == ColumnInfo.TypeValueColumn.DsLookup)
                             {
                                 gridConsulta.Columns[iColuna].HeaderText = "Ds." + gridConsulta.Columns[iColuna].HeaderText;
                                 gridConsulta.Columns[iColuna].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -1909,7 +1909,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
                         // A lookup's description column ("Ds.") holds the lookup: the file gets the name the grid shows.
                         DataGridViewCell celula = gridConsulta.Rows[iLinha].Cells[iColuna];
-                        object valor = (gridConsulta.Columns[iColuna].Tag as ColumnInfo)?.TypeValue == ColumnInfo.TypeValueColumn.LookupDescricao ? celula.FormattedValue : celula.Value;
+                        object valor = (gridConsulta.Columns[iColuna].Tag as ColumnInfo)?.TypeValue == ColumnInfo.TypeValueColumn.DsLookup ? celula.FormattedValue : celula.Value;
                         if (valor != null)
                             writer.Write(valor.ToString() + ";");
                         else
