@@ -99,8 +99,7 @@ namespace Market.Lib.Persistence.Database.Map
                 // An explicit print title wins over the truncated display text.
                 if (!displayTextImp.Equals(string.Empty)) return this.displayTextImp;
                 // Throws if DisplayText is null and no explicit print title has been set.
-                var dispText = this.DisplayText.Length > FieldView.MAX_DESC_IMP ? this.DisplayText.Substring(0, FieldView.MAX_DESC_IMP - 1) + "." : this.DisplayText;
-                return dispText;
+                return this.DisplayText.Length > FieldView.MAX_DESC_IMP ? this.DisplayText.Substring(0, FieldView.MAX_DESC_IMP - 1) + "." : this.DisplayText;
             }
             set { this.displayTextImp = value; }
         }

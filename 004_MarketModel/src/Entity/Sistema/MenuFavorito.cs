@@ -61,12 +61,9 @@ namespace Market.Model.Entity.Sistema
             if (other == null) {
                 return false;
             }
-            int? temp1 = other.Menu.Codigo;
-            int? temp2 = this.Menu.Codigo;
-
             // This compares int? values, so two favourites whose menu codes are both null also
             // compare equal.
-            return temp1 == temp2;
+            return other.Menu.Codigo == this.Menu.Codigo;
         }
 
 
