@@ -61,7 +61,7 @@ namespace PelneVex.View.Separacao
         public bool capturarCdBarraPalete()
         {
             // está na separação de pl misto
-            return getPaleteEndereco() != null && getSeparar().Nivel > 2;
+            return getPaleteEndereco() != null && getSeparar().Nivel > PelneVex.Controller.MWMSCons.NIVEL_MAXIMO_PALETE_ALCANCE_MAOS;
         }
 
         public frmPaleteMistoEnderecoItem()
