@@ -198,13 +198,13 @@ namespace Market.Base.Forms.ViewCollector
                 // an attempt.
                 if (Lib.Functions.StringHelper.SomenteNumeros(txtLogin.Text.Trim()) == txtLogin.Text.Trim())
                 {
-                    ((Usuario) UsuarioLogado.Value).Codigo = Convert.ToInt32(txtLogin.Text.Trim());
+                    UsuarioLogado.Value.Codigo = Convert.ToInt32(txtLogin.Text.Trim());
                     r = BaseDadoHelper.Load(UsuarioLogado.Value, true);
                 }
                 else
                 {
-                    ((Usuario) UsuarioLogado.Value).Login = txtLogin.Text.Trim();
-                    ((Usuario) UsuarioLogado.Value).Sistema = false;
+                    UsuarioLogado.Value.Login = txtLogin.Text.Trim();
+                    UsuarioLogado.Value.Sistema = false;
 
                     r = BaseDadoHelper.Load(UsuarioLogado.Value, false);
                 }
@@ -214,7 +214,7 @@ namespace Market.Base.Forms.ViewCollector
                 // depends on what Load leaves in the entity.
                 if (!r)
                 {
-                    ((Usuario) UsuarioLogado.Value).Sistema = true;
+                    UsuarioLogado.Value.Sistema = true;
                     if (!BaseDadoHelper.Load(UsuarioLogado.Value, false))
                     {
                         // UsuarioLogado.Value is cleared on every failure path. Callers can
@@ -240,8 +240,8 @@ namespace Market.Base.Forms.ViewCollector
             }
 
             // After a restart the box holds the stored hash, which is compared as it is.
-            bool senhaOk = senhaReinicio ? txtSenha.Text == ((Usuario) UsuarioLogado.Value).Senha
-                                         : ((Usuario) UsuarioLogado.Value).SenhaIgual(txtSenha.Text);
+            bool senhaOk = senhaReinicio ? txtSenha.Text == UsuarioLogado.Value.Senha
+                                         : UsuarioLogado.Value.SenhaIgual(txtSenha.Text);
             senhaReinicio = false;
             if (!senhaOk)
             {
@@ -256,7 +256,7 @@ namespace Market.Base.Forms.ViewCollector
             }
 
             // System users log in with permissions checks turned off.
-            if (((Usuario) UsuarioLogado.Value).Sistema)
+            if (UsuarioLogado.Value.Sistema)
             {
                 UsuarioLogado.Value.DesativarPermissoes = true;
             }

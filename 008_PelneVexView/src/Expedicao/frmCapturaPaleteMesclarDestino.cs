@@ -60,7 +60,7 @@ namespace PelneVex.View.Expedicao
             try
             {
                 // On a false result the screen stays open without a message.
-                if (BusinessCargaSaida.MesclarPaletesExpedicao(getPaleteOrigem(), paleteDestino, (Usuario)UsuarioLogado.Value))
+                if (BusinessCargaSaida.MesclarPaletesExpedicao(getPaleteOrigem(), paleteDestino, UsuarioLogado.Value))
                 {
                     // Concluir tells the origin screen the merge is done so it closes as well.
                     RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;

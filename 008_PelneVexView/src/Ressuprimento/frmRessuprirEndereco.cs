@@ -74,7 +74,7 @@ namespace PelneVex.View.Ressuprimento
 
             // The operator is recorded on the job before saving. This user field is what marks the
             // pallet as restocked.
-            getRessuprirPalete().CdUsuarioDepositoRessuprimento = ((Usuario)UsuarioLogado.Value).Codigo.Value;
+            getRessuprirPalete().CdUsuarioDepositoRessuprimento = UsuarioLogado.Value.Codigo.Value;
 
             try
             {

@@ -50,7 +50,7 @@ namespace PelneVex.View.Separacao
 
         {
             cdPaleteSeparacaoOperador = BusinessSeparar.GetCdPaleteSeparacaoOperador(getSeparacao().Codigo.Value,
-                ((Usuario)UsuarioLogado.Value).Codigo.Value);
+                UsuarioLogado.Value.Codigo.Value);
 
             if (cdPaleteSeparacaoOperador.HasValue)
             {
@@ -82,7 +82,7 @@ namespace PelneVex.View.Separacao
             try
             {
                 BusinessSeparar.PaleteValidoParaSeparacaoMista(getSeparacao(), paleteSeparacao,
-                    (Market.Model.Entity.Sistema.Acesso.Usuario)UsuarioLogado.Value);
+                    UsuarioLogado.Value);
             }
             catch (Market.Model.Business.BusinessException ex)
             {
@@ -113,7 +113,7 @@ namespace PelneVex.View.Separacao
             while (true)
             {
                 lstSeparacao = BusinessSeparar.GetListSeparar(getSeparacao(), cdSetor,
-                    ((Usuario)UsuarioLogado.Value).Codigo.Value, TipoItemSeparacao.PaleteMisto, NUMERO_ITENS_SEPARACAO, getDefaultConnection());
+                    UsuarioLogado.Value.Codigo.Value, TipoItemSeparacao.PaleteMisto, NUMERO_ITENS_SEPARACAO, getDefaultConnection());
 
                 if (lstSeparacao == null || lstSeparacao.Count == 0)
                 {

@@ -95,7 +95,7 @@ namespace Market.Base.Forms.View.Acesso
         {
             // Matches on Codigo alone, so edits to any other user's groups never trigger a
             // permission reload for the signed-in session.
-            if (((Usuario)UsuarioLogado.Value).Codigo == (dado as Usuario).Codigo)
+            if (UsuarioLogado.Value.Codigo == (dado as Usuario).Codigo)
             {
                 permissoesUsuarioAlteradas = true;                
             }

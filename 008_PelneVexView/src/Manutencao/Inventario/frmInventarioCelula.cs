@@ -149,7 +149,7 @@ namespace PelneVex.View.Manutencao.Inventario
         {
             // If no inventory is found for this cell and user, the count is treated as finished
             // and the screen closes.
-            if (BusinessInventarioWMS.GetInventarioWMS_Celula(((PosicaoDeposito)getCelula()).Codigo.Value, false, ((Usuario)UsuarioLogado.Value).Codigo.Value) == null)
+            if (BusinessInventarioWMS.GetInventarioWMS_Celula(((PosicaoDeposito)getCelula()).Codigo.Value, false, UsuarioLogado.Value.Codigo.Value) == null)
             {
                 this.RetornoForm.Tipo = TipoRetornoColetor.Encerrar;
                 Close();

@@ -72,7 +72,7 @@ namespace PelneVex.View.Recebimento.Crossdocking
 
             // The saving user is stamped just before the write, so each saved item records who
             // saved it.
-            getItem().CodigoUsuarioGravacao = ((Usuario)UsuarioLogado.Value).Codigo.Value;
+            getItem().CodigoUsuarioGravacao = UsuarioLogado.Value.Codigo.Value;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             return new ConsultaEnderecados
             {
                 CdDeposito = UsuarioLogado.Value.Deposito.Codigo.Value,
-                CdUsuarioDeposito = ((Usuario)UsuarioLogado.Value).Codigo.Value
+                CdUsuarioDeposito = UsuarioLogado.Value.Codigo.Value
             };
         }
 
@@ -46,7 +46,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             {
                 MenuForm = MenuForm,
                 Nivel1Sigla = "OP",
-                Nivel1Descricao = ((Usuario)UsuarioLogado.Value).Nome
+                Nivel1Descricao = UsuarioLogado.Value.Nome
             };
             base.aposAbrirConsulta();
         }

@@ -41,7 +41,7 @@ namespace PelneVex.View.Recebimento.Enderecamento
             ConsultaSaldoPaleteRetorno aux = (ConsultaSaldoPaleteRetorno)dadoExcluir;
             return BusinessSaldoDepositoEnderecar.ExcluirItemEnderecado(
                 UsuarioLogado.Value.Deposito.Codigo.Value, aux.CdProdutoDeposito, aux.CdPosicaoDeposito,
-                aux.DtValidade, aux.LoteFornecedor, ((Usuario)UsuarioLogado.Value).Codigo.Value, getDefaultConnection()) > 0;
+                aux.DtValidade, aux.LoteFornecedor, UsuarioLogado.Value.Codigo.Value, getDefaultConnection()) > 0;
         }
 
         /// <summary>

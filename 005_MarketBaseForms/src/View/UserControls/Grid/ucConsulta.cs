@@ -755,7 +755,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
             // The order of the returned list decides the default, because
             // AplicarPadraoConsultaPadrao applies the first pattern item in the menu.
-            List<PadraoConsulta> padroes = DBSistema.Consulta.PadroesConsulta(menuForm.Codigo.Value, IdentificadorConsulta, GetCodigoTipoConsulta(objConsulta), ((Usuario)UsuarioLogado.Value).Codigo.Value);
+            List<PadraoConsulta> padroes = DBSistema.Consulta.PadroesConsulta(menuForm.Codigo.Value, IdentificadorConsulta, GetCodigoTipoConsulta(objConsulta), UsuarioLogado.Value.Codigo.Value);
             this.tspPadroes.DropDownItems.Clear();
 
             if (padroes != null)
@@ -1102,7 +1102,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             novoPadrao.Menu.SetLookup(menuForm.Codigo);
             novoPadrao.TipoConsulta = GetCodigoTipoConsulta(objConsulta);
             novoPadrao.Nome = string.Empty;
-            novoPadrao.Usuario.SetLookup(((Usuario)UsuarioLogado.Value).Codigo);
+            novoPadrao.Usuario.SetLookup(UsuarioLogado.Value.Codigo);
             novoPadrao.OcultarDetalhes = OcultarDetalhes;
             if (MarketUtils.IsDesenvolvedor())
             {
