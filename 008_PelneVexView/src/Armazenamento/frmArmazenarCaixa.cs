@@ -23,7 +23,7 @@ namespace PelneVex.View.Armazenamento
 
         protected PaleteArmazenarItensCelula getItemCelula()
         {
-            return (PaleteArmazenarItensCelula)((Market.Base.Forms.Functions.Forms.ParamsFrmColetor)ParamsForm).Obj;
+            return (PaleteArmazenarItensCelula)ParamsForm.Obj;
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace PelneVex.View.Armazenamento
         protected Caixa getCaixa()
         {
             Caixa cx = new Caixa();
-            cx.Codigo = ((PaleteArmazenarItensCelula)((Market.Base.Forms.Functions.Forms.ParamsFrmColetor)ParamsForm).Obj).CdCaixa;
+            cx.Codigo = ((PaleteArmazenarItensCelula)ParamsForm.Obj).CdCaixa;
 
             BaseDadoHelper.Load(cx, true);
             return cx;

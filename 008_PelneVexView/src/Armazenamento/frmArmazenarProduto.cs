@@ -29,7 +29,7 @@ namespace PelneVex.View.Armazenamento
 
         private PaleteArmazenarItensCelula getItemCelula()
         {
-            return (PaleteArmazenarItensCelula)((ParamsFrmColetor)this.ParamsFormNivel2).Obj;
+            return (PaleteArmazenarItensCelula)this.ParamsFormNivel2.Obj;
         }
 
         public frmArmazenarProduto()

@@ -36,7 +36,7 @@ namespace PelneVex.View.Armazenamento
 
         protected PaleteArmazenarItensCelula getItemCelula()
         {
-            return (PaleteArmazenarItensCelula)((Market.Base.Forms.Functions.Forms.ParamsFrmColetor)ParamsForm).Obj;
+            return (PaleteArmazenarItensCelula)ParamsForm.Obj;
         }
 
 

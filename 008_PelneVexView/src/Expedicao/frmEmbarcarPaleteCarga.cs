@@ -23,7 +23,7 @@ namespace PelneVex.View.Expedicao
         }
         private DestinoCarga getCargaDestino()
         {
-            return (DestinoCarga)((ParamsFrmColetor)this.ParamsFormNivel2).Obj;
+            return (DestinoCarga)this.ParamsFormNivel2.Obj;
         }
         public frmEmbarcarPaleteCarga() 
         {

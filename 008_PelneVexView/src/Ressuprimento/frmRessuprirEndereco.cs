@@ -21,7 +21,7 @@ namespace PelneVex.View.Ressuprimento
         /// </summary>
         private RessuprirPalete getRessuprirPalete()
         {
-            return (RessuprirPalete)((ParamsFrmColetor)this.ParamsForm).Obj;
+            return (RessuprirPalete)this.ParamsForm.Obj;
         }
 
         public frmRessuprirEndereco()

@@ -30,7 +30,7 @@ namespace PelneVex.View.Ressuprimento
         /// </summary>
         private RessuprirPalete getRessuprirPalete()
         {
-            return (RessuprirPalete)((ParamsFrmColetor)ParamsForm).Obj;
+            return (RessuprirPalete)ParamsForm.Obj;
         }
 
         public frmRessuprirTransferir()

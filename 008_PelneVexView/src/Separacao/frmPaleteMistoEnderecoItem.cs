@@ -26,7 +26,7 @@ namespace PelneVex.View.Separacao
 
         private Separar getSeparar()
         {
-            return (Separar)((ParamsFrmColetor)this.ParamsForm).Obj;
+            return (Separar)this.ParamsForm.Obj;
         }
 
         private Palete getPaleteSeparacao()

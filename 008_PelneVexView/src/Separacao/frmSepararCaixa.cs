@@ -30,7 +30,7 @@ namespace PelneVex.View.Separacao
         }
         SepararCaixa getSepararCaixa()
         {
-            return (SepararCaixa)((ParamsFrmColetor)base.ParamsFormNivel2).Obj;
+            return (SepararCaixa)base.ParamsFormNivel2.Obj;
         }
         Palete getPaleteSeparacao()
         {

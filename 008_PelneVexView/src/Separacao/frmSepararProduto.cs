@@ -20,7 +20,7 @@ namespace PelneVex.View.Separacao
     {
         private SepararProduto getSepararProduto()
         {
-            return (SepararProduto)((ParamsFrmColetor)base.ParamsFormNivel2).Obj;
+            return (SepararProduto)base.ParamsFormNivel2.Obj;
         }
 
         private Palete getPaleteSeparacao()

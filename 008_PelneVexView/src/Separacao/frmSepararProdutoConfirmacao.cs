@@ -25,7 +25,7 @@ namespace PelneVex.View.Separacao
 
         private SepararProduto getSepararProduto()
         {
-            return (SepararProduto)((ParamsFrmColetor)base.ParamsFormNivel2).Obj;
+            return (SepararProduto)base.ParamsFormNivel2.Obj;
         }
 
         private Palete getPaleteSeparacao()

@@ -20,7 +20,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         /// </summary>
         private TransferenciaPosicaoPalete getTransferenciaPosicaoPalete()
         {
-            return (TransferenciaPosicaoPalete)((ParamsFrmColetor)ParamsFormNivel2).Obj;
+            return (TransferenciaPosicaoPalete)ParamsFormNivel2.Obj;
         }
         #endregion PROPRIEDADES
 

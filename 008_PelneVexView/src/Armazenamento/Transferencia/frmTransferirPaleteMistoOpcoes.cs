@@ -35,7 +35,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         /// </summary>
         private TransferenciaPosicaoPaleteMisto GetTransferenciaPosicaoPaleteMisto()
         {
-            return (TransferenciaPosicaoPaleteMisto)((ParamsFrmColetor)this.ParamsForm).Obj;
+            return (TransferenciaPosicaoPaleteMisto)this.ParamsForm.Obj;
         }
 
         private void btnTransCaixa_Click(object sender, EventArgs e)

@@ -16,7 +16,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         /// </summary>
         private TransferenciaPosicaoPaleteMisto getTransferenciaPosicaoPaleteMisto()
         {
-            return ((TransferenciaPosicaoPaleteMisto)((Market.Base.Forms.Functions.Forms.ParamsFrmColetor)ParamsForm).Obj);
+            return ((TransferenciaPosicaoPaleteMisto)ParamsForm.Obj);
         }
 
         /// <summary>

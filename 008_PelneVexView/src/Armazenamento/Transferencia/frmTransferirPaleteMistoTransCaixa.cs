@@ -16,7 +16,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
 
         private TransferenciaPosicaoPaleteMisto GetTransferenciaPosicaoPaleteMisto()
         {
-            return (TransferenciaPosicaoPaleteMisto)((ParamsFrmColetor)this.ParamsForm).Obj;
+            return (TransferenciaPosicaoPaleteMisto)this.ParamsForm.Obj;
         }
 
         /// <summary>

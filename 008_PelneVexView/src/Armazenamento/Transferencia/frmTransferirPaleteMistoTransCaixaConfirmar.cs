@@ -20,7 +20,7 @@ namespace PelneVex.View.Armazenamento.Transferencia
         /// </summary>
         private TransferenciaPosicaoPaleteMisto GetTransferenciaPosicaoPaleteMisto()
         {
-            return (TransferenciaPosicaoPaleteMisto)((ParamsFrmColetor)ParamsForm).Obj;
+            return (TransferenciaPosicaoPaleteMisto)ParamsForm.Obj;
         }
 
         /// <summary>

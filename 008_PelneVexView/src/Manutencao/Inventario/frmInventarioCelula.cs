@@ -37,7 +37,7 @@ namespace PelneVex.View.Manutencao.Inventario
 
         private PosicaoDeposito getPosicaoDeposito()
         {
-            return (PosicaoDeposito)((ParamsFrmColetor)this.ParamsFormNivel2).Obj;
+            return (PosicaoDeposito)this.ParamsFormNivel2.Obj;
         }
 
         #endregion
