@@ -21,7 +21,7 @@ namespace PrimitiveLibrary.Function
             int preCalc = 0;
             foreach (char item in values)
             {
-                preCalc += (int)Convert.ToByte(item);
+                preCalc += Convert.ToByte(item);
             }
 
 

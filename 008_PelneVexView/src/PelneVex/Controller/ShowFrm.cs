@@ -218,7 +218,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel1Coletor<frmConsultaCargaConferenciaItens>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.ToString(),
           Nivel1Obj = cargaEntrada,
         });
     }
@@ -234,7 +234,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel1Coletor<frmConsultaCargaConferenciaItens>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.ToString(),
           Nivel1Obj = cargaEntrada,
         });
     }
@@ -281,7 +281,7 @@ namespace PelneVex.Controller
         new ParamsConsultaColetor<frmConsultaCargaCrossDockingItens>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           DadoMestre = cargaEntrada,          
         });
     }
@@ -301,7 +301,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel2Coletor<frmConsultaCargaCrossDockingItens, frmConsultaCargaEntradaItensEnderecamento>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           Nivel1Obj = cargaEntrada,
           Nivel2Sigla = "DE",
           Nivel2Descricao = destino.Descricao,
@@ -325,7 +325,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel2Coletor<frmConsultaCargaCrossDockingItens, frmConsultaSaldoPalete>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           Nivel1Obj = cargaEntrada,
           Nivel2Sigla = "PL",
           Nivel2Descricao = palete.Codigo.ToString(),
@@ -391,7 +391,7 @@ namespace PelneVex.Controller
       return FormUtils.Collector.ShowConsulta<frmConsultaCargaEntradaItensEnderecamento>(new ParamsConsultaColetor()
       {
         Nivel1Sigla = "CA",
-        Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+        Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
         DadoMestre = cargaEntrada,
       });
     }
@@ -407,7 +407,7 @@ namespace PelneVex.Controller
       return FormUtils.Collector.ShowConsulta<frmConsultaPaletesCargaEntrada>(new ParamsConsultaColetor()
       {
         Nivel1Sigla = "CA",
-        Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+        Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
         DadoMestre = cargaEntrada,
       });
     }
@@ -425,7 +425,7 @@ namespace PelneVex.Controller
 
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           Nivel1Obj = cargaEntrada,
           Nivel2Sigla = "PL",
           Nivel2Descricao = palete.CodigoBarra,
@@ -444,7 +444,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel1Coletor<frmConsultaCargaEntradaItensEnderecamento>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           Nivel1Obj = cargaEntrada,
         });
     }
@@ -513,7 +513,7 @@ namespace PelneVex.Controller
         new ParamsCapturaNivel2Coletor<frmConsultaCargaEntradaItensEnderecamento, frmConsultaPaleteItensEnderecamento>()
         {
           Nivel1Sigla = "CA",
-          Nivel1Descricao = ((Market.Model.Entity.WMS.Cadastro.Carga)cargaEntrada).Codigo.Value.ToString(),
+          Nivel1Descricao = cargaEntrada.Codigo.Value.ToString(),
           Nivel1Obj = cargaEntrada,
           Nivel2Sigla = "PL",
           Nivel2Descricao = palete.CodigoBarra,

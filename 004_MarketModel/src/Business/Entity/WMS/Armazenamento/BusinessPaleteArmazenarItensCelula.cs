@@ -23,7 +23,7 @@ namespace Market.Model.Business.Entity.WMS.Armazenamento
         /// </summary>
         public static List<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula> GetCelulaItens(long cdPalete, long cdCelula, IConnection connection = null)
         {
-            return (List<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>)LoadAllDB<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>(
+            return LoadAllDB<Model.Entity.WMS.Armazenamento.PaleteArmazenarItensCelula>(
                     @"select * from wms.fn_get_armazenar_palete_celula_itens(" + cdCelula.ToString() + @" , " + cdPalete.ToString() + @" ) ",
                     connection);
         }

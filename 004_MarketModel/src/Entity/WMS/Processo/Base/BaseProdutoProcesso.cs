@@ -94,7 +94,7 @@ namespace Market.Model.Entity.WMS.Processo.Base
                 {
                     // Convert.ToInt32 rounds half to even, so 25 units with QE 10 give 2 packages
                     // and 35 units give 4.
-                    ret = (int)Convert.ToInt32(QtUnitario / (decimal)QE);
+                    ret = Convert.ToInt32(QtUnitario / (decimal)QE);
                 }
 
                 // Hidden when the result is zero or the units don't reach one full package, e.g. 8
