@@ -1,4 +1,4 @@
--- Functions of the program start and main window (jobs P1-P5) and the system lookups their queries call.
+-- Functions of the program start and main window and the system lookups their queries call.
 
 -- Called by 004 BusinessUsuarioLogado.GetSituacaoModuloSistema ( modulo, nr_script, versao ).
 -- Returns the SituacaoModuloSistema value (004 Business/Entity/Sistema/Acesso/SituacaoModuloSistema.cs):

@@ -1,4 +1,4 @@
--- Functions of the receiving jobs (J1 conferência cega, J2/J3 endereçamento, J4 crossdocking, J16 produto no depósito)
+-- Functions of the receiving jobs (conferência cega, endereçamento, crossdocking, produto no depósito)
 -- and the lot and new-position functions they share with the other jobs.
 -- Refused cases raise an exception whose text carries the "[#MSG]" marker: 006 MExceptionHelper.ExtrairErroConhecido
 -- shows the text after the marker to the user.
@@ -209,7 +209,7 @@ begin
 end;
 $$;
 
--- ===================== conferência cega (J1) =====================
+-- ===================== conferência cega =====================
 
 -- Called by 004 BusinessCargaEntradaConferenciaItem.gravarObj: records the counted quantity of a product in a load
 -- (wms.tb_carga_conferencia_item). p_is_substituir true replaces the earlier count (SUBSTITUIR), false adds to it
@@ -370,7 +370,7 @@ begin
 end;
 $$;
 
--- ===================== endereçamento (J2, J3) =====================
+-- ===================== endereçamento =====================
 
 -- Called by 004 BusinessSaldoDepositoEnderecar.gravarObj: puts counted units of a load on a pallet (or in a box on a
 -- pallet) being addressed. The load is the pallet's (tb_palete.cd_carga); it must have its conference closed without
@@ -510,7 +510,7 @@ begin
 end;
 $$;
 
--- Called by 004 BusinessSaldoDepositoEnderecar.ExcluirItemEnderecado (item lists of J2/J3): removes the addressed stock
+-- Called by 004 BusinessSaldoDepositoEnderecar.ExcluirItemEnderecado (item lists of the addressing screens): removes the addressed stock
 -- of a product and lot from a pallet or box still being addressed; a box left empty is freed. Returns the stock rows
 -- deleted.
 create or replace function wms.fn_del_item_enderecado ( p_cd_deposito integer,
@@ -553,7 +553,7 @@ begin
 end;
 $$;
 
--- Called by 004 BusinessSaldoDepositoEnderecar.ExcluirPaleteEnderecado (J2 pallet list, J3): empties a pallet being
+-- Called by 004 BusinessSaldoDepositoEnderecar.ExcluirPaleteEnderecado (pallet lists of the addressing screens): empties a pallet being
 -- addressed (its stock and the stock of its boxes), frees its boxes and the pallet itself (situation 0, no load).
 -- Returns the rows changed (stock rows deleted and positions freed).
 create or replace function wms.fn_del_palete_enderecado ( p_cd_palete bigint )
@@ -682,7 +682,7 @@ begin
 end;
 $$;
 
--- ===================== crossdocking (J4) =====================
+-- ===================== crossdocking =====================
 
 -- Called by 004 BusinessCrossDockingItem.gravarObj: sends units of a received product to a destination on an expedition
 -- pallet. The load must have its conference closed without divergences; the quantity may not exceed what the
@@ -784,7 +784,7 @@ begin
 end;
 $$;
 
--- ===================== produto no depósito (J16) =====================
+-- ===================== produto no depósito =====================
 
 -- Storage settings of a product in a depot (wms.tb_produto_deposito) and its storage areas there
 -- (wms.tb_produto_area_armazenamento, replaced by p_cd_areas; null = none). Shared by both overloads below.
@@ -868,7 +868,7 @@ begin
 end;
 $$;
 
--- Called by 004 BusinessProdutoDeposito.persistProdutoDeposito (frmCadastroProdutoDeposito, J16): the product's
+-- Called by 004 BusinessProdutoDeposito.persistProdutoDeposito (frmCadastroProdutoDeposito): the product's
 -- packaging data (produto.tb_produto: purchase unit, QE, QP, QD, expiry days, measures), its storage settings and areas
 -- in the depot, and its barcodes (produto.tb_produto_codbarra: added or updated, never deleted; a barcode of another
 -- product is refused). Returns the rows of the product in the depot written (1); 0 tells the screens nothing was saved.

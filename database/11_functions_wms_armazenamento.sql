@@ -1,5 +1,5 @@
--- Functions of the storage and transfer jobs (J5 armazenamento, J6 transferência de palete fechado, J7 transferência
--- de palete misto, J8 transferências pendentes) and the position lookups their queries call.
+-- Functions of the storage and transfer jobs (armazenamento, transferência de palete fechado, transferência
+-- de palete misto, transferências pendentes) and the position lookups their queries call.
 -- Refused cases raise an exception whose text carries the "[#MSG]" marker (006 MExceptionHelper shows the text after it).
 -- Position situations (SituacaoPosicaoDeposito): 0 Nenhum (free), 1 Endereçamento, 2 Armazenagem (received, waiting to be
 -- stored), 3 Depositado, 4 Separação, 5 Expedição, 6 Embarcado, 7 Desativado, 8 Transferência.
@@ -490,7 +490,7 @@ begin
 end;
 $$;
 
--- ===================== armazenamento (J5) =====================
+-- ===================== armazenamento =====================
 
 -- Called by 004 BusinessPaleteArmazenar.Load for a closed pallet: the cell the pallet goes to. For a pallet waiting to be
 -- stored (2) it is its reserved cell, reserved now when it has none (refused when no cell is free); for a pallet in any
@@ -847,7 +847,7 @@ begin
 end;
 $$;
 
--- ===================== transferências (J6, J7, J8) =====================
+-- ===================== transferências =====================
 
 -- Raises unless the destination depot fits the transfer type: 0 the transfer's own depot; 1 an exchange/damage depot of
 -- the same store; 2 a normal depot of the same store.
@@ -946,7 +946,7 @@ $$;
 
 -- Called by 004 BusinessTransferenciaPosicaoPalete.GetTransferenciaPosicaoPalete (frmTransferirPaleteFechado*): the open
 -- transfer of a closed pallet, or a new one. The pallet must be stored (3 Depositado); it leaves its cell and goes to
--- 8 Transferência (listed by J8 until placed). A pallet already in an open transfer of the same type gets that one back.
+-- 8 Transferência (listed as pending until placed). A pallet already in an open transfer of the same type gets that one back.
 create or replace function wms.fn_get_transferencia_palete_fechado ( p_cd_palete bigint,
                                                                      p_tp_transferencia smallint,
                                                                      p_cd_usuario integer )

@@ -1,5 +1,5 @@
--- Functions of the picking jobs (J9 separação para palete misto, J19 separação de palete fechado) and of the
--- replenishment job (J10 ressuprimento).
+-- Functions of the picking jobs (separação para palete misto, separação de palete fechado) and of the
+-- replenishment job (ressuprimento).
 -- Refused cases raise an exception whose text carries the "[#MSG]" marker (006 MExceptionHelper shows the text after it).
 -- Uses from 10_/11_: wms.fn_aux_mover_saldo, wms.fn_aux_mover_posicao, wms.fn_aux_atualizar_celula_cheia,
 -- wms.fn_aux_get_celula_armazenar, wms.fn_aux_validar_espaco_palete_celula, wms.fn_aux_ds_situacao_posicao,
@@ -11,7 +11,7 @@
 -- first, leaving out stock of frozen or deactivated cells, stock marked suspect (dh_suspeito) and stock already reserved
 -- by another separation. What is picked is added to qt_separada; the pending quantity is qt_reservada - qt_separada.
 -- A reserved position is picked whole when the separation reserves all its stock: a closed pallet (is_palete_fechado)
--- goes whole to shipping (J19), a box goes whole onto the operator's picking pallet; anything else is picked by product.
+-- goes whole to shipping, a box goes whole onto the operator's picking pallet; anything else is picked by product.
 -- The operator's picking pallet is in situation 4 Separação, bound to the separation (cd_separacao) and to the sector
 -- of the cells it takes goods from (cd_setor); closing it sends it to 5 Expedição with the separation's destination.
 -- An item not found marks its stock suspect (it goes to the cell inventory, wms.vw_celula_pendente_inventario) and
@@ -637,7 +637,7 @@ begin
 end;
 $$;
 
--- Called by 004 BusinessSepararPalete.Persist (frmSepararPaleteConfirmacao, J19): a closed pallet reserved whole for the
+-- Called by 004 BusinessSepararPalete.Persist (frmSepararPaleteConfirmacao): a closed pallet reserved whole for the
 -- separation leaves its cell and goes to shipping (5 Expedição) with the separation's destination. Returns the rows
 -- changed (1).
 create or replace function wms.fn_set_separacao_item_palete ( p_cd_separacao integer,
@@ -794,7 +794,7 @@ begin
 end;
 $$;
 
--- ===================== ressuprimento (J10) =====================
+-- ===================== ressuprimento =====================
 
 -- Cell a replenishment takes the pallet to (TipoRessuprimento 1 TransferirPalete). Set by whoever creates the task; when
 -- empty, wms.fn_get_ressuprir_palete_operador fills it with a picking cell of the pallet's products.

@@ -1,4 +1,4 @@
--- Functions of the shipping jobs (J11 carga de saída e embarque, J12 destinos pendentes, J13 mesclar paletes).
+-- Functions of the shipping jobs (carga de saída e embarque, destinos pendentes, mesclar paletes).
 -- Refused cases raise an exception whose text carries the "[#MSG]" marker (006 MExceptionHelper shows the text after it).
 -- Uses from 10_/11_: wms.fn_aux_mover_saldo, wms.fn_aux_ds_situacao_posicao.
 --

@@ -1,4 +1,4 @@
--- Functions of the upkeep jobs (J14 inventário de célula, J17 rota das células, J18 itens de movimento do ERP, J20
+-- Functions of the upkeep jobs (inventário de célula, rota das células, itens de movimento do ERP,
 -- posição de palete/caixa), the WMS start-up rules of the login (fn_ini_sistema_wms & co.) and the other movimento /
 -- patrimonial functions the queries of 004 call.
 -- Refused cases raise an exception whose text carries the "[#MSG]" marker (006 MExceptionHelper shows the text after it).
@@ -29,7 +29,7 @@ as $$
                                              p_cd_posicao_deposito );
 $$;
 
--- ===================== inventário (J14) =====================
+-- ===================== inventário =====================
 -- Inventory (SituacaoInventarioWMS 0 EmAberto, 1 Finalizado; TipoInventarioWMS 0 Normal) of cells of a depot, or of a
 -- whole sector (cd_setor). A cell counted is frozen (tb_celula.is_congelada: nothing is reserved or stored in it) and
 -- its row in wms.tb_inventario_celula goes 1 Congelado → 2 ContagemFinalizada; finishing the count makes the cell's
@@ -479,7 +479,7 @@ begin
 end;
 $$;
 
--- ===================== rota das células (J17) =====================
+-- ===================== rota das células =====================
 
 -- Called by 004 BusinessCelula.SetRotaCelula (frmAlterarRotaCelula). The route of a depot is its cells with
 -- nr_ordem_rota, numbered 1..n. With no previous cell the scanned cell is the starting point (it joins the end of the
@@ -552,7 +552,7 @@ begin
 end;
 $$;
 
--- ===================== movimento do ERP (J18) =====================
+-- ===================== movimento do ERP =====================
 
 -- Called by 004 BusinessMvtoERPItem (frmCadastroMvtoERPItem; Delete passes quantity 0): records from which position of
 -- the depot the goods of a pending ERP movement (invoice not issued yet) leave: p_is_substituir replaces the quantity of

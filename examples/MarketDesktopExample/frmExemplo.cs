@@ -1,5 +1,5 @@
 /*
- * Lista das telas das bibliotecas (jobs D1-D8). Em cima, login e senha: o usuário entra com as
+ * Lista das telas das bibliotecas. Em cima, login e senha: o usuário entra com as
  * mesmas chamadas do login do coletor (005 frmBaseCollectorLogin.login, 008 frmCollectorLogin.login);
  * depois escolhe uma tela da lista e clica em Abrir (ou dá duplo clique).
  */

@@ -172,7 +172,7 @@ namespace Market.Model.Entity.WMS.Cadastro
 
         /// <summary>
         /// Shown read-only in the view, but still mapped and settable through the property. Null: the cell is not on
-        /// the route (wms.fn_set_nr_rota_celula, J17, places it).
+        /// the route (wms.fn_set_nr_rota_celula places it).
         /// </summary>
         [Field(Name = "nr_ordem_rota", Description = "Ordem da célula na rota do depósito.", Domain = typeof(DmInt))]
         [FieldView(DisplayText = "Rota", ReadOnly = true)]
@@ -404,7 +404,7 @@ namespace Market.Model.Entity.WMS.Cadastro
         }
 
         /// <summary>
-        /// Before an insert (J15 makes a new cell from the depot's template cell): the audit columns are those of this
+        /// Before an insert (a new cell is made from the depot's template cell): the audit columns are those of this
         /// insert by the logged user, as in BaseDadoUsuarioDataHora, and the new cell is not on the route.
         /// </summary>
         [PersistTrigger(PersistTriggerMoment.Before, PersistTriggerEvent.Insert)]
