@@ -87,7 +87,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 				// Converts a point on the box's bottom edge, 20 pixels in from its right edge
 				// where the button sits, to screen coordinates. For example, Left 10, Width 132,
 				// Top 40 and Height 20 give the client point (122, 60) before conversion.
-				pt = Parent.PointToScreen(new Point(Left + Width - 20, Top + Height));
+				pt = Parent.PointToScreen(new Point(Left + Width - WIDTH_BUTTON, Top + Height));
 			}
 
 
@@ -271,12 +271,12 @@ namespace Market.Base.Forms.Componentes.SELRANEXDate
 		private void InitializeComponent()
 		{
 			buttonMore = new MButtonTextBox(MButtonTextBox.TypeButtonTextBox.More);
-			buttonMore.Size = new System.Drawing.Size(20, buttonMore.Height);
+			buttonMore.Size = new System.Drawing.Size(WIDTH_BUTTON, buttonMore.Height);
 			buttonMore.BringToFront();
 			buttonMore.Click += new EventHandler(OnButtonMoreClick);
 			this.Controls.Add(buttonMore);
 
-			SetRightMargin(GetRightMarginDefault() + 20);
+			SetRightMargin(GetRightMarginDefault() + WIDTH_BUTTON);
 
 			menuFinal = new MMenuTextBoxDateFinal(this);
 

@@ -126,7 +126,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
             // of 300 that gives 320. The 398 fallback applies only while the repository is still
             // null.
             if (selranexLookup != null)
-                return (selranexLookup.WidthLookup + 20);
+                return (selranexLookup.WidthLookup + WIDTH_BUTTON);
             else
                 return 398;
         }
