@@ -204,7 +204,7 @@ namespace Market.Lib.Functions
                         // DateTime's default value is far in the past, so the first block already
                         // sets the rate sample.
                         DateTime lastCheck = new DateTime();
-                        byte[] buffer = new byte[1024 * 1024];
+                        byte[] buffer = new byte[Megabyte];
                         int read;
                         while ((read = sourceFile.Read(buffer, 0, buffer.Length)) > 0)
                         {

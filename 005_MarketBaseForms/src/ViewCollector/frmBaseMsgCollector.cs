@@ -39,7 +39,7 @@ namespace Market.Base.Forms.ViewCollector
             pnlTopo.BackColor = Color.FromArgb(192, 255, 255);
 
             picIcone = new PictureBox();
-            picIcone.Location = new Point(4, 4);
+            picIcone.Location = new Point(ESPACO, ESPACO);
             picIcone.Size = new Size(32, 32);
             picIcone.SizeMode = PictureBoxSizeMode.StretchImage;
 
