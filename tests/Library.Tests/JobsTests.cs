@@ -248,7 +248,8 @@ namespace PelneVex.Tests.Library
             preencher((IBaseDado)bds.Current);
             bds.ResetBindings(false);
             det.btnGravar.PerformClick();
-            Respostas.Esperar(() => det.ExistemAlteracoes || r.Mensagens.Count > 0, det.GetType().Name + " gravar");
+            // The save ends on the UI thread (endThreadGravacao hands the row to the tab and enables Cancelar again).
+            Respostas.Esperar(() => (det.ExistemAlteracoes && det.btnCancelar.Enabled) || r.Mensagens.Count > 0, det.GetType().Name + " gravar");
             Assert.True(r.Mensagens.Count == 0, string.Join(" | ", r.Mensagens));
             det.btnCancelar.PerformClick();
         }
