@@ -539,6 +539,17 @@ delete from wms.tb_deposito where cd_deposito in ( 1100, 1101 );";
 
         // ----- J17: cell route -----
 
+        /// <summary>On the route screen, once it shows the operator's depot: scans the cell.</summary>
+        private Func<Form, bool> BiparNaRota(long celula)
+        {
+            return Em<frmAlterarRotaCelula>(f =>
+            {
+                Ativar(f);
+                Operador.Esperar(() => Operador.Campo<Label>(f, "lblConteudoNivel1").Text == "DEPÓSITO MANUTENÇÃO");
+                Escanear(f, Barra(celula));
+            });
+        }
+
         [Fact]
         public void J17_RotaCelulas_PartidaEProximas_NumeraARota()
         {
@@ -548,19 +559,13 @@ delete from wms.tb_deposito where cd_deposito in ( 1100, 1101 );";
                 string alteradas = null;
                 using (var op = new Operador())
                 {
-                    Func<long, Func<Form, bool>> bipar = cel => Em<frmAlterarRotaCelula>(f =>
-                    {
-                        Ativar(f);
-                        Operador.Esperar(() => Operador.Campo<Label>(f, "lblConteudoNivel1").Text == "DEPÓSITO MANUTENÇÃO");
-                        Escanear(f, Barra(cel));
-                    });
                     op.Responder(
                         // 1100005 starts the route; 1100006 joins its end: route done.
-                        bipar(1100005), bipar(1100006), op.Mensagem(),
+                        BiparNaRota(1100005), BiparNaRota(1100006), op.Mensagem(),
                         // Again from 1100006: 1100007 joins the end.
-                        bipar(1100006), bipar(1100007), op.Mensagem(),
+                        BiparNaRota(1100006), BiparNaRota(1100007), op.Mensagem(),
                         // From 1100007, 1100005 goes after it: the route is numbered again.
-                        bipar(1100007), bipar(1100005),
+                        BiparNaRota(1100007), BiparNaRota(1100005),
                         Em<frmAlterarRotaCelula>(f =>
                         {
                             alteradas = Operador.Campo<Label>(f, "labelAlterados").Text;
@@ -586,15 +591,9 @@ delete from wms.tb_deposito where cd_deposito in ( 1100, 1101 );";
             {
                 using (var op = new Operador())
                 {
-                    Func<long, Func<Form, bool>> bipar = cel => Em<frmAlterarRotaCelula>(f =>
-                    {
-                        Ativar(f);
-                        Operador.Esperar(() => Operador.Campo<Label>(f, "lblConteudoNivel1").Text == "DEPÓSITO MANUTENÇÃO");
-                        Escanear(f, Barra(cel));
-                    });
                     op.Responder(
                         // 1100005 starts the route; 1101001, of another depot, is refused; 1100006 joins 1100005.
-                        bipar(1100005), bipar(1101001), op.Mensagem(), bipar(1100006), op.Mensagem(),
+                        BiparNaRota(1100005), BiparNaRota(1101001), op.Mensagem(), BiparNaRota(1100006), op.Mensagem(),
                         Em<frmAlterarRotaCelula>(f => Clicar(f, "btnVoltar")));
                     AbrirMenu(main, Keys.D2, Keys.D3);
                     Assert.Empty(op.Inesperadas);
