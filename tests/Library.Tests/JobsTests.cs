@@ -736,6 +736,25 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
+        public void D10_Credito_PIS_COFINS_sobre_a_aquisicao_e_a_fracao_do_mes()
+        {
+            // The same asset with its PIS/COFINS credit on the acquisition value over its 12 months.
+            db.Connection.ExecuteNonQuery("update patrimonial.tb_bem_controle set tp_calculo_base_credito = 1 where cd_bem_controle = 801");
+            try
+            {
+                Assert.True(BaseDadoHelper.Insert(new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025, Observacao = "TLIB", EmTeste = true }) > 0);
+                // PIS 1.65% and COFINS 7.6% of 12000 / 12.
+                Assert.Equal(new[] { 1m, 16.5m, 76m },
+                             Valores("select nr_parcela, vl_pis, vl_cofins from patrimonial.tb_bem_credito_pis_cofins where cd_bem_controle = 801 and nr_mes = 3 and nr_ano = 2025"));
+            }
+            finally
+            {
+                BaseDadoHelper.Delete(new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025 });
+                db.Connection.ExecuteNonQuery("update patrimonial.tb_bem_controle set tp_calculo_base_credito = 0 where cd_bem_controle = 801");
+            }
+        }
+
+        [Fact]
         public void D10_Consultas_de_depreciacao_e_creditos_listam_o_mes_encerrado_em_cada_tipo()
         {
             CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
