@@ -176,6 +176,28 @@ namespace PelneVex.Tests.Library
         }
 
         [Fact]
+        public void D1_Gravacao_recusada_pela_tela_mostra_o_motivo()
+        {
+            // The menu upkeep refuses, in its antesDeGravar, any base but the central one.
+            string central = DBConnection.Value.StrConnectionCenter;
+            DBConnection.Value.StrConnectionCenter = "Server=127.0.0.1;Port=5432;Database=central;User Id=postgres;";
+            try
+            {
+                using (var r = new Respostas())
+                {
+                    var frm = Nova(new frmBaseCadastroMenu());
+                    frm.CarregarMenuFormPadrao();
+                    frm.SetDadoInclusao(new Market.Model.Entity.Sistema.Menu { Nome = "TLIB MENU", NomeReduzidoFavorito = "TLIB MENU", Form = "-", LinkHelp = "-", Ordem = 50 });
+                    Abrir(frm, EstadoCadastro.Inserindo);
+                    frm.btnGravar.PerformClick();
+                    Respostas.Esperar(() => r.Mensagens.Count > 0 && frm.btnGravar.Enabled, "gravação recusada");
+                    Assert.Contains("Os menus só podem ser alterados na base central", Assert.Single(r.Mensagens));
+                }
+            }
+            finally { DBConnection.Value.StrConnectionCenter = central; }
+        }
+
+        [Fact]
         public void D2_Grupo_incluido_com_permissao_e_membro_e_excluido()
         {
             using (var r = new Respostas())
