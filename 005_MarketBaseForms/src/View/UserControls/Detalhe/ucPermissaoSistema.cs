@@ -510,32 +510,23 @@ namespace Market.Base.Forms.View.UserControls.Detalhe
                     // when Permite is already true.
                     if (e.Node.Checked)
                     {
-                        if (!this.habilitaMenu(menu) && !menu.Permite)
-                        {
-                            this.carregandoMTreeView = true;
-                            try
-                            {
-                                e.Node.Checked = false;
-                            }
-                            finally
-                            {
-                                this.carregandoMTreeView = false;
-                            }
-                        }
+                        this.habilitaMenu(menu);
                     }
                     else
                     {
-                        if (!this.removePermissaomenu(menu) && menu.Permite)
+                        this.removePermissaomenu(menu);
+                    }
+                    // A grant or revoke that was not stored puts the node back to the stored state.
+                    if (e.Node.Checked != menu.Permite)
+                    {
+                        this.carregandoMTreeView = true;
+                        try
                         {
-                            this.carregandoMTreeView = true;
-                            try
-                            {
-                                e.Node.Checked = true;
-                            }
-                            finally
-                            {
-                                this.carregandoMTreeView = false;
-                            }
+                            e.Node.Checked = menu.Permite;
+                        }
+                        finally
+                        {
+                            this.carregandoMTreeView = false;
                         }
                     }
                 }
