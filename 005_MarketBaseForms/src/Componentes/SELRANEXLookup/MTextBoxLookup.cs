@@ -272,6 +272,17 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
         }
 
         /// <summary>
+        /// Remove deste controle os eventos registrados no lookup atual, se houver um.
+        /// </summary>
+        private void removeEventosLookup()
+        {
+            if (lookupEvent == null)
+                return;
+            lookupEvent.LookupChanged -= handlerLookupChangedEvent;
+            lookupEvent.BeforeLookupChanged -= handlerBeforeLookupChangedEvent;
+        }
+
+        /// <summary>
         /// Registra os eventos de alteração do Lookup, pois o mesmo pode ser alterado em várias telas.
         /// </summary>
         public void RegistraEventoLookup(ILookup lookup)
@@ -281,13 +292,7 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
             if ((this.lookupEvent == null) || (lookup != lookupEvent) || (this.handlerLookupChangedEvent == null) || 
                 (this.handlerBeforeLookupChangedEvent == null))
             {
-                if (lookupEvent != null)
-                {
-                    if (handlerLookupChangedEvent != null)
-                        lookupEvent.LookupChanged -= handlerLookupChangedEvent;
-                    if (handlerBeforeLookupChangedEvent != null)
-                        lookupEvent.BeforeLookupChanged -= handlerBeforeLookupChangedEvent;
-                }
+                removeEventosLookup();
                 lookupEvent = lookup;
 
                 this.handlerLookupChangedEvent = null;
@@ -445,12 +450,9 @@ namespace Market.Base.Forms.Componentes.SELRANEXLookup
         protected override void Dispose(bool disposing)
         {
             //Remove os eventos registrados no lookup
-            if ((disposing) && (lookupEvent != null))
+            if (disposing)
             {
-                if (handlerLookupChangedEvent != null)
-                    lookupEvent.LookupChanged -= handlerLookupChangedEvent;
-                if (handlerBeforeLookupChangedEvent != null)
-                    lookupEvent.BeforeLookupChanged -= handlerBeforeLookupChangedEvent;
+                removeEventosLookup();
                 lookupEvent = null;
             }
 
