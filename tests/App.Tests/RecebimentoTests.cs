@@ -524,6 +524,8 @@ namespace PelneVex.Tests.App
                         Operador.Em<PelneVex.View.Manutencao.Cadastro.frmCadastroProdutoDeposito>(f =>
                         {
                             Operador.Esperar(() => Operador.Campo<Button>(f, "btnGravar").Enabled);
+                            // Áreas › Incluir before any sector is chosen is refused.
+                            Clicar(Operador.Campo<Control>(f, "ucDetalheAreas"), "btnIncluir");
                             Clicar(f, "btnConsSetor");
                             Clicar(f, "btnConsArmto");
                             Clicar(f, "btnConsTE");
@@ -531,6 +533,7 @@ namespace PelneVex.Tests.App
                             Clicar(Operador.Campo<Control>(f, "ucCollectorDetalheCdBarras"), "btnIncluir");
                             Clicar(f, "btnGravar");
                         }),
+                        op.Mensagem(),
                         Escolher("frmConsultaSetor", "Codigo", 700),
                         Escolher("frmConsultaTipoArmazenamento", "Codigo", 701),
                         Escolher("frmConsultaUnidadeCompra", "Sigla", "CX"),
@@ -543,7 +546,7 @@ namespace PelneVex.Tests.App
                         }));
                     Tecla(main, Keys.D2);
                     Concluido(op);
-                    Assert.Equal(new[] { "Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro." }, op.Mensagens);
+                    Assert.Equal(new[] { "Informe um tipo de armazenamento válido para esse produto e revise as demais informações do cadastro.", "Informe o setor do produto antes das áreas." }, op.Mensagens);
                 }
                 using (var dt = db.Connection.ExecuteDataTable("select cd_setor, cd_tipo_armazenamento from wms.tb_produto_deposito where cd_deposito = 700 and nr_produto = 7003"))
                 {

@@ -75,8 +75,12 @@ namespace PelneVex.View.Manutencao.Cadastro
 
         private void ucDetalheAreas_SELRANEX_InserindoDetalhe(object sender, Market.Base.Forms.ViewCollector.UserControls.Base.CollectorDetailEventArgs e)
         {
-            // The lookup is filtered by the product's sector, so Setor must be set before an area
-            // is inserted. After btnLimparSetor clears it, Setor.Value throws.
+            // The lookup is filtered by the product's sector: with the sector cleared there is none to list.
+            if (this.getProdutoDeposito().Setor == null)
+            {
+                MsgC.Informa("ATENÇÃO", "Informe o setor do produto antes das áreas.");
+                return;
+            }
             RetornoFrmColetor retorno = ShowFrm.ConsultaAreaArmazenamento(this.getProdutoDeposito().Setor.Value);
 
             if ((retorno.Tipo == Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Selecionar) && (retorno.ObjRetorno != null))
