@@ -252,6 +252,20 @@ namespace PelneVex.Tests.Core
         }
 
         [Fact]
+        public void Connected_TakesTheAssignedState()
+        {
+            using (var c = TestDb.Open())
+            {
+                c.Connected = true;
+                Assert.True(c.Connected);
+                c.Connected = false;
+                Assert.False(c.Connected);
+                c.Connected = false;
+                Assert.False(c.Connected);
+            }
+        }
+
+        [Fact]
         public void ExecuteDataTable_ReturnsEmptyTableWhenTheQueryIsCancelled()
         {
             using (var consulta = TestDb.Open())

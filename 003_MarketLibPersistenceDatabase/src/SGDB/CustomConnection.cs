@@ -26,15 +26,14 @@ namespace Market.Lib.Persistence.Database.SGDB
                     this.Connection != null
                     && this.Connection.State != ConnectionState.Closed;
             }
-            // The assigned value is ignored; any assignment toggles the state, so setting true on
-            // an open connection closes it.
+            // Opens or closes only when the assigned value differs from the current state.
             set
             {
-                if (this.Connected)
+                if (!value && this.Connected)
                 {
                     this.Disconnect();
                 }
-                else
+                else if (value && !this.Connected)
                 {
                     this.Connect();
                 }
