@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
+using Market.Base.Forms.Componentes.SELRANEX;
+using Market.Base.Forms.Componentes.SELRANEXNumericUpDown;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
 using Market.Base.Forms.ViewCollector;
@@ -243,6 +245,53 @@ delete from cadastro.tb_loja where cd_loja = 9301;");
                 form.Shown += (s, e) => botao.PerformClick();
                 Application.Run(form);
             });
+        }
+    }
+
+    /// <summary>
+    /// The edit controls that the desktop and collector screens are built of.
+    /// </summary>
+    [Collection("Forms")]
+    public class ControlesTests
+    {
+        [Fact]
+        public void TextoCujaValidacaoCancelaNaoDeixaOCampo()
+        {
+            bool valido = true;
+            Ui.Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var texto = new MTextBox();
+                    form.Controls.Add(texto);
+                    texto.Validating += (s, e) => e.Cancel = true;
+                    form.Show();
+                    valido = form.ValidateChildren();
+                }
+            });
+
+            Assert.False(valido);
+        }
+
+        [Fact]
+        public void NumeroComDecimaisParaNoLimiteAoSomarOuSubtrair()
+        {
+            decimal subiu = 0, desceu = 1;
+            Ui.Run(() =>
+            {
+                using (var numero = new MNumericUpDown { DecimalPlaces = 2, Minimum = 0, Maximum = 10, Value = 9.5m })
+                {
+                    var tecla = typeof(MNumericUpDown).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    tecla.Invoke(numero, new object[] { new KeyPressEventArgs('+') });
+                    subiu = numero.Value;
+                    numero.Value = 0.5m;
+                    tecla.Invoke(numero, new object[] { new KeyPressEventArgs('-') });
+                    desceu = numero.Value;
+                }
+            });
+
+            Assert.Equal(10m, subiu);
+            Assert.Equal(0m, desceu);
         }
     }
 

@@ -191,14 +191,14 @@ namespace Market.Base.Forms.Componentes.SELRANEXNumericUpDown
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			// '+' steps the value up by one only while it is below Maximum, and '-' steps it down
-			// only while it is above Minimum. Both keys are marked handled so the character is not
-			// typed.
+			// only while it is above Minimum; a step stops at the limit. Both keys are marked
+			// handled so the character is not typed.
 			if (e.KeyChar.ToString().Equals("-") || e.KeyChar.ToString().Equals("+"))
 			{
 				if (e.KeyChar.ToString().Equals("+") && Value < Maximum)
-					Value += 1;
+					Value = Math.Min(Value + 1, Maximum);
 				else if (e.KeyChar.ToString().Equals("-") && Value > Minimum)
-					Value -= 1;
+					Value = Math.Max(Value - 1, Minimum);
 
 				e.Handled = true;
 			}
