@@ -147,7 +147,7 @@ namespace Market.Lib.Functions {
 			X509Certificate2 Certificado = new X509Certificate2();
 
 			ServicePointManager.Expect100Continue = true;
-			ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3;
+			ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
 			X509Store store = new X509Store("MY", StoreLocation.CurrentUser);
 			store.Open(OpenFlags.OpenExistingOnly);
