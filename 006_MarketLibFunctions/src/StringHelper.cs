@@ -235,8 +235,7 @@ namespace Market.Lib.Functions
 
                             break;
 
-                        // Justify does not align; it only cuts or returns the text, and shorter
-                        // text makes the final Substring throw.
+                        // Justify does not align; it only cuts or returns the text.
                         case 4:
 
                             lsb_return = new StringBuilder(as_source);
@@ -253,7 +252,7 @@ namespace Market.Lib.Functions
                 }
             }
 
-            return lsb_return == null ? null : lsb_return.ToString().Substring(0, an_length);
+            return lsb_return == null ? null : lsb_return.ToString().Substring(0, Math.Min(an_length, lsb_return.Length));
         }
         #endregion Fim.Métodos da classe StringUtils
     }
