@@ -323,9 +323,9 @@ namespace Market.Base.Forms.View {
                         break;
                     }
                 case EstadoCadastro.Alterando:{
-                        // Entering edit mode accepts either Editar or Alterar, but
-                        // verificaPermissaoGravacao only checks Editar at save time.
-                        if (!Permite(PermissaoMenu.Alterar) && !Permite(PermissaoMenu.Alterar)) {
+                        // Entering edit mode needs Alterar, the permission that
+                        // verificaPermissaoGravacao checks at save time.
+                        if (!Permite(PermissaoMenu.Alterar)) {
                             Msg.Informa("Seu usuário não tem permissão para alterar o registro. Entre em contato com o administrador do sistema e tente novamente.");
                             return;
                         }
