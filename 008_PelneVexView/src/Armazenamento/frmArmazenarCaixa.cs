@@ -70,8 +70,7 @@ namespace PelneVex.View.Armazenamento
             }
 
 
-            // Set before the update, so the caller gets Concluir even when the update
-            // raises a business error.
+            // Set before the update; a business error from the update puts Nenhum back.
             RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Concluir;
 
             
@@ -82,10 +81,12 @@ namespace PelneVex.View.Armazenamento
             }
             catch (Market.Model.Business.BusinessException ex)
             {
+                RetornoForm.Tipo = Market.Base.Forms.Functions.Forms.TipoRetornoColetor.Nenhum;
                 MsgC.Erro(ex);
             }
 
-            // The form closes whether or not the update succeeded; a business error is only shown.
+            // The form closes whether or not the update succeeded; a business error is shown and
+            // reported as Nenhum.
             this.Close();
         }
 
