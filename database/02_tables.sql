@@ -40,7 +40,7 @@ create table if not exists wms.tb_celula (
     cd_usuario_gravacao integer,
     cd_usuario_alteracao integer,
     cd_palete_reservado bigint,
-    is_congelada boolean,
+    is_congelada boolean not null default false,
     is_cheio boolean generated always as (is_cheia) stored,
     primary key (cd_posicao_deposito)
 ) inherits (wms.tb_posicao_deposito);

@@ -375,5 +375,38 @@ namespace PelneVex.Tests.App
             Assert.Equal(true, db.Scalar("select is_pendente from wms.tb_ressuprimento_palete where cd_palete = 530207"));
             Assert.Equal(530110L, Convert.ToInt64(db.Scalar("select cd_posicao_deposito_superior from wms.tb_palete where cd_posicao_deposito = 530207")));
         }
+
+        [Fact]
+        public void ItensSemSaldo_SomaAsSolicitacoesPendentesDoMesmoProduto()
+        {
+            // Two pending requests of store 53 ask 6 of H each; its balance is 10.
+            db.Connection.ExecuteNonQuery(
+                "insert into wms.tb_separacao_solicitada ( cd_separacao_solicitada, tp_origem, cd_registro, nr_loja_origem ) values ( 5305, 0, 5305, 53 ), ( 5306, 0, 5306, 53 );" +
+                "insert into wms.tb_separacao_solicitada_item ( cd_separacao_solicitada, nr_produto, qt_solicitacao ) values ( 5305, 5308, 6 ), ( 5306, 5308, 6 )");
+            var consulta = new Market.Model.Search.WMS.Separacao.ConsultaGerarSeparacaoItensDiferenca { Solicitacoes = new System.Collections.Generic.List<int> { 5305, 5306 } };
+
+            Assert.Equal("5308:12:10", string.Join(",", consulta.ObtemMaisRegistros(db.Connection)
+                .Cast<Market.Model.Search.WMS.Separacao.ConsultaGerarSeparacaoItensDiferencaRetorno>()
+                .Select(i => i.Produto + ":" + i.QtSolicitacao.ToString("0") + ":" + i.QtSaldoWMS.ToString("0"))));
+        }
+
+        [Fact]
+        public void CelulasPendentesDeInventario_SoDoDepositoDoFiltro()
+        {
+            // H's balance in cell 530110 (depot 5301) is suspect.
+            db.Connection.ExecuteNonQuery("update wms.tb_saldo_deposito set dh_suspeito = current_timestamp where cd_posicao_deposito = 530207");
+            Logar();
+            Func<int, long?[]> celulas = deposito =>
+            {
+                var consulta = new Market.Model.Search.WMS.Processo.ConsultaCelulaPendenteInventario();
+                consulta.Deposito.Ativo = true;
+                consulta.Deposito.SetLookup(deposito);
+                consulta.Limit = null;
+                return consulta.ObtemMaisRegistros(db.Connection).Cast<Market.Model.Entity.WMS.Cadastro.Celula>().Select(c => c.Codigo).ToArray();
+            };
+
+            Assert.Equal(new long?[] { 530110 }, celulas(5301));
+            Assert.Empty(celulas(1));
+        }
     }
 }

@@ -19,15 +19,15 @@ namespace Market.Model.Search.WMS.Processo {
         };
 
         /// <summary>
-        /// Joins every pending cell to its cell record. The deposit filter declared above, on alias
-        /// c, is not put into this SQL text, so the result covers all deposits.
+        /// Joins every pending cell to its cell record, in the deposit of the filter declared above
+        /// (alias c).
         /// </summary>
         public override string GetSQL() {
             return "select c.*,\r\n" +
                             "p.is_saldo_suspeito,\r\n" +
                             "p.is_inventario_setor\r\n" +
                      "from wms.vw_celula_pendente_inventario p\r\n" +
-                         "inner join wms.tb_celula c on (c.cd_posicao_deposito = p.cd_celula)";
+                         "inner join wms.tb_celula c on (c.cd_posicao_deposito = p.cd_celula)" + GetFiltroCompletoWhere();
         }
 
         public override string GetDescricaoConteudo() {
