@@ -649,6 +649,10 @@ namespace PelneVex.Tests.Library
                 Assert.True(texto.Contains("Próximo mês de encerramento das movimentações deve ser 2 do ano de 2026"), texto);
                 Assert.True(BaseDadoHelper.Insert(Encerramento(2, 2026)) > 0);
                 Assert.Equal(2L, db.Contar("select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1 and nr_ano = 2026"));
+                // Another store's first closing does not follow store 1's months.
+                var outraLoja = new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(801), Mes = 12, Ano = 2025, Observacao = "TLIB" };
+                Assert.True(BaseDadoHelper.Insert(outraLoja) > 0);
+                Assert.True(BaseDadoHelper.Delete(outraLoja) > 0);
 
                 Assert.True(BaseDadoHelper.Delete(Encerramento(2, 2026)) > 0);
                 Assert.Equal(1L, db.Contar("select 1 from patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = 1 and nr_ano = 2026"));
@@ -722,8 +726,8 @@ namespace PelneVex.Tests.Library
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             try
             {
-                // Store 803's asset under control 801 and its March 2025 sales (library_test_data.sql). The
-                // month-sequence check looks at the last closing of any store, so EmTeste skips it here.
+                // Store 803's asset under control 801 and its March 2025 sales (library_test_data.sql).
+                // EmTeste skips the month-sequence check.
                 var encerramento = new EncerrarMvtoPatrimonial { Loja = Lookup<LookupNrLoja>(803), Mes = 3, Ano = 2025, Observacao = "TLIB", EmTeste = true };
                 Assert.True(BaseDadoHelper.Insert(encerramento) > 0);
 

@@ -259,8 +259,8 @@ namespace Market.Model.Entity.Patrimonial
 			if (!EmTeste)
 			{
 				//Verificar se mês enviado é consecutivo ao anterior
-				EncerrarMvtoPatrimonial obj = DBPatrimonial.Bem.GetUltimoMvtoPatrimonialEncerrado(e.Connection);
-				// When no month has been closed yet, any month is accepted as the first closing.
+				EncerrarMvtoPatrimonial obj = DBPatrimonial.Bem.GetUltimoMvtoPatrimonialEncerrado(Loja.Numero.GetValueOrDefault(), e.Connection);
+				// When the store has closed no month yet, any month is accepted as its first closing.
 				if (obj != null)
 				{
 					DateTime dtMes = new DateTime(obj.Ano, obj.Mes, 1);

@@ -93,13 +93,13 @@ namespace Market.Model.DBFunctions.Patrimonial.Query
         }
 
         /// <summary>
-        /// Orders closed months by the first day of each year/month so that the most recent closing
-        /// comes first. Only the top row is kept.
+        /// Orders the store's closed months by the first day of each year/month so that the most
+        /// recent closing comes first. Only the top row is kept.
         /// </summary>
-        public EncerrarMvtoPatrimonial GetUltimoMvtoPatrimonialEncerrado(IConnection connection = null)
+        public EncerrarMvtoPatrimonial GetUltimoMvtoPatrimonialEncerrado(int loja, IConnection connection = null)
         {
             var bms =  new List<EncerrarMvtoPatrimonial>();
-            bms = DatabaseLoader.LoadAll<EncerrarMvtoPatrimonial>(@"SELECT  * FROM  patrimonial.tb_mes_mvto_patrimonial_encerrado 
+            bms = DatabaseLoader.LoadAll<EncerrarMvtoPatrimonial>(@"SELECT  * FROM  patrimonial.tb_mes_mvto_patrimonial_encerrado where nr_loja = " + loja.ToString() + @"
                                                                                                 order by CAST( nr_ano ||'/' || nr_mes  || '/01' as public.dm_data) desc
                                                                                                 limit 1", connection);    
             // This checks for null only. If the loader returns an empty list when nothing has been
