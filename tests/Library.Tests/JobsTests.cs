@@ -446,8 +446,42 @@ namespace PelneVex.Tests.Library
                 var linhas = Respostas.Campo<BindingSource>(uc, "bdsConsulta").List.Cast<Usuario>().ToList();
                 Assert.Contains(linhas, u => u.Login == "ADMIN");
                 Assert.Equal(linhas.Count, uc.GetTotalLinhas());
+
+                // Consultar pressed again while the search still runs: the rows come once.
+                int consultas = 0;
+                uc.SELRANEX_DepoisDeConsultar += (s, e) => consultas++;
+                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+                Respostas.Esperar(() => consultas > 0, "consulta repetida");
+                for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal(linhas.Count, Respostas.Campo<BindingSource>(uc, "bdsConsulta").Count);
                 frm.Close();
                 Assert.Empty(r.Mensagens);
+            }
+        }
+
+        private class ConsultaUsuarioQueFalha : ConsultaUsuario
+        {
+            public override string GetSQL()
+            {
+                return "select * from sistema.tb_sys_usuario where cd_usuario = 1 / 0";
+            }
+        }
+
+        [Fact]
+        public void D3_Consulta_que_falha_mostra_o_erro_e_tira_o_aguarde()
+        {
+            using (var r = new Respostas())
+            {
+                var frm = Nova(new frmBaseConsulta());
+                frm.IniciaConsulta(new ConsultaUsuarioQueFalha());
+                frm.CarregarMenuFormPadrao();
+                frm.Show();
+                var aguarde = Respostas.Campo<Control>(Respostas.Campo<ucConsulta>(frm, "ucConsulta"), "ucAguardeProcesso");
+                Respostas.Campo<Button>(frm, "btnConsultar").PerformClick();
+                Respostas.Esperar(() => r.Mensagens.Count == 1 && !aguarde.Visible, "aguarde oculto após o erro");
+                frm.Close();
+                Assert.StartsWith("Erro durante consulta.", r.Mensagens.Single());
             }
         }
 

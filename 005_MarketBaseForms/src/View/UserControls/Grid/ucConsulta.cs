@@ -1267,6 +1267,10 @@ namespace Market.Base.Forms.View.UserControls.Grid
             if (obj == null)
                 throw new System.Exception("O atributo 'obj' é obrigatório.");
 
+            // A search still running is left to finish; this one is not started.
+            if (consultando)
+                return;
+
             this.DescricaoCabecalho = descricaoCabecalho;
 
             // The new query replaces the old one. beginThreadSearch compares its type with
@@ -1302,6 +1306,12 @@ namespace Market.Base.Forms.View.UserControls.Grid
             if (bdsFixoConsulta != null)
                 throw new System.Exception("Esta função não deve ser utilizada quando se trabalha com o userControl passando um BindingSource.");
 
+            // One worker at a time fills the staging list: a page asked for while one still runs
+            // is not fetched. endThreadSearch, or the error path, clears the flag.
+            if (consultando)
+                return;
+            consultando = true;
+
             // The limit is read from the combo on the UI thread before the worker starts; null
             // means all rows. Load-more calls pass through here too, so each page uses the limit
             // currently selected.
@@ -1310,8 +1320,8 @@ namespace Market.Base.Forms.View.UserControls.Grid
 
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            // Each call starts a new worker and overwrites threadConsulta, so EncerrarUC can only
-            // reach the most recent one.
+            // Each call starts a new worker and overwrites threadConsulta; as no other runs by then,
+            // EncerrarUC reaches the one running.
             threadConsulta = new Thread(() =>
                 {
                     this.threadExecutaConsulta();
@@ -1377,7 +1387,10 @@ namespace Market.Base.Forms.View.UserControls.Grid
             }
             catch (ConsultaException ex)
             {
-                // The message includes the SQL carried by the exception.
+                // The end step does not run, so its clearing is done here: the command ID (closing
+                // the screen would cancel it), the wait panel and the flag that holds off the next
+                // search. The message includes the SQL carried by the exception.
+                this.Invoke(new endThreadDelegate(() => { consultando = false; consultaIDProcessoBD = null; ocultarMsgAguarde(); }));
                 Msg.Erro("Erro durante consulta. Msg.Original:" + ex.Message + " SQL: " + ex.Sql);
             }
             finally
@@ -1394,6 +1407,10 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// </summary>
         bool consultaCancelada = false;
         /// <summary>
+        /// Set while a search worker runs, from its start to its end step.
+        /// </summary>
+        bool consultando = false;
+        /// <summary>
         /// End step on the UI thread. It copies staged objects into bdsConsulta after the earlier
         /// pages, binds the grid, styles columns once, handles focus or the empty message, updates
         /// the load-more panel and raises the after-search event. The wait panel is always hidden
@@ -1401,6 +1418,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
         /// </summary>
         private void endThreadSearch()
         {
+            consultando = false;
             consultaIDProcessoBD = null;
 
             if (consultaCancelada)
