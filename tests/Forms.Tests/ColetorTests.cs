@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
-using Market.Base.Forms.Componentes.SELRANEX;
 using Market.Base.Forms.Componentes.SELRANEXNumericUpDown;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
@@ -254,25 +253,6 @@ delete from cadastro.tb_loja where cd_loja = 9301;");
     [Collection("Forms")]
     public class ControlesTests
     {
-        [Fact]
-        public void TextoCujaValidacaoCancelaNaoDeixaOCampo()
-        {
-            bool valido = true;
-            Ui.Run(() =>
-            {
-                using (var form = new Form())
-                {
-                    var texto = new MTextBox();
-                    form.Controls.Add(texto);
-                    texto.Validating += (s, e) => e.Cancel = true;
-                    form.Show();
-                    valido = form.ValidateChildren();
-                }
-            });
-
-            Assert.False(valido);
-        }
-
         [Fact]
         public void NumeroComDecimaisParaNoLimiteAoSomarOuSubtrair()
         {

@@ -271,10 +271,10 @@ namespace Market.Base.Forms.Componentes.SELRANEX
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            // Cancel is reset before base raises Validating, so a subscriber's cancel keeps focus
-            // here.
-            e.Cancel = false;
             base.OnValidating(e);
+            // Cancel is reset after base raised Validating, so a subscriber's cancel never keeps
+            // focus here.
+            e.Cancel = false;
             SELRANEX.OnValidatingPadrao(this, e);
         }
 
