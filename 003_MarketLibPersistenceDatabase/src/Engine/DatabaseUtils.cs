@@ -362,9 +362,9 @@ namespace Market.Lib.Persistence.Database.Engine
                 return f.IsPK;
             });
             // Two objects are equal only when both have at least one key value and the same number
-            // of keys. Objects with no keys never compare equal. pkObj2 is indexed by pkObj's
-            // Field instances, so this relies on how Field compares as a dictionary key.
-            if (pkObj.Count > 0 && pkObj.Count == pkObj2.Count)
+            // of keys. Objects with no keys, or null, never compare equal. pkObj2 is indexed by
+            // pkObj's Field instances, so this relies on how Field compares as a dictionary key.
+            if (pkObj != null && pkObj2 != null && pkObj.Count > 0 && pkObj.Count == pkObj2.Count)
             {
                 foreach (var pair in pkObj)
                 {
