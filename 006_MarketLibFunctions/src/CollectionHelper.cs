@@ -10,7 +10,9 @@ namespace Market.Lib.Functions {
 
 		public static T Find<T>(this IEnumerator<T> enumerator, Predicate<T> match) {
 
-			enumerator.Reset();
+			// Iterators and LINQ enumerators refuse Reset: they are searched from where they stand,
+			// which is the start for the new one that the IEnumerable overloads hand in.
+			try { enumerator.Reset(); } catch (NotSupportedException) { }
 			while (enumerator.MoveNext()) {
 
 				if (match(enumerator.Current)) return enumerator.Current;
@@ -32,7 +34,9 @@ namespace Market.Lib.Functions {
 
 		public static Boolean Exists<T>(this IEnumerator<T> enumerator, Predicate<T> match) {
 
-			enumerator.Reset();
+			// Iterators and LINQ enumerators refuse Reset: they are searched from where they stand,
+			// which is the start for the new one that the IEnumerable overloads hand in.
+			try { enumerator.Reset(); } catch (NotSupportedException) { }
 			while (enumerator.MoveNext()) {
 
 				if (match(enumerator.Current)) return true;
