@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.Button;
+using Market.Base.Forms.Componentes.SELRANEX;
+using Market.Base.Forms.Componentes.SELRANEX.Repository;
 using Market.Base.Forms.Componentes.SELRANEXNumericUpDown;
 using Market.Base.Forms.Functions;
 using Market.Base.Forms.Functions.Forms;
@@ -272,6 +274,28 @@ delete from cadastro.tb_loja where cd_loja = 9301;");
 
             Assert.Equal(10m, subiu);
             Assert.Equal(0m, desceu);
+        }
+
+        [Fact]
+        public void TextoColadoQueNaoENumeroEApagado()
+        {
+            string numero = null, valor = null;
+            Ui.Run(() =>
+            {
+                using (var codigo = new MTextBox())
+                using (var quantidade = new MTextBox())
+                {
+                    codigo.SELRANEX.Tipo = MRepository.TipoDado.Numerico;
+                    quantidade.SELRANEX.Tipo = MRepository.TipoDado.Decimal;
+                    codigo.Text = "12a";
+                    quantidade.Text = "abc";
+                    numero = codigo.Text;
+                    valor = quantidade.Text;
+                }
+            });
+
+            Assert.Equal(string.Empty, numero);
+            Assert.Equal(string.Empty, valor);
         }
     }
 

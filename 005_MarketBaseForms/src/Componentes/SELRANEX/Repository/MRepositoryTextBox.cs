@@ -751,9 +751,9 @@ namespace Market.Base.Forms.Componentes.SELRANEX.Repository
                 }
                 if ((sender as MTextBox).Text.Equals(string.Empty) == false && long.TryParse(valorTratado, out valor) == false)
                 {
-                    // Text that is not a whole number, such as "12a", makes this handler throw out
-                    // of the text-change event.
-                    throw new Exception("Texto " + valorTratado + " é inválido para o tipo do objeto TextBox definito como números.");
+                    // Text that is not a whole number, such as a pasted "12a", is refused as a key
+                    // would be: the box is cleared.
+                    (sender as MTextBox).Text = string.Empty;
                 }
             }
             else if (Tipo == TipoDado.Decimal)
@@ -764,7 +764,7 @@ namespace Market.Base.Forms.Componentes.SELRANEX.Repository
                 string valorTratado = (sender as MTextBox).Text.Replace(".", "").Replace("-", "");
                 if (valorTratado.Equals(string.Empty) == false && decimal.TryParse(valorTratado, out valor) == false)
                 {
-                    throw new Exception("Texto " + (sender as MTextBox).Text + " é inválido para o tipo do objeto TextBox definido como decimal.");
+                    (sender as MTextBox).Text = string.Empty;
                 }
             }
         }
