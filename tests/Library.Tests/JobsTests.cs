@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Market.Base.Forms.Componentes.SELRANEXCheckedComboBox;
+using Market.Base.Forms.Componentes.SELRANEXGrid;
 using Market.Base.Forms.Controller;
 using Market.Base.Forms.Model.Entity;
 using Market.Base.Forms.View;
@@ -431,6 +432,12 @@ namespace PelneVex.Tests.Library
                 DataGridViewRow linha = grid.Rows.Cast<DataGridViewRow>().Single(l => Convert.ToString(l.Cells["gridColumnLogin"].FormattedValue) == "TLIBGRUPO");
                 grid.CurrentCell = linha.Cells["gridColumnLogin"];
                 Respostas.Esperar(() => Coluna(grupos, "gridColumnNome").Contains("TLIB GRUPO 801"), "grupos do usuário TLIBGRUPO");
+
+                // Printed, the groups carry the chosen user as their header.
+                string cabecalho = null;
+                r.Em<PrintPreviewDialog>(d => { cabecalho = Respostas.Campo<MGridPrintTextStructure>(d.Document, "cabecalho").GetText(); d.Close(); });
+                Respostas.Campo<ucConsulta>(frm, "ucConsultaGrupos").ExportarComo(ucConsulta.TipoExportacao.Impressao);
+                Assert.StartsWith("Usuário:801 - ", cabecalho);
                 frm.Close();
                 Assert.Empty(r.Mensagens);
             }

@@ -1873,7 +1873,8 @@ namespace Market.Base.Forms.View.UserControls.Grid
         }
 
         /// <summary>
-        /// Prints the grid in its own font, with the filter text from SetConsulta under the header.
+        /// Prints the grid in its own font, under the header that Consultar was given (a fixed title
+        /// when it has none), with the filter text from SetConsulta under the header.
         /// Economico sets the cell boxes and header weight, and Paisagem sets the page orientation.
         /// </summary>
         private void PrintPreview()
@@ -1882,7 +1883,7 @@ namespace Market.Base.Forms.View.UserControls.Grid
             print.DocumentName = "GradeExportada";
             print.DrawCellBox = !Economico;
             print.SortedColor = true;
-            print.SetHeader(new MGridPrintTextStructure("CONSULTA DE DEPÓSITO - VILA AURORA", new Font("Times New Roman", 10, Economico ? FontStyle.Regular : FontStyle.Bold), Brushes.Black, 10, 10));
+            print.SetHeader(new MGridPrintTextStructure(DescricaoCabecalho != string.Empty ? DescricaoCabecalho : "CONSULTA DE DEPÓSITO - VILA AURORA", new Font("Times New Roman", 10, Economico ? FontStyle.Regular : FontStyle.Bold), Brushes.Black, 10, 10));
             // Obtem os filtros da consulta e envia para o método para imprimilos no cabeçario do documento.
             print.SetFilter(new MGridPrintTextStructure(this.descricaoFiltrosConsulta, gridConsulta.Font, Brushes.Black, 10, 10));
             print.ShowMargin = false;
